@@ -1,0 +1,58 @@
+// Stand-in for the AjaxControlToolkit library, which no package registry here serves.
+// Only the members that the pages call: a modal popup that the server can open, and tab panels.
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace AjaxControlToolkit
+{
+    /// <summary>
+    /// Keeps the popup panel hidden until the server calls Show(); then the panel is rendered
+    /// visible for that response, with a screen behind it in BackgroundCssClass.
+    /// </summary>
+    public class ModalPopupExtender : Control
+    {
+        public string TargetControlID { get; set; }
+        public string PopupControlID { get; set; }
+        public string BackgroundCssClass { get; set; }
+        public string OkControlID { get; set; }
+        public string CancelControlID { get; set; }
+        public string DropShadow { get; set; }
+        public string BehaviorID { get; set; }
+
+        public bool Shown { get; private set; }
+
+        public void Show() { Shown = true; }
+
+        public void Hide() { Shown = false; }
+
+        protected override void Render(HtmlTextWriter writer)
+        {
+            Control popup = string.IsNullOrEmpty(PopupControlID) ? null : NamingContainer.FindControl(PopupControlID);
+            string popupId = popup == null ? PopupControlID : popup.ClientID;
+            writer.Write("<span id=\"" + ClientID + "\" data-popup=\"" + popupId + "\" data-shown=\"" + (Shown ? "true" : "false") + "\"></span>");
+            writer.Write("<script type=\"text/javascript\">(function(){var p=document.getElementById('" + popupId + "');if(p){p.style.display='"
+                + (Shown ? "block" : "none") + "';}})();</script>");
+            if (Shown && !string.IsNullOrEmpty(BackgroundCssClass))
+                writer.Write("<div class=\"" + BackgroundCssClass + "\"></div>");
+        }
+    }
+
+    /// <summary>A tab: a panel with a heading.</summary>
+    public class TabPanel : Panel
+    {
+        public string HeaderText { get; set; }
+
+        protected override void RenderContents(HtmlTextWriter writer)
+        {
+            writer.Write("<h4>" + System.Web.HttpUtility.HtmlEncode(HeaderText) + "</h4>");
+            base.RenderContents(writer);
+        }
+    }
+
+    /// <summary>Holds the tab panels and shows them one under another.</summary>
+    [ParseChildren(false)]
+    public class TabContainer : Panel
+    {
+        public int ActiveTabIndex { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for HttpRuntime.WebObjectActivator, which Mono's System.Web lacks. The generated page
+// class asks it for each control; with no activator (null) it creates the control itself.
+namespace ASP
+{
+    public static class WebObjectActivatorExtension
+    {
+        extension(System.Web.HttpRuntime)
+        {
+            public static System.IServiceProvider WebObjectActivator => null;
+        }
+    }
+}
