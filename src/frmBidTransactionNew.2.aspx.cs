@@ -4,7 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Data;
 using FT;
-using FTWebcontrol;
+using FTWebControl;
 using FT.GenericBL;
 using FT.TradingBL;
 using FT.IPOBL;

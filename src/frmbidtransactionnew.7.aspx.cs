@@ -16,7 +16,7 @@ using IPOAPP_ApplicationLogic;
 using FTWebControl;
 using AjaxControlToolkit;
 
-public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
+public partial class IPO_frmBidTransactionNew : FT.BasePage
 {
     
 }

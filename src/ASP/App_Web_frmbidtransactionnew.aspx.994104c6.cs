@@ -17,8 +17,7 @@ namespace ASP {
     using FTWebControl;
     
     
-    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransactionNew, System.Web.IHttpHandler {
+    public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransactionNew, System.Web.IHttpHandler {
         
         private static bool @__initialized;
         
@@ -26,11 +25,6 @@ namespace ASP {
         
         private static object @__fileDependencies;
         
-        private static System.Reflection.MethodInfo @__PageInspector_SetTraceDataMethod;
-
-        private static System.Reflection.MethodInfo @__PageInspector_BeginRenderTracingMethod;
-
-        private static System.Reflection.MethodInfo @__PageInspector_EndRenderTracingMethod;
 
         [System.Diagnostics.DebuggerNonUserCode()]
         public ipo_frmbidtransactionnew_aspx() {

@@ -15,8 +15,7 @@ namespace ASP {
     /// control field it sets (ddlExchange, lblUCC and the rest) is declared there and used by the
     /// page's event handlers.
     /// </summary>
-    [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransactionNew, System.Web.IHttpHandler {
+    public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransactionNew, System.Web.IHttpHandler {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private global::System.Web.UI.WebControls.DropDownList __BuildControlddlIPOCustodianCode() {
@@ -372,7 +371,7 @@ namespace ASP {
                 System.Web.UI.WebControls.DropDownList __ctrl9;
                 __ctrl9 = this.__BuildControlddlDPId();
                 @__parser.AddParsedSubObject(__ctrl9);
-                global::usercontrols_dpsearchuc_ascx __ctrl10;
+                global::ASP.usercontrols_dpsearchuc_ascx __ctrl10;
                 __ctrl10 = this.__BuildControlDPSearchUC();
                 @__parser.AddParsedSubObject(__ctrl10);
                 System.Web.UI.WebControls.TextBox __ctrl11;
@@ -390,7 +389,7 @@ namespace ASP {
                 System.Web.UI.WebControls.TextBox __ctrl15;
                 __ctrl15 = this.__BuildControltxtBeneficiaryId();
                 @__parser.AddParsedSubObject(__ctrl15);
-                global::usercontrols_dpsearchuc_ascx __ctrl16;
+                global::ASP.usercontrols_dpsearchuc_ascx __ctrl16;
                 __ctrl16 = this.__BuildControlDPSearchUC1();
                 @__parser.AddParsedSubObject(__ctrl16);
                 System.Web.UI.WebControls.TextBox __ctrl17;

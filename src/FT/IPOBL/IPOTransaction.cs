@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using FT.GenericBL;
+
+namespace FT.IPOBL
+{
+    /// <summary>Checks across the stored bids (tblBid).</summary>
+    public class IPOTransaction
+    {
+        /// <summary>The offer's stored bids made with this PAN, other than application strApplicationNo.</summary>
+        public GenericResponse GetDuplicatePANDetails(string strConString, string strIPOCode, string strPAN, string strApplicationNo)
+        {
+            return new GenericResponse
+            {
+                ResponseDataset = DBHelper.GetDataSet(strConString,
+                    "SELECT nApplicationNo AS ApplicationNo, sIPOCode AS IPOCode, sClientId AS ClientId, sGroupId AS GroupId, " +
+                    "trim(sFirstName || ' ' || sLastName) AS Name, sPAN AS PAN, sDPId AS DPId, sBeneficiaryId AS BeneficiaryId, " +
+                    "nQuantity1 AS Quantity, nPrice1 / 100.0 AS Price, sBidStatus AS Status, dtBidDate AS BidDate FROM tblBid " +
+                    "WHERE sIPOCode = @ipo AND upper(sPAN) = @pan AND CAST(nApplicationNo AS TEXT) <> @app ORDER BY nApplicationNo",
+                    "@ipo", strIPOCode, "@pan", strPAN.ToUpper(), "@app", strApplicationNo)
+            };
+        }
+
+        /// <summary>Writes the rows to strFilePath as CSV with a header line.</summary>
+        public GenericResponse ExportDuplicatePANCSVFile(DataTable dtData, string strFilePath)
+        {
+            Func<object, string> csv = o =>
+            {
+                string s = Convert.ToString(o);
+                return s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? s : "\"" + s.Replace("\"", "\"\"") + "\"";
+            };
+            try
+            {
+                using (StreamWriter sw = new StreamWriter(strFilePath))
+                {
+                    sw.WriteLine(string.Join(",", dtData.Columns.Cast<DataColumn>().Select(c => csv(c.ColumnName))));
+                    foreach (DataRow dr in dtData.Rows)
+                        sw.WriteLine(string.Join(",", dr.ItemArray.Select(csv)));
+                }
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                return GenericResponse.Fail("The file could not be written: " + ex.Message);
+            }
+            return new GenericResponse();
+        }
+    }
+}
