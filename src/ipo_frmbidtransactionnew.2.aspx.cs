@@ -866,7 +866,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
             if (Page.Request.QueryString["clientid"] != null)
             {
                 Btnsearch.Visible = false;
-                txtBeneficiary.Search(Convert.ToInt32(clientID1));
+                txtBeneficiary.Search(clientID = Convert.ToInt32(clientID1));
 
                 if (txtBeneficiary.Records == "0")
                 {

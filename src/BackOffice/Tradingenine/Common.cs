@@ -1,0 +1,145 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.Web;
+using System.Web.Hosting;
+using EI.DataLayer;
+
+namespace Tradingenine.BL.ClientManager.CA
+{
+    public static class clsCommon
+    {
+        /// <summary>The bank detail id to select: the given one when it is a bank account of a client of the company, else "0".</summary>
+        public static string GetCompanyClientBankId(string companyId, int bankDetailsId)
+        {
+            object id = SqlHelper.Scalar("SELECT cb.nBankDetailsId FROM tblClientBank cb JOIN tblClient c ON c.nClientId = cb.nClientId WHERE cb.nBankDetailsId = @b AND c.nCompanyId = @co",
+                "@b", bankDetailsId, "@co", companyId);
+            return id == null ? "0" : id.ToString();
+        }
+
+        /// <summary>The client's photo (IMG) or signature (SGN) from the database as a data URL; the current URL when there is none.</summary>
+        public static string Get_ClientImageFromDB(string currentUrl, int clientId, string type)
+        {
+            DataTable dt = SqlHelper.Table("SELECT sMimeType, bImage FROM tblClientImage WHERE nClientId = @c AND sImageType = @t", "@c", clientId, "@t", type);
+            if (dt.Rows.Count == 0 || dt.Rows[0]["bImage"] == DBNull.Value)
+                return currentUrl;
+            return "data:" + dt.Rows[0]["sMimeType"] + ";base64," + Convert.ToBase64String((byte[])dt.Rows[0]["bImage"]);
+        }
+
+        /// <summary>Sends the browser to the report viewer with the given "name=value" arguments.</summary>
+        public static void RedirectT(string[] args)
+        {
+            HttpContext.Current.Response.Redirect(HttpContext.Current.Request.ApplicationPath.TrimEnd('/') + "/Reports/frmReportViewer.aspx?" + string.Join("&", args), false);
+        }
+    }
+
+    public static class CommonFunction
+    {
+        public static int GetintValue(object value)
+        {
+            int i;
+            return value != null && int.TryParse(value.ToString(), out i) ? i : 0;
+        }
+
+        public static decimal GetdecValue(object value)
+        {
+            decimal d;
+            return value != null && decimal.TryParse(value.ToString(), out d) ? d : 0;
+        }
+
+        /// <summary>"" when neither the beneficiary account nor the bank account is used by another live application in the scheme
+        /// (applications boIPOBidId and modifiedBOIPOBidId left out), else the reason.</summary>
+        public static object DuplicateAccountCheck(string dematAccNo, int bankDetailsId, int boIPOBidId, int modifiedBOIPOBidId, int schemeId, string pan, int clientId)
+        {
+            const string live = " FROM tblBOIPOBid WHERE nCompIPOSchemeId = @s AND nOrderMode <> 3 AND nBOIPOBidId NOT IN (@b, @m)";
+            object[] p = { "@s", schemeId, "@b", boIPOBidId, "@m", modifiedBOIPOBidId, "@d", dematAccNo, "@bd", bankDetailsId, "@p", pan, "@c", clientId };
+            if (Convert.ToInt32(SqlHelper.Scalar("SELECT COUNT(*)" + live + " AND sDematAccNo = @d", p)) > 0)
+                return "Beneficiary account " + dematAccNo + " is already used in another application for this scheme.";
+            if (Convert.ToInt32(SqlHelper.Scalar("SELECT COUNT(*)" + live + " AND nBankDetailsId = @bd AND @bd <> 0 AND (nClientId <> @c OR sPAN <> @p)", p)) > 0)
+                return "The bank account is already used in another client's application for this scheme.";
+            return "";
+        }
+    }
+
+    /// <summary>The back office's settings (appSettings) and the bid list's layout counters.</summary>
+    public static class FinEnTra
+    {
+        public static string ApplicationFilePath { get { return ConfigurationManager.AppSettings["ApplicationFilePath"]; } }
+        public static string IPOLogBidStatusPath { get { return HostingEnvironment.MapPath(ConfigurationManager.AppSettings["IPOLogBidStatusPath"]); } }
+        public static double TotalRow;
+        public static int ListRow;
+    }
+
+    public static class Logger
+    {
+        public static void FunctionEntry(string module, string region, string method)
+        {
+            System.Diagnostics.Trace.WriteLine(module + "." + region + "." + method + " entry");
+        }
+
+        public static void FunctionExit(string module, string region, string method)
+        {
+            System.Diagnostics.Trace.WriteLine(module + "." + region + "." + method + " exit");
+        }
+    }
+
+    public static class proj
+    {
+        public static double ConvertIntToDouble(double value)
+        {
+            return Convert.ToDouble(value);
+        }
+
+        static readonly string[] Ones = { "", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve",
+            "Thirteen", "Fourteen", "Fifteen", "Sixteen", "Seventeen", "Eighteen", "Nineteen" };
+        static readonly string[] Tens = { "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty", "Seventy", "Eighty", "Ninety" };
+
+        static string Below100(long n)
+        {
+            return n < 20 ? Ones[n] : (Tens[n / 10] + " " + Ones[n % 10]).Trim();
+        }
+
+        static string Words(long n)
+        {
+            if (n >= 10000000) return (Words(n / 10000000) + " Crore " + Words(n % 10000000)).Trim();
+            if (n >= 100000) return (Below100(n / 100000) + " Lac " + Words(n % 100000)).Trim();
+            if (n >= 1000) return (Below100(n / 1000) + " Thousand " + Words(n % 1000)).Trim();
+            if (n >= 100) return (Ones[n / 100] + " Hundred " + Below100(n % 100)).Trim();
+            return Below100(n);
+        }
+
+        /// <summary>An amount in words in Indian units (Crore, Lac, Thousand), paise after "and", ending in "Only".</summary>
+        public static string NumbersToWords(string amount)
+        {
+            decimal d = CommonFunction.GetdecValue(amount.Replace(",", ""));
+            long rupees = (long)Math.Floor(d), paise = (long)Math.Round((d - rupees) * 100);
+            string words = rupees == 0 ? "Zero" : Words(rupees);
+            return words + (paise > 0 ? " and " + Below100(paise) + " Paise" : "") + " Only";
+        }
+    }
+}
+
+namespace Tradingenine.BL.IPO
+{
+    using Tradingenine.BL.ClientManager.CA;
+
+    public static class MessageInformation
+    {
+        /// <summary>"" when the application may go on, else why not: the client's critical details changed and are not verified,
+        /// the PAN differs from the one on record, or a retail application is over Rs. 2,00,000.</summary>
+        public static string GetMessageCriticalUpdate(int clientId, int empCategory, int empMccAlert, string retail, string employee, string hni,
+            string totalAmount, DataTable clientDetails, int schemeId, string pan)
+        {
+            foreach (DataRow r in clientDetails.Rows)
+            {
+                if (Convert.ToInt32(r["bCriticalVerified"]) == 0)
+                    return "Critical details of the client were updated on " + r["dtCriticalUpdate"] + " and are not yet verified.";
+                if (!string.IsNullOrEmpty(pan) && pan != "0" && !string.Equals(pan, r["sPAN"].ToString(), StringComparison.OrdinalIgnoreCase))
+                    return "PAN " + pan + " does not match the client's PAN on record.";
+            }
+            if (string.Equals(retail, "True", StringComparison.OrdinalIgnoreCase) && CommonFunction.GetdecValue(totalAmount.Replace(",", "")) > 200000)
+                return "A retail application cannot be for more than Rs. 2,00,000.";
+            return "";
+        }
+    }
+}

@@ -1,0 +1,264 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Web;
+using Mono.Data.Sqlite;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Loads tests/data/backoffice.sql (after the schema) into the back office's database; the data file resets its tables.</summary>
+    public static class BackOfficeData
+    {
+        static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
+        public static readonly string Db = Path.Combine(Root, "src/BackOffice/Web/App_Data/ipo.db");
+
+        public static void Load()
+        {
+            Exec(File.ReadAllText(Path.Combine(Root, "src/BackOffice/Web/App_Data/schema.sql")) + File.ReadAllText(Path.Combine(Root, "tests/data/backoffice.sql")));
+        }
+
+        public static void Exec(string sql)
+        {
+            using (SqliteConnection con = new SqliteConnection("Data Source=" + Db + ";Version=3;"))
+            {
+                con.Open();
+                new SqliteCommand(sql, con).ExecuteNonQuery();
+            }
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (SqliteConnection con = new SqliteConnection("Data Source=" + Db + ";Version=3;"))
+            {
+                con.Open();
+                return new SqliteCommand(sql, con).ExecuteScalar();
+            }
+        }
+    }
+
+    [Collection("BackOffice")]
+    public class BackOfficeTests
+    {
+        const string P = "ctl00$centercontent$";
+        const string NewApp = "clientid=101%5EAsha%20Rao&CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026";
+
+        /// <summary>Each test starts from the sample data.</summary>
+        public BackOfficeTests() { BackOfficeData.Load(); }
+
+        static string Stored(int bid) { return "clientid=103%5EMeera%20Iyer&CompIPOSchemeID=501&boipobidid=" + bid + "&FromDate=13/12/2026"; }
+
+        static WebSession Open(string query)
+        {
+            WebSession s = new WebSession();
+            s.Get("/bo/Index.Aspx?UserLoginID=bo1");
+            s.Get("/bo/IPO/frmBidTransactionNew.aspx?" + query);
+            Assert.Equal(200, (int)s.Status);
+            return s;
+        }
+
+        /// <summary>The value of the input with this id (also when it is disabled).</summary>
+        static string Value(WebSession s, string id)
+        {
+            Match m = Regex.Match(s.Html, "<input[^>]*\\bid=\"" + id + "\"[^>]*>");
+            Match v = Regex.Match(m.Value, "value=\"([^\"]*)\"");
+            return v.Success ? HttpUtility.HtmlDecode(v.Groups[1].Value) : "";
+        }
+
+        static void Has(string needle, string text) { Assert.True(text != null && text.Contains(needle), "missing: " + needle); }
+
+        static void HasNot(string needle, string text) { Assert.False(text != null && text.Contains(needle), "present: " + needle); }
+
+        static bool HasButton(WebSession s, string id) { return s.Html.Contains("name=\"" + P + id + "\""); }
+
+        static string QtyName(WebSession s) { return Regex.Match(s.Html, "name=\"(" + Regex.Escape(P) + "gvwBid\\$\\w+\\$txtBidQuantity1)\"").Groups[1].Value; }
+
+        static Dictionary<string, string> F(params string[] nameValues)
+        {
+            Dictionary<string, string> d = new Dictionary<string, string>();
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                d[nameValues[i].StartsWith("ctl00") ? nameValues[i] : P + nameValues[i]] = nameValues[i + 1];
+            return d;
+        }
+
+        /// <summary>A new application of client 101 for one bid of 100 shares at the cut-off (120), with the declarations given.</summary>
+        static WebSession ConfirmNew(string query = NewApp, string declaration = "on")
+        {
+            WebSession s = Open(query);
+            s.Click(P + "ibClear", F("hdnNoOfApplication", "1"));
+            Dictionary<string, string> f = F(QtyName(s), "100", "cblApplicationFiles$0", "Application Form", "ckbConsent", "on", "txtEmail", "asha@example.com",
+                "txtMobile", "9800000001", "hdnRetAppliction", "True");
+            if (declaration != null)
+                f[P + "ckbLetter"] = declaration;
+            s.Click(P + "ibConfirm", f);
+            return s;
+        }
+
+        static void ClickImage(WebSession s, string id) { s.Post(new Dictionary<string, string> { { P + id + ".x", "3" }, { P + id + ".y", "3" } }); }
+
+        [Fact]
+        public void O1_OpensNewApplicationWithClientDetails()
+        {
+            WebSession s = Open(NewApp);
+            Assert.Equal("Asha Rao", Value(s, "txtApplicantName"));
+            Assert.Equal("ABCDE1234F", Value(s, "txtPAN"));
+            Assert.Equal("DP 12010600 / 1201060000012345", s.TextOf("txtBeneficiary"));
+            Has("<option selected=\"selected\" value=\"201\">HDFC Bank - A/c: 50100012345</option>", s.Html);
+            HasNot("30200099999", s.Html);
+            Has("src=\"data:image/png;base64,", s.Html);
+            Assert.Equal("Photo on record since 2026-02-01", s.TextOf("WhereConditionImg"));
+            Assert.True(HasButton(s, "ibConfirm") && !HasButton(s, "ibPreview"));
+        }
+
+        [Fact]
+        public void O1_UnknownClientIsRefused()
+        {
+            WebSession s = Open("clientid=999%5ENobody&CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026");
+            Assert.Equal("Client Not Exists.", s.TextOf("lblValidMsg"));
+            Has("data-popup=\"pnlMsg\" data-shown=\"true\"", s.Html);
+        }
+
+        [Fact]
+        public void O2_OpensStoredApplicationWithButtonsOfItsStatus()
+        {
+            WebSession s = Open(Stored(902));
+            Assert.Equal("00000", Value(s, "txtOutResponseCode"));
+            Assert.Equal("ACME000902", Value(s, "txtApplicationNo"));
+            Assert.Equal("CNF00000902", Value(s, "txtConfirmationNo"));
+            Assert.True(HasButton(s, "ibPreview") && HasButton(s, "btnRemove") && !HasButton(s, "ibConfirm"));
+            Assert.Equal("120", s.TextOf("lblTotBidQty"));
+
+            s = Open(Stored(903));
+            Assert.Equal("PAN does not match the depository records.", s.TextOf("lblRejectReasonComVal"));
+            Assert.False(HasButton(s, "ibPreview") || HasButton(s, "btnAdd") || HasButton(s, "btnRemove"));
+
+            s = Open(Stored(905));
+            Assert.True(HasButton(s, "ibPreview") && !HasButton(s, "btnRemove") && !HasButton(s, "ibInitiateRemove"));
+        }
+
+        [Fact]
+        public void O3_ShowsTheClientsActiveFolios()
+        {
+            WebSession s = Open(NewApp);
+            ClickImage(s, "ibBenficiery");
+            string folios = s.TextOf("tblFolios");
+            Has("F-1001", folios);
+            Has("Equity Growth Fund", folios);
+            HasNot("F-1002", folios);
+        }
+            [Fact]
+        public void O4_PreviewsStoredApplicationWithAmountInWords()
+        {
+            WebSession s = Open(Stored(902));
+            s.Click(P + "ibPreview");
+            Assert.Equal("100-120", s.TextOf("lblIPOPrice"));
+            Assert.Equal("One Hundred Twenty", s.TextOf("lblAmtInWords"));
+            Assert.Equal("CDEFG3456H_1203840000034567_120_501", s.TextOf("lblCRN"));
+            Has("Applicant Meera Iyer", Regex.Replace(s.TextOf("divPreview"), "\\s+", " "));
+            Has("width:3mm", s.Html);
+            Assert.True(HasButton(s, "ibConfirm") && !HasButton(s, "ibPreview"));
+        }
+
+        [Fact]
+        public void O4_PreviewRefusesDuplicatesAndBidsOverTheCutOff()
+        {
+            WebSession s = Open(Stored(902));
+            s.Click(P + "ibPreview", F("txtEmail", "kiran@example.com"));
+            Assert.Equal("Duplicate application for this scheme would not be processed.", s.TextOf("lblValidMsg"));
+            s = Open(Stored(902));
+            s.Click(P + "ibPreview", F("txtPAN", "DEFGH4567J"));
+            Assert.Equal("Client already applied by another Client!", s.TextOf("lblValidMsg"));
+            s = Open(Stored(902));
+            BackOfficeData.Exec("UPDATE tblIPOScheme SET nMaxPrice = 110 WHERE nCompIPOSchemeId = 501");
+            s.Click(P + "ibPreview");
+            BackOfficeData.Exec("UPDATE tblIPOScheme SET nMaxPrice = 120 WHERE nCompIPOSchemeId = 501");
+            Has("You cannot bid for an amount more than the max cut off price.", s.Html);
+        }
+
+        [Fact]
+        public void O5_ConfirmStoresApplicationNotifiesAndSavesSlips()
+        {
+            WebSession s = ConfirmNew();
+            Assert.Equal("00000", Value(s, "txtOutResponseCode"));
+            Assert.Equal("ACME000908", Value(s, "txtApplicationNo"));
+            Assert.Equal("CNF00000908", Value(s, "txtConfirmationNo"));
+            Assert.Equal("100|12000|1", BackOfficeData.Scalar("SELECT nQuantity || '|' || nAmount || '|' || nStatus FROM tblBOIPOBid WHERE nBOIPOBidId = 908"));
+            Assert.Equal("EMAIL asha@example.com,SMS 9800000001", BackOfficeData.Scalar("SELECT group_concat(sChannel || ' ' || sTo) FROM tblNotification"));
+            Assert.Equal(1L, BackOfficeData.Scalar("SELECT COUNT(*) FROM tblCashSlip WHERE nClientId = 101"));
+            Assert.Equal(1L, BackOfficeData.Scalar("SELECT COUNT(*) FROM tblFolioSlip WHERE nClientId = 101"));
+        }
+
+        [Fact]
+        public void O5_ConfirmRefusals()
+        {
+            WebSession s = Open(NewApp);
+            s.Click(P + "ibConfirm");
+            Assert.Equal("There must be atleast one bid.", s.TextOf("lblValidMsg"));
+            Has("Please select the below mentioned declaration.", ConfirmNew(declaration: null).TextOf("lblValidMsg"));
+            Assert.Equal("The IPO scheme is not open for bidding.", ConfirmNew(NewApp.Replace("501", "502")).TextOf("lblValidMsg"));
+            ConfirmNew();
+            Assert.Equal("Beneficiary account 1201060000012345 is already used in another application for this scheme.", ConfirmNew().TextOf("lblValidMsg"));
+            Assert.Equal("Critical details of the client were updated on 2026-01-10 and are not yet verified.",
+                ConfirmNew("clientid=102%5EVikram%20Shah&CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026").TextOf("lblValidMsg"));
+        }
+
+        [Fact]
+        public void O6_ModifiesAndRemovesStoredApplications()
+        {
+            WebSession s = Open(Stored(902));
+            s.Click(P + "btnAdd");
+            s.Click(P + "ibPreview", F("difBoidInfo$rblMode", "2", QtyName(s), "150"));
+            s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
+            Assert.Equal("Application modified.", Value(s, "txtOutResponseDesc"));
+            Assert.Equal("150|18000|2", BackOfficeData.Scalar("SELECT nQuantity || '|' || nAmount || '|' || nOrderMode FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
+
+            s = Open(Stored(904));
+            s.Click(P + "ibInitiateRemove");
+            Has("difBoidInfo$rblMode", s.Html);
+            s = Open(Stored(902));
+            s.Click(P + "btnRemove");
+            s.Click(P + "ibPreview");
+            s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
+            Assert.Equal("Application cancelled.", BackOfficeData.Scalar("SELECT sResponseDesc FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
+        }
+
+        [Fact]
+        public void O7_CancelClearAndPreference()
+        {
+            WebSession s = Open(Stored(902));
+            s.Click(P + "ibPreview");
+            s.Click(P + "ibCancel");
+            Assert.False(HasButton(s, "ibPreview") || HasButton(s, "ibConfirm") || HasButton(s, "btnAdd") || HasButton(s, "btnRemove"));
+            s = Open(NewApp);
+            s.Click(P + "ibClear", F("hdnNoOfApplication", "2"));
+            Assert.Equal("2", s.Fields[P + "hdnNoOfApplication"]);
+            Assert.Equal(2, Regex.Matches(s.Html, "txtBidQuantity1").Count / 2);
+            s.Post(null, P + "Pnltab");
+            Has("data-popup=\"pnlPreference\" data-shown=\"true\"", s.Html);
+        }
+
+        [Fact]
+        public void O8_PrintsSlipsAndLetterThroughTheReportViewer()
+        {
+            WebSession s = ConfirmNew();
+            s.Click(P + "ibPrintFolioSlip");
+            Assert.Equal("/bo/Reports/frmReportViewer.aspx?unid=" + BackOfficeData.Scalar("SELECT MAX(nSlipId) FROM tblFolioSlip") + "&rpt=rptFolioPayinslip", s.Location);
+            BackOfficeData.Load();
+            s = ConfirmNew();
+            s.Click(P + "ibPrintCashSlip");
+            Assert.Equal("/bo/Reports/frmReportViewer.aspx?unid=" + BackOfficeData.Scalar("SELECT MAX(nSlipId) FROM tblCashSlip") + "&rpt=rptOverCounterPayinslip", s.Location);
+            s = Open(NewApp);
+            s.Click(P + "ibLetter");
+            Assert.Equal("/bo/Reports/frmReportViewer.aspx?letter=L2", s.Location);
+        }
+
+        [Fact]
+        public void O9_ShowsClientPhotoAndSignatureFromTheDatabase()
+        {
+            WebSession s = Open(NewApp);
+            ClickImage(s, "ibClient");
+            Assert.Equal(2, Regex.Matches(s.Html, "<img id=\"img(Client|Sign)\" src=\"data:image/png;base64,").Count);
+        }
+    }
+}
