@@ -114,8 +114,8 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
     /// <summary>
     /// Loads the stored bid for modify or view. strMode is the query string's BidMode, so a view
-    /// (any mode other than new or modify) reaches LoadBidDetails as ClosedOutPut and is then
-    /// locked by DisableReadonlyFields.
+    /// (ClosedOutPut) reaches LoadBidDetails as such; any mode other than modify is then locked by
+    /// DisableReadonlyFields.
     /// </summary>
     private void GetBidDetails(string strIPOCode, string strApplicationNo, string strMode)
     {
@@ -190,15 +190,16 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
     }
 
     /// <summary>
-    /// Total of the rows' payable amounts (after discount); a blank row counts as 0.
+    /// The rows are alternative bids, so the payable amount is the largest row's payable amount
+    /// (after discount), like the best bid; a blank row counts as 0.
     /// </summary>
     private string CalculatePayableAmount()
     {
         double dPayable = 0, dRow;
         foreach (Label lblRow in new Label[] { txtPayableAmt1, txtPayableAmt2, txtPayableAmt3 })
         {
-            if (double.TryParse(lblRow.Text, out dRow))
-                dPayable += dRow;
+            if (double.TryParse(lblRow.Text, out dRow) && dRow > dPayable)
+                dPayable = dRow;
         }
         return dPayable.ToString("0.00");
     }
