@@ -65,8 +65,9 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
     /// <summary>
     /// Loads a registered client (client id + group id) into the client fields, with the client's
     /// beneficiary accounts and the DP of the first one. bShowBalance also shows the client's IPO
-    /// balance, which the refresh button reloads for the signed-in client. An unknown client shows
-    /// the business layer's message and returns false.
+    /// balance, which the refresh button reloads for the signed-in client. For an offer for sale the
+    /// client's exchanges and UCC follow (BindUCC). An unknown client shows the business layer's
+    /// message and returns false.
     /// </summary>
     private bool IsClientDetailsAvailable(string strClientId, string strGroupId, bool bShowBalance)
     {
@@ -99,6 +100,8 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
                 if (bShowBalance)
                     lblAvailAmt.Text = objUser.IPOBalance.ToString("0.00");
+                if (hdOfferType.Value == ((int)Offer_Type.OFFER_FOR_SALE).ToString())
+                    BindUCC();
             }
         }
         catch (Exception ex)
