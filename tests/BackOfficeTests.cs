@@ -1,51 +1,22 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Web;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>Loads tests/data/backoffice.sql (after the schema) into the back office's database; the data file resets its tables.</summary>
-    public static class BackOfficeData
-    {
-        static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../.."));
-        public static readonly string Db = Path.Combine(Root, "src/BackOffice/Web/App_Data/ipo.db");
-
-        public static void Load()
-        {
-            Exec(File.ReadAllText(Path.Combine(Root, "src/BackOffice/Web/App_Data/schema.sql")) + File.ReadAllText(Path.Combine(Root, "tests/data/backoffice.sql")));
-        }
-
-        public static void Exec(string sql)
-        {
-            using (SqliteConnection con = new SqliteConnection("Data Source=" + Db + ";Version=3;"))
-            {
-                con.Open();
-                new SqliteCommand(sql, con).ExecuteNonQuery();
-            }
-        }
-
-        public static object Scalar(string sql)
-        {
-            using (SqliteConnection con = new SqliteConnection("Data Source=" + Db + ";Version=3;"))
-            {
-                con.Open();
-                return new SqliteCommand(sql, con).ExecuteScalar();
-            }
-        }
-    }
-
-    [Collection("BackOffice")]
     public class BackOfficeTests
     {
         const string P = "ctl00$centercontent$";
         const string NewApp = "clientid=101%5EAsha%20Rao&CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026";
 
-        /// <summary>Each test starts from the sample data.</summary>
-        public BackOfficeTests() { BackOfficeData.Load(); }
+        static readonly string Root = Path.Combine(Database.Root, "src", "BackOffice", "Web");
+
+        /// <summary>Each test starts from a database made anew with the sample data.</summary>
+        public BackOfficeTests() { Database.Reset(Root, "backoffice.sql"); }
+
+        static string Query(string sql) { return Database.Query(Root, sql); }
 
         static string Stored(int bid) { return "clientid=103%5EMeera%20Iyer&CompIPOSchemeID=501&boipobidid=" + bid + "&FromDate=13/12/2026"; }
 
@@ -65,10 +36,6 @@ namespace Tests
             Match v = Regex.Match(m.Value, "value=\"([^\"]*)\"");
             return v.Success ? HttpUtility.HtmlDecode(v.Groups[1].Value) : "";
         }
-
-        static void Has(string needle, string text) { Assert.True(text != null && text.Contains(needle), "missing: " + needle); }
-
-        static void HasNot(string needle, string text) { Assert.False(text != null && text.Contains(needle), "present: " + needle); }
 
         static bool HasButton(WebSession s, string id) { return s.Html.Contains("name=\"" + P + id + "\""); }
 
@@ -104,9 +71,9 @@ namespace Tests
             Assert.Equal("Asha Rao", Value(s, "txtApplicantName"));
             Assert.Equal("ABCDE1234F", Value(s, "txtPAN"));
             Assert.Equal("DP 12010600 / 1201060000012345", s.TextOf("txtBeneficiary"));
-            Has("<option selected=\"selected\" value=\"201\">HDFC Bank - A/c: 50100012345</option>", s.Html);
-            HasNot("30200099999", s.Html);
-            Has("src=\"data:image/png;base64,", s.Html);
+            Assert.Contains("<option selected=\"selected\" value=\"201\">HDFC Bank - A/c: 50100012345</option>", s.Html);
+            Assert.DoesNotContain("30200099999", s.Html);
+            Assert.Contains("src=\"data:image/png;base64,", s.Html);
             Assert.Equal("Photo on record since 2026-02-01", s.TextOf("WhereConditionImg"));
             Assert.True(HasButton(s, "ibConfirm") && !HasButton(s, "ibPreview"));
         }
@@ -116,7 +83,7 @@ namespace Tests
         {
             WebSession s = Open("clientid=999%5ENobody&CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026");
             Assert.Equal("Client Not Exists.", s.TextOf("lblValidMsg"));
-            Has("data-popup=\"pnlMsg\" data-shown=\"true\"", s.Html);
+            Assert.Contains("data-popup=\"pnlMsg\" data-shown=\"true\"", s.Html);
         }
 
         [Fact]
@@ -143,11 +110,12 @@ namespace Tests
             WebSession s = Open(NewApp);
             ClickImage(s, "ibBenficiery");
             string folios = s.TextOf("tblFolios");
-            Has("F-1001", folios);
-            Has("Equity Growth Fund", folios);
-            HasNot("F-1002", folios);
+            Assert.Contains("F-1001", folios);
+            Assert.Contains("Equity Growth Fund", folios);
+            Assert.DoesNotContain("F-1002", folios);
         }
-            [Fact]
+
+        [Fact]
         public void O4_PreviewsStoredApplicationWithAmountInWords()
         {
             WebSession s = Open(Stored(902));
@@ -155,8 +123,8 @@ namespace Tests
             Assert.Equal("100-120", s.TextOf("lblIPOPrice"));
             Assert.Equal("One Hundred Twenty", s.TextOf("lblAmtInWords"));
             Assert.Equal("CDEFG3456H_1203840000034567_120_501", s.TextOf("lblCRN"));
-            Has("Applicant Meera Iyer", Regex.Replace(s.TextOf("divPreview"), "\\s+", " "));
-            Has("width:3mm", s.Html);
+            Assert.Contains("Applicant Meera Iyer", Regex.Replace(s.TextOf("divPreview"), "\\s+", " "));
+            Assert.Contains("width:3mm", s.Html);
             Assert.True(HasButton(s, "ibConfirm") && !HasButton(s, "ibPreview"));
         }
 
@@ -170,10 +138,9 @@ namespace Tests
             s.Click(P + "ibPreview", F("txtPAN", "DEFGH4567J"));
             Assert.Equal("Client already applied by another Client!", s.TextOf("lblValidMsg"));
             s = Open(Stored(902));
-            BackOfficeData.Exec("UPDATE tblIPOScheme SET nMaxPrice = 110 WHERE nCompIPOSchemeId = 501");
+            Query("UPDATE tblIPOScheme SET nMaxPrice = 110 WHERE nCompIPOSchemeId = 501");
             s.Click(P + "ibPreview");
-            BackOfficeData.Exec("UPDATE tblIPOScheme SET nMaxPrice = 120 WHERE nCompIPOSchemeId = 501");
-            Has("You cannot bid for an amount more than the max cut off price.", s.Html);
+            Assert.Contains("You cannot bid for an amount more than the max cut off price.", s.Html);
         }
 
         [Fact]
@@ -183,10 +150,10 @@ namespace Tests
             Assert.Equal("00000", Value(s, "txtOutResponseCode"));
             Assert.Equal("ACME000908", Value(s, "txtApplicationNo"));
             Assert.Equal("CNF00000908", Value(s, "txtConfirmationNo"));
-            Assert.Equal("100|12000|1", BackOfficeData.Scalar("SELECT nQuantity || '|' || nAmount || '|' || nStatus FROM tblBOIPOBid WHERE nBOIPOBidId = 908"));
-            Assert.Equal("EMAIL asha@example.com,SMS 9800000001", BackOfficeData.Scalar("SELECT group_concat(sChannel || ' ' || sTo) FROM tblNotification"));
-            Assert.Equal(1L, BackOfficeData.Scalar("SELECT COUNT(*) FROM tblCashSlip WHERE nClientId = 101"));
-            Assert.Equal(1L, BackOfficeData.Scalar("SELECT COUNT(*) FROM tblFolioSlip WHERE nClientId = 101"));
+            Assert.Equal("100|12000|1", Query("SELECT nQuantity || '|' || nAmount || '|' || nStatus FROM tblBOIPOBid WHERE nBOIPOBidId = 908"));
+            Assert.Equal("EMAIL asha@example.com,SMS 9800000001", Query("SELECT group_concat(sChannel || ' ' || sTo) FROM tblNotification"));
+            Assert.Equal("1", Query("SELECT COUNT(*) FROM tblCashSlip WHERE nClientId = 101"));
+            Assert.Equal("1", Query("SELECT COUNT(*) FROM tblFolioSlip WHERE nClientId = 101"));
         }
 
         [Fact]
@@ -195,7 +162,7 @@ namespace Tests
             WebSession s = Open(NewApp);
             s.Click(P + "ibConfirm");
             Assert.Equal("There must be atleast one bid.", s.TextOf("lblValidMsg"));
-            Has("Please select the below mentioned declaration.", ConfirmNew(declaration: null).TextOf("lblValidMsg"));
+            Assert.Contains("Please select the below mentioned declaration.", ConfirmNew(declaration: null).TextOf("lblValidMsg"));
             Assert.Equal("The IPO scheme is not open for bidding.", ConfirmNew(NewApp.Replace("501", "502")).TextOf("lblValidMsg"));
             ConfirmNew();
             Assert.Equal("Beneficiary account 1201060000012345 is already used in another application for this scheme.", ConfirmNew().TextOf("lblValidMsg"));
@@ -211,16 +178,16 @@ namespace Tests
             s.Click(P + "ibPreview", F("difBoidInfo$rblMode", "2", QtyName(s), "150"));
             s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
             Assert.Equal("Application modified.", Value(s, "txtOutResponseDesc"));
-            Assert.Equal("150|18000|2", BackOfficeData.Scalar("SELECT nQuantity || '|' || nAmount || '|' || nOrderMode FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
+            Assert.Equal("150|18000|2", Query("SELECT nQuantity || '|' || nAmount || '|' || nOrderMode FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
 
             s = Open(Stored(904));
             s.Click(P + "ibInitiateRemove");
-            Has("difBoidInfo$rblMode", s.Html);
+            Assert.Contains("difBoidInfo$rblMode", s.Html);
             s = Open(Stored(902));
             s.Click(P + "btnRemove");
             s.Click(P + "ibPreview");
             s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
-            Assert.Equal("Application cancelled.", BackOfficeData.Scalar("SELECT sResponseDesc FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
+            Assert.Equal("Application cancelled.", Query("SELECT sResponseDesc FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
         }
 
         [Fact]
@@ -235,30 +202,27 @@ namespace Tests
             Assert.Equal("2", s.Fields[P + "hdnNoOfApplication"]);
             Assert.Equal(2, Regex.Matches(s.Html, "txtBidQuantity1").Count / 2);
             s.Post(null, P + "Pnltab");
-            Has("data-popup=\"pnlPreference\" data-shown=\"true\"", s.Html);
+            Assert.Contains("data-popup=\"pnlPreference\" data-shown=\"true\"", s.Html);
         }
 
-        [Fact]
-        public void O8_PrintsSlipsAndLetterThroughTheReportViewer()
+        [Theory]
+        [InlineData("ibPrintFolioSlip", "unid={0}&rpt=rptFolioPayinslip", "tblFolioSlip")]
+        [InlineData("ibPrintCashSlip", "unid={0}&rpt=rptOverCounterPayinslip", "tblCashSlip")]
+        [InlineData("ibLetter", "letter=L2", "tblCashSlip")]
+        public void O8_PrintsSlipsAndLetterThroughTheReportViewer(string button, string report, string slips)
         {
             WebSession s = ConfirmNew();
-            s.Click(P + "ibPrintFolioSlip");
-            Assert.Equal("/bo/Reports/frmReportViewer.aspx?unid=" + BackOfficeData.Scalar("SELECT MAX(nSlipId) FROM tblFolioSlip") + "&rpt=rptFolioPayinslip", s.Location);
-            BackOfficeData.Load();
-            s = ConfirmNew();
-            s.Click(P + "ibPrintCashSlip");
-            Assert.Equal("/bo/Reports/frmReportViewer.aspx?unid=" + BackOfficeData.Scalar("SELECT MAX(nSlipId) FROM tblCashSlip") + "&rpt=rptOverCounterPayinslip", s.Location);
-            s = Open(NewApp);
-            s.Click(P + "ibLetter");
-            Assert.Equal("/bo/Reports/frmReportViewer.aspx?letter=L2", s.Location);
+            s.Click(P + button);
+            Assert.Equal("/bo/Reports/frmReportViewer.aspx?" + string.Format(report, Query("SELECT MAX(nSlipId) FROM " + slips)), s.Location);
         }
 
         [Fact]
         public void O9_ShowsClientPhotoAndSignatureFromTheDatabase()
         {
             WebSession s = Open(NewApp);
+            Query("UPDATE tblClientImage SET sMimeType = 'image/gif'");
             ClickImage(s, "ibClient");
-            Assert.Equal(2, Regex.Matches(s.Html, "<img id=\"img(Client|Sign)\" src=\"data:image/png;base64,").Count);
+            Assert.Equal(2, Regex.Matches(s.Html, "<img id=\"img(Client|Sign)\" src=\"data:image/gif;base64,").Count);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace BackOffice
     {
         public string DematAccount { get { return (string)ViewState["DematAccount"] ?? ""; } set { ViewState["DematAccount"] = value; } }
         public int DPID { get { return (int?)ViewState["DPID"] ?? 0; } set { ViewState["DPID"] = value; } }
-        public string WhereCondition { get { return (string)ViewState["WhereCondition"] ?? " 1=1 "; } set { ViewState["WhereCondition"] = value; } }
+        public string WhereCondition { get; set; } = " 1=1 ";
         public string Records { get; private set; }
         public string ErrorMsg { get; private set; }
 
@@ -82,13 +82,7 @@ namespace BackOffice
     /// <summary>The files attached to the application.</summary>
     public class ApplicationFiles : WebControl
     {
-        public string[] files { get { return (string[])ViewState["files"]; } set { ViewState["files"] = value; } }
-
-        protected override void RenderContents(HtmlTextWriter writer)
-        {
-            if (files != null)
-                writer.WriteEncodedText(string.Join(", ", files));
-        }
+        public string[] files { get; set; }
     }
 
     /// <summary>The purpose of lodgement printed on the application.</summary>

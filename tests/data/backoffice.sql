@@ -1,15 +1,11 @@
--- Sample data of the back-office application (loaded over App_Data/ipo.db by the tests; it resets the tables it fills).
-DELETE FROM tblCompany; DELETE FROM tblUser; DELETE FROM tblClient; DELETE FROM tblDPAccount; DELETE FROM tblBankState; DELETE FROM tblBank;
-DELETE FROM tblBankBranch; DELETE FROM tblClientBank; DELETE FROM tblClientImage; DELETE FROM tblFolio; DELETE FROM tblIPOScheme;
-DELETE FROM tblIPOSchemeFile; DELETE FROM tblBOIPOBid; DELETE FROM tblCashSlip; DELETE FROM tblFolioSlip; DELETE FROM tblNotification;
-INSERT INTO tblCompany VALUES (1, 'Demo Securities');
+-- Sample data of the back-office application (the tests load it into a database made anew from App_Data/schema.sql).
 INSERT INTO tblUser VALUES (1, 'bo1', 'Back Office One', 1, 7, 1);
 INSERT INTO tblClient VALUES (101, 1, 'Asha Rao', 'ABCDE1234F', 'asha@example.com', '9800000001', NULL, 1),
     (102, 1, 'Vikram Shah', 'BCDEF2345G', 'vikram@example.com', '9800000002', '2026-01-10', 0),
     (103, 1, 'Meera Iyer', 'CDEFG3456H', 'meera@example.com', '9800000003', NULL, 1),
     (104, 1, 'Kiran Das', 'DEFGH4567J', 'kiran@example.com', '9800000004', NULL, 1);
-INSERT INTO tblDPAccount VALUES (1, 101, 12010600, 'Demo DP', '1201060000012345', 1), (2, 102, 12010600, 'Demo DP', '1201060000023456', 1),
-    (3, 103, 12038400, 'Other DP', '1203840000034567', 1), (4, 104, 12010600, 'Demo DP', '1201060000045678', 1);
+INSERT INTO tblDPAccount VALUES (1, 101, 12010600, '1201060000012345', 1), (2, 102, 12010600, '1201060000023456', 1),
+    (3, 103, 12038400, '1203840000034567', 1), (4, 104, 12010600, '1201060000045678', 1);
 INSERT INTO tblBankState VALUES (27, 'Maharashtra'), (29, 'Karnataka');
 INSERT INTO tblBank VALUES (1, 'HDFC Bank'), (2, 'State Bank of India');
 INSERT INTO tblBankBranch VALUES (11, 1, 27, 'Fort, Mumbai', '400240002'), (12, 2, 29, 'MG Road, Bengaluru', '560002003');

@@ -26,13 +26,11 @@ namespace Tradingenine.BL.ClientManager
     /// <summary>The client's beneficiary (demat) accounts and the bank accounts linked to them.</summary>
     public class DPClientMgr
     {
-        /// <summary>The bank accounts of a beneficiary account as Bank_ID / Bank_Details ("bank - A/c: number"); false when there are none.</summary>
+        /// <summary>The bank accounts of a beneficiary account (only verified ones when BankVerified) as Bank_ID / Bank_Details ("bank - A/c: number"); false when there are none.</summary>
         public bool FillClientBanl(ClientBankDetailsEBo o, ref object result)
         {
             ClientBank b = o.Get_ClientBank;
-            DataTable dt = SqlHelper.Table(@"SELECT cb.nBankDetailsId Bank_ID, bk.sBankName || ' - A/c: ' || cb.sAccountNo ||
-                CASE WHEN cb.bVerified = 1 THEN '' ELSE ' - NOT VERIFIED' END Bank_Details
-                FROM tblClientBank cb JOIN tblBankBranch br ON br.nBranchId = cb.nBranchId JOIN tblBank bk ON bk.nBankCode = br.nBankCode
+            DataTable dt = SqlHelper.Table(@"SELECT cb.nBankDetailsId Bank_ID, bk.sBankName || ' - A/c: ' || cb.sAccountNo Bank_Details FROM tblClientBank cb JOIN tblBankBranch br ON br.nBranchId = cb.nBranchId JOIN tblBank bk ON bk.nBankCode = br.nBankCode
                 WHERE cb.sDematAccNo = @demat AND cb.nDPId = @dp AND (@v = 0 OR cb.bVerified = 1) ORDER BY cb.nBankDetailsId",
                 "@demat", b.DematAccNo, "@dp", b.DPId, "@v", b.BankVerified ? 1 : 0);
             result = dt;
@@ -54,11 +52,9 @@ namespace Tradingenine.BL.ClientManager
         /// <summary>The client's folios, optionally of one folio number or beneficiary account; closed folios only when asked.</summary>
         public DataSet GetClientFolioDetails(int clientId, string folioNo, string dematAccNo, bool withClosed)
         {
-            DataSet ds = new DataSet();
-            ds.Tables.Add(SqlHelper.Table(@"SELECT sFolioNo, sSchemeName, sDematAccNo, nUnits FROM tblFolio
+            return SqlHelper.Table(@"SELECT sFolioNo, sSchemeName, sDematAccNo, nUnits FROM tblFolio
                 WHERE nClientId = @c AND (@f IS NULL OR sFolioNo = @f) AND (@d IS NULL OR sDematAccNo = @d) AND (@all = 1 OR bActive = 1) ORDER BY sFolioNo",
-                "@c", clientId, "@f", folioNo, "@d", dematAccNo, "@all", withClosed ? 1 : 0));
-            return ds;
+                "@c", clientId, "@f", folioNo, "@d", dematAccNo, "@all", withClosed ? 1 : 0).DataSet;
         }
     }
 

@@ -1,9 +1,8 @@
 -- Schema of the back-office application's database (App_Data/ipo.db is made from this file when missing).
-CREATE TABLE IF NOT EXISTS tblCompany (nCompanyId INTEGER PRIMARY KEY, sCompanyName TEXT);
 CREATE TABLE IF NOT EXISTS tblUser (nUserId INTEGER PRIMARY KEY, sLoginId TEXT UNIQUE, sUserName TEXT, nCompanyId INTEGER, nClientRepId INTEGER, nMarketId INTEGER);
 CREATE TABLE IF NOT EXISTS tblClient (nClientId INTEGER PRIMARY KEY, nCompanyId INTEGER, sClientName TEXT, sPAN TEXT, sEmail TEXT, sMobile TEXT,
     dtCriticalUpdate TEXT, bCriticalVerified INTEGER NOT NULL DEFAULT 1);
-CREATE TABLE IF NOT EXISTS tblDPAccount (nDPAccountId INTEGER PRIMARY KEY, nClientId INTEGER, nDPId INTEGER, sDPName TEXT, sDematAccNo TEXT,
+CREATE TABLE IF NOT EXISTS tblDPAccount (nDPAccountId INTEGER PRIMARY KEY, nClientId INTEGER, nDPId INTEGER, sDematAccNo TEXT,
     bActive INTEGER NOT NULL DEFAULT 1);
 CREATE TABLE IF NOT EXISTS tblBankState (nStateCode INTEGER PRIMARY KEY, sStateName TEXT);
 CREATE TABLE IF NOT EXISTS tblBank (nBankCode INTEGER PRIMARY KEY, sBankName TEXT);
