@@ -53,9 +53,10 @@ CONF
         > "$RUN/fastcgi.log" 2>&1 &
     echo $! > "$RUN/fastcgi.pid"
     nginx -c "$RUN/nginx.conf"
-    # Wait until the server answers.
-    for i in $(seq 1 60); do
-        if curl -s -o /dev/null "http://127.0.0.1:$PORT/"; then break; fi
+    # Wait until the application answers (nginx says 502 until fastcgi-mono-server4 listens).
+    for i in $(seq 1 120); do
+        code=$(curl -s -o /dev/null -w "%{http_code}" "http://127.0.0.1:$PORT/SignIn.aspx" || true)
+        if [ "$code" != "000" ] && [ "$code" != "502" ]; then break; fi
         sleep 1
     done
     echo "host on http://127.0.0.1:$PORT/"

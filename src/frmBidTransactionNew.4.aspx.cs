@@ -201,7 +201,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                     }
                     if (bExists)
                     {
-                        ddlBeneficiaryId.SelectedValue = objTransaction.User.BeneficiaryId;
+                        ddlBeneficiaryId.SelectedValue = strBeneficiaryId;
                     }
                     else
                     {
@@ -508,10 +508,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
         // Without the flag, the parsed value is subtracted as a flat amount per share.
         if (((hdnRetDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "1") || (hdnNIBDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "2") || (hdnQIBDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "3") || (hdnEMPDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "4") || (hdnNonCustDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == EnumCategory.NON.ToString())))
         {
-            // discPercent is overwritten here with the per-share amount. Later uses in this method
-            // see that amount, not the original percentage.
-            discPercent = Convert.ToSingle(txtPrice1.Text) * (discPercent / 100);
-            payableAmt = Convert.ToString(Convert.ToSingle(txtAmt1.Text)  - (objTransaction.Quantity1 * discPercent));
+            payableAmt = Convert.ToString(Convert.ToSingle(txtAmt1.Text)  - (objTransaction.Quantity1 * Convert.ToSingle(txtPrice1.Text) * (discPercent / 100)));
         }
         else
         {
