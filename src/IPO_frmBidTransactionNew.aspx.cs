@@ -363,7 +363,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
                 string strPrice = ((System.Web.UI.WebControls.TextBox)(tblTrans.FindControl(strPriceID))).Text;
                 if (strPrice != string.Empty)
                 {
-                    if ((Convert.ToInt32(strARPrice[i - 1]) - Convert.ToInt32(strPrice)) != 0)
+                    if ((Convert.ToDouble(strARPrice[i - 1]) - Convert.ToDouble(strPrice)) != 0)
                     {
                         FT.BasePage.ShowCustomizedErrorMessage("Bid Price Revision not allowed", Page, this.GetType());
                         return false;
@@ -403,7 +403,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
                         string strPrice = ((System.Web.UI.WebControls.TextBox)(tblTrans.FindControl(strPriceID))).Text;
                         if (strPrice != string.Empty)
                         {
-                            if ((Convert.ToInt32(strARPrice[i - 1]) - Convert.ToInt32(strPrice)) > 0)
+                            if ((Convert.ToDouble(strARPrice[i - 1]) - Convert.ToDouble(strPrice)) > 0)
                             {
                                 FT.BasePage.ShowCustomizedErrorMessage("Lower Bid Price Revision is not allowed", Page, this.GetType());
                                 return false;
@@ -435,7 +435,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
                         string strPrice = ((System.Web.UI.WebControls.TextBox)(tblTrans.FindControl(strPriceID))).Text;
                         if (strPrice != string.Empty)
                         {
-                            if ((Convert.ToInt32(strARPrice[i - 1]) - Convert.ToInt32(strPrice)) < 0)
+                            if ((Convert.ToDouble(strARPrice[i - 1]) - Convert.ToDouble(strPrice)) < 0)
                             {
                                 FT.BasePage.ShowCustomizedErrorMessage("Upper Bid Price Revision is not allowed", Page, this.GetType());
                                 return false;
@@ -467,7 +467,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
                         string strPrice = ((System.Web.UI.WebControls.TextBox)(tblTrans.FindControl(strPriceID))).Text;
                         if (strPrice != string.Empty)
                         {
-                            if ((Convert.ToInt32(strARPrice[i - 1]) - Convert.ToInt32(strPrice)) != 0)
+                            if ((Convert.ToDouble(strARPrice[i - 1]) - Convert.ToDouble(strPrice)) != 0)
                             {
                                 FT.BasePage.ShowCustomizedErrorMessage("Bid Price Revision is not allowed", Page, this.GetType());
                                 return false;

@@ -344,7 +344,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
                             // Both sides are scaled to hundredths before the remainder is taken.
                             // For example, price 101.50 with tick 0.05 gives 10150 % 5 = 0, which
                             // passes. Price 101.52 gives 10152 % 5 = 2, which fails.
-                            if (((dblPrice1 * 100) % (dblTickSize * 100)) != 0)
+                            if ((Math.Round(dblPrice1 * 100) % Math.Round(dblTickSize * 100)) != 0)
                             {
                                 Ret = false;
                                 strErrorMsg = strErrorMsg + "<br/><li> Price 1(Rs.) should be in mulitiples of Tick size " + dblTickSize;
@@ -376,7 +376,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
                             {
                                 // Same scaled tick test as Price1. For example, 99.95 with tick
                                 // 0.05 gives 9995 % 5 = 0.
-                                if (((dblPrice2 * 100) % (dblTickSize * 100)) != 0)
+                                if ((Math.Round(dblPrice2 * 100) % Math.Round(dblTickSize * 100)) != 0)
                                 {
                                     Ret = false;
                                     strErrorMsg = strErrorMsg + "<br/><li> Price 2(Rs.) should be in mulitiples of Tick size " + dblTickSize;
@@ -407,7 +407,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
                             //Check Tick Size
                             if (dblPrice3 > 0)
                             {
-                                if (((dblPrice3 * 100) % (dblTickSize * 100)) != 0)
+                                if ((Math.Round(dblPrice3 * 100) % Math.Round(dblTickSize * 100)) != 0)
                                 {
                                     Ret = false;
                                     strErrorMsg = strErrorMsg + "<br/><li> Price 3(Rs.) should be in mulitiples of Tick size " + dblTickSize;

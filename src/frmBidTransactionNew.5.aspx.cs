@@ -370,12 +370,11 @@ public partial class IPO_frmBidTransactionNew : BasePage
             {
                 hdCapPrice = Convert.ToDouble(lblCapPrice.Text);
             }
-            // Floor and cap are compared after conversion to Int64, not as doubles.
-            if (Convert.ToInt64(strCalcPrice) < Convert.ToInt64(hdFloorPrice))
+            if (Convert.ToDouble(strCalcPrice) < hdFloorPrice)
             {
                 IsValid = false;
             }
-            if(Convert.ToInt64(strCalcPrice) > Convert.ToInt64(hdCapPrice))
+            if(Convert.ToDouble(strCalcPrice) > hdCapPrice)
             {
                 IsValid = false;
             }          
@@ -383,7 +382,7 @@ public partial class IPO_frmBidTransactionNew : BasePage
             // Both values are scaled by 100 so that tick sizes to two decimals can be checked with
             // the remainder operator. Example: price 101.50 with tick 0.50 gives 10150 % 50 = 0,
             // which is accepted.
-            if (Convert.ToDouble(strCalcPrice) > 0 && ((Convert.ToDouble(strCalcPrice) * 100) % (Convert.ToDouble(strTickSize) * 100)) != 0)
+            if (Convert.ToDouble(strCalcPrice) > 0 && (Math.Round(Convert.ToDouble(strCalcPrice) * 100) % Math.Round(Convert.ToDouble(strTickSize) * 100)) != 0)
             {
                 IsValid = false;
             }
@@ -430,7 +429,7 @@ public partial class IPO_frmBidTransactionNew : BasePage
                 double dMktLot = Convert.ToDouble(lblMktLot.Text);
                 string strInvstAmt = txtInvstAmt.Text;
                 double dCalPrice = Convert.ToDouble(txtCalcPrice.Text);
-                long iInvstAmt = Convert.ToInt64(strInvstAmt);
+                double iInvstAmt = Convert.ToDouble(strInvstAmt);
                 double dDiscount = 0;
                 bool blnMarginDiscountType = true; //true for Percent and false for Amount
                 string strDiscount = "";

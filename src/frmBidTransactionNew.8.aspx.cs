@@ -303,12 +303,14 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
     /// <summary>
     /// The new category's prices, dates, bid types, limits, client types and payment modes; the
-    /// rows are recalculated with its discount and margin.
+    /// rows are recalculated with its discount and margin. hdChangedCatgry takes the new category
+    /// after the binding, so that back from confirmation (Confirm) BindCategryDetails still sees it
+    /// differ from hdSelectedCatgry and sets the prices for the new category's bid type.
     /// </summary>
     protected void IPOCategory_OnSelectedIndexChanged(object sender, EventArgs e)
     {
-        hdChangedCatgry.Value = ddlIPOCategory.SelectedValue;
         SetIPOMarginDetails(hdnIPOCode.Value, ddlIPOCategory.SelectedValue);
+        hdChangedCatgry.Value = ddlIPOCategory.SelectedValue;
         if (chkWalkinClient.Checked)
             BindClientType(hdnIPOCode.Value);
         else

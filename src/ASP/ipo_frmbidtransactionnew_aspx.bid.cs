@@ -19,7 +19,7 @@ namespace ASP
             table.ID = "tblBidTypes";
             table.Width = "100%";
             table.Attributes["class"] = "tblFormat";
-            RadioButtonList list = new RadioButtonList();
+            RadioButtonList list = new ItemRadioButtonList();
             rblBidType = list;
             list.ApplyStyleSheetSkin(this);
             list.ID = "rblBidType";

@@ -175,9 +175,25 @@ namespace ASP
                 __BuildControlrblPaymentMode(), "</td></tr></table>\r\n    ");
         }
 
+        /// <summary>
+        /// Mono's RadioButtonList renders each item with the list's own Enabled and ignores ListItem.Enabled,
+        /// which the code-behind sets to offer only the category's bid types and payment modes; this renders
+        /// a disabled item disabled, as ASP.NET does.
+        /// </summary>
+        private sealed class ItemRadioButtonList : RadioButtonList
+        {
+            protected override void RenderItem(ListItemType itemType, int repeatIndex, RepeatInfo repeatInfo, HtmlTextWriter writer)
+            {
+                bool bEnabled = Enabled;
+                Enabled = bEnabled && Items[repeatIndex].Enabled;
+                base.RenderItem(itemType, repeatIndex, repeatInfo, writer);
+                Enabled = bEnabled;
+            }
+        }
+
         private RadioButtonList __BuildControlrblPaymentMode()
         {
-            RadioButtonList list = new RadioButtonList();
+            RadioButtonList list = new ItemRadioButtonList();
             rblPaymentMode = list;
             list.ApplyStyleSheetSkin(this);
             list.ID = "rblPaymentMode";

@@ -1,6 +1,7 @@
 -- Schema of the bid entry application's SQLite database (App_Data/ipo.db is made from this file).
 -- Money is in rupees except in tblBid, which keeps prices and amounts in hundredths as the page does.
 -- Dates are 'YYYY-MM-DD HH:MM:SS'.
+-- Fractions are DOUBLE, not REAL: Mono.Data.Sqlite reads a REAL column as Single (a 0.05 tick came back as 0.0500000007).
 
 -- Application categories: 1 retail, 2 NII, 3 QIB, 4 employee, 99 non-custodian.
 CREATE TABLE tblAppCategory (nAppCategoryCode INTEGER PRIMARY KEY, sAppShortDesc TEXT NOT NULL);
@@ -9,20 +10,20 @@ CREATE TABLE tblAppCategory (nAppCategoryCode INTEGER PRIMARY KEY, sAppShortDesc
 -- nMarketLot = shares in a lot; nMinLot = fewest lots in a bid.
 CREATE TABLE tblIPO (
     sIPOCode TEXT PRIMARY KEY, sIPOName TEXT NOT NULL, nOfferType INTEGER NOT NULL, nIPOType INTEGER NOT NULL,
-    nRegistrarID INTEGER, sRatingAgency TEXT DEFAULT '', sIPORating TEXT DEFAULT '', nFaceValue REAL DEFAULT 0,
-    nTickSize REAL DEFAULT 1, nMarketLot INTEGER NOT NULL, nMinLot INTEGER NOT NULL);
+    nRegistrarID INTEGER, sRatingAgency TEXT DEFAULT '', sIPORating TEXT DEFAULT '', nFaceValue DOUBLE DEFAULT 0,
+    nTickSize DOUBLE DEFAULT 1, nMarketLot INTEGER NOT NULL, nMinLot INTEGER NOT NULL);
 
 -- An offer's terms per application category: prices, dates, allowed bid types (manual, cut-off,
 -- partial), modify flags (0 no lower, 1 no higher, 3 no change), margin and discount (flag 1 = percent,
 -- else amount), limits and, for offers for sale, the non-disclosure flags.
 CREATE TABLE tblIPOCategory (
     sIPOCode TEXT NOT NULL REFERENCES tblIPO(sIPOCode), nAppCategoryCode INTEGER NOT NULL REFERENCES tblAppCategory,
-    nFloorPrice REAL NOT NULL, nCapPrice REAL NOT NULL, nPartialPrice REAL DEFAULT 0,
+    nFloorPrice DOUBLE NOT NULL, nCapPrice DOUBLE NOT NULL, nPartialPrice DOUBLE DEFAULT 0,
     dtStartDate DATETIME NOT NULL, dtEndDate DATETIME NOT NULL,
     nManual INTEGER DEFAULT 1, nCutOff INTEGER DEFAULT 0, nPartial INTEGER DEFAULT 0,
     nModifyFlag INTEGER DEFAULT 2, nModifyQtyFlag INTEGER DEFAULT 2, nModifyPriceFlag INTEGER DEFAULT 2,
-    nMarginFlag INTEGER DEFAULT 1, nMargin REAL DEFAULT 100, nDiscountFlag INTEGER DEFAULT 1, nDiscount REAL DEFAULT 0,
-    nMaxAmount REAL DEFAULT 0, nMinAmount REAL DEFAULT 0, nMaxBidQty INTEGER DEFAULT 0,
+    nMarginFlag INTEGER DEFAULT 1, nMargin DOUBLE DEFAULT 100, nDiscountFlag INTEGER DEFAULT 1, nDiscount DOUBLE DEFAULT 0,
+    nMaxAmount DOUBLE DEFAULT 0, nMinAmount DOUBLE DEFAULT 0, nMaxBidQty INTEGER DEFAULT 0,
     nDisclosedFloorFlag INTEGER DEFAULT 0, nDisclosedCapFlag INTEGER DEFAULT 0,
     nDisclosedMaxAmtFlag INTEGER DEFAULT 0, nDisclosedMinAmtFlag INTEGER DEFAULT 0,
     PRIMARY KEY (sIPOCode, nAppCategoryCode));
@@ -65,7 +66,7 @@ CREATE TABLE tblClient (
     sClientId TEXT NOT NULL, sGroupId TEXT NOT NULL, sFirstName TEXT DEFAULT '', sLastName TEXT DEFAULT '',
     sPAN TEXT DEFAULT '', sBrokerCode TEXT DEFAULT '', sSubBrokerCode TEXT DEFAULT '', sAddress1 TEXT DEFAULT '',
     sClientType TEXT DEFAULT '', sCustodianCode TEXT DEFAULT '', sNSEUCC TEXT DEFAULT '', sBSEUCC TEXT DEFAULT '',
-    nIPOBalance REAL DEFAULT 0, nCashBalance REAL DEFAULT 0, PRIMARY KEY (sClientId, sGroupId));
+    nIPOBalance DOUBLE DEFAULT 0, nCashBalance DOUBLE DEFAULT 0, PRIMARY KEY (sClientId, sGroupId));
 -- Demat accounts: sBeneficiaryId is 8 digits after an NSDL DP id ('IN...'), or all 16 digits (CDSL).
 CREATE TABLE tblClientBeneficiary (sClientId TEXT NOT NULL, sGroupId TEXT NOT NULL, sDPId TEXT NOT NULL,
     sBeneficiaryId TEXT NOT NULL, sRemark TEXT DEFAULT '', PRIMARY KEY (sClientId, sGroupId, sDPId, sBeneficiaryId));
@@ -81,9 +82,9 @@ CREATE TABLE tblBid (
     sCustodianCode TEXT DEFAULT '', sDPId TEXT DEFAULT '', sDPIdName TEXT DEFAULT '', sBeneficiaryId TEXT DEFAULT '',
     sUCC TEXT DEFAULT '', nODINUser INTEGER DEFAULT 1,
     nTotalBids INTEGER DEFAULT 1, nBestBid INTEGER DEFAULT 1,
-    nQuantity1 INTEGER DEFAULT 0, nPrice1 REAL DEFAULT 0, nQuantity2 INTEGER DEFAULT 0, nPrice2 REAL DEFAULT 0,
-    nQuantity3 INTEGER DEFAULT 0, nPrice3 REAL DEFAULT 0,
-    nBestBidAmount REAL DEFAULT 0, nMarginAmount REAL DEFAULT 0, nPayableAmount REAL DEFAULT 0, nBidAmount REAL DEFAULT 0,
+    nQuantity1 INTEGER DEFAULT 0, nPrice1 DOUBLE DEFAULT 0, nQuantity2 INTEGER DEFAULT 0, nPrice2 DOUBLE DEFAULT 0,
+    nQuantity3 INTEGER DEFAULT 0, nPrice3 DOUBLE DEFAULT 0,
+    nBestBidAmount DOUBLE DEFAULT 0, nMarginAmount DOUBLE DEFAULT 0, nPayableAmount DOUBLE DEFAULT 0, nBidAmount DOUBLE DEFAULT 0,
     nPaymentMode INTEGER DEFAULT 1, sPGReferenceNo TEXT DEFAULT '', sChequeNo TEXT DEFAULT '', sMICRCode TEXT DEFAULT '',
     sChequeBranch TEXT DEFAULT '', dtChequeDate DATETIME, sASBABankCode TEXT DEFAULT '', sASBALocationCode TEXT DEFAULT '',
     sASBABranchName TEXT DEFAULT '', sASBAAccountNo TEXT DEFAULT '',
