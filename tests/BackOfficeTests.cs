@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
-using System.Web;
 using Xunit;
 
 namespace Tests
@@ -27,14 +26,6 @@ namespace Tests
             s.Get("/bo/IPO/frmBidTransactionNew.aspx?" + query);
             Assert.Equal(200, (int)s.Status);
             return s;
-        }
-
-        /// <summary>The value of the input with this id (also when it is disabled).</summary>
-        static string Value(WebSession s, string id)
-        {
-            Match m = Regex.Match(s.Html, "<input[^>]*\\bid=\"" + id + "\"[^>]*>");
-            Match v = Regex.Match(m.Value, "value=\"([^\"]*)\"");
-            return v.Success ? HttpUtility.HtmlDecode(v.Groups[1].Value) : "";
         }
 
         static bool HasButton(WebSession s, string id) { return s.Html.Contains("name=\"" + P + id + "\""); }
@@ -68,8 +59,8 @@ namespace Tests
         public void O1_OpensNewApplicationWithClientDetails()
         {
             WebSession s = Open(NewApp);
-            Assert.Equal("Asha Rao", Value(s, "txtApplicantName"));
-            Assert.Equal("ABCDE1234F", Value(s, "txtPAN"));
+            Assert.Equal("Asha Rao", s.ValueOf("txtApplicantName"));
+            Assert.Equal("ABCDE1234F", s.ValueOf("txtPAN"));
             Assert.Equal("DP 12010600 / 1201060000012345", s.TextOf("txtBeneficiary"));
             Assert.Contains("<option selected=\"selected\" value=\"201\">HDFC Bank - A/c: 50100012345</option>", s.Html);
             Assert.DoesNotContain("30200099999", s.Html);
@@ -90,9 +81,9 @@ namespace Tests
         public void O2_OpensStoredApplicationWithButtonsOfItsStatus()
         {
             WebSession s = Open(Stored(902));
-            Assert.Equal("00000", Value(s, "txtOutResponseCode"));
-            Assert.Equal("ACME000902", Value(s, "txtApplicationNo"));
-            Assert.Equal("CNF00000902", Value(s, "txtConfirmationNo"));
+            Assert.Equal("00000", s.ValueOf("txtOutResponseCode"));
+            Assert.Equal("ACME000902", s.ValueOf("txtApplicationNo"));
+            Assert.Equal("CNF00000902", s.ValueOf("txtConfirmationNo"));
             Assert.True(HasButton(s, "ibPreview") && HasButton(s, "btnRemove") && !HasButton(s, "ibConfirm"));
             Assert.Equal("120", s.TextOf("lblTotBidQty"));
 
@@ -147,9 +138,9 @@ namespace Tests
         public void O5_ConfirmStoresApplicationNotifiesAndSavesSlips()
         {
             WebSession s = ConfirmNew();
-            Assert.Equal("00000", Value(s, "txtOutResponseCode"));
-            Assert.Equal("ACME000908", Value(s, "txtApplicationNo"));
-            Assert.Equal("CNF00000908", Value(s, "txtConfirmationNo"));
+            Assert.Equal("00000", s.ValueOf("txtOutResponseCode"));
+            Assert.Equal("ACME000908", s.ValueOf("txtApplicationNo"));
+            Assert.Equal("CNF00000908", s.ValueOf("txtConfirmationNo"));
             Assert.Equal("100|12000|1", Query("SELECT nQuantity || '|' || nAmount || '|' || nStatus FROM tblBOIPOBid WHERE nBOIPOBidId = 908"));
             Assert.Equal("EMAIL asha@example.com,SMS 9800000001", Query("SELECT group_concat(sChannel || ' ' || sTo) FROM tblNotification"));
             Assert.Equal("1", Query("SELECT COUNT(*) FROM tblCashSlip WHERE nClientId = 101"));
@@ -177,7 +168,7 @@ namespace Tests
             s.Click(P + "btnAdd");
             s.Click(P + "ibPreview", F("difBoidInfo$rblMode", "2", QtyName(s), "150"));
             s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
-            Assert.Equal("Application modified.", Value(s, "txtOutResponseDesc"));
+            Assert.Equal("Application modified.", s.ValueOf("txtOutResponseDesc"));
             Assert.Equal("150|18000|2", Query("SELECT nQuantity || '|' || nAmount || '|' || nOrderMode FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
 
             s = Open(Stored(904));

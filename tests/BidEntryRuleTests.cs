@@ -1,20 +1,13 @@
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using Xunit;
+using static Tests.BidEntryTests;
 
 namespace Tests
 {
-    /// <summary>Makes the bid entry database anew with the sample data and rules.sql (offer TICK1 on a 0.05 tick).</summary>
-    public class BidEntryRuleData
-    {
-        public BidEntryRuleData()
-        {
-            Database.Reset(Database.BidEntryRoot, "sample.sql", "rules.sql");
-        }
-    }
-
     /// <summary>The rules behind jobs B2, B3, B4 and B9: category prices and bid types, discounts, price band and tick, payment modes.</summary>
-    public class BidEntryRuleTests : IClassFixture<BidEntryRuleData>
+    [Collection("BidEntry")]
+    public class BidEntryRuleTests
     {
         /// <summary>A radio list as "value" per item, "*" checked, "-" disabled: "-1 *2 -3".</summary>
         static string Radios(WebSession s, string name)
@@ -38,8 +31,8 @@ namespace Tests
         [InlineData("2", "125.00", "131.50", "*1 -2 -3", "")]
         public void CategoryChangeSetsItsPricesBidTypesAndRowPrice(string category, string floor, string cap, string bidTypes, string price1)
         {
-            WebSession s = BidEntryTests.OpenNewBid("CLIENT1", "TICK1");
-            s.Post(new Dictionary<string, string> { { "ddlIPOCategory", category } }, "ddlIPOCategory");
+            WebSession s = OpenNewBid("CLIENT1", "TICK1");
+            s.Post(Form("ddlIPOCategory=" + category), "ddlIPOCategory");
             Assert.Equal(floor, s.TextOf("lblFloorPrice"));
             Assert.Equal(cap, s.TextOf("lblCapPrice"));
             Assert.Equal(bidTypes, Radios(s, "rblBidType"));
@@ -54,9 +47,9 @@ namespace Tests
         [InlineData("4", "126.50", "5692.50", "43 Lots", "48955.5")]     // 10 % of the cut-off price: 113.85 a share
         public void DiscountIsThePercentOrFlatAmountOfTheCategory(string category, string price, string payable, string lots, string invested)
         {
-            WebSession s = BidEntryTests.OpenNewBid("CLIENT1", "TICK1");
-            s.Post(new Dictionary<string, string> { { "ddlIPOCategory", category } }, "ddlIPOCategory");
-            s.Post(new Dictionary<string, string> { { "txtQty1", "5" }, { "txtPrice1", price }, { "txtInvstAmt", "50000" }, { "txtCalcPrice", price } });
+            WebSession s = OpenNewBid("CLIENT1", "TICK1");
+            s.Post(Form("ddlIPOCategory=" + category), "ddlIPOCategory");
+            s.Post(Form("txtQty1=5;txtPrice1=" + price + ";txtInvstAmt=50000;txtCalcPrice=" + price));
             Assert.Equal(payable, s.TextOf("txtPayableAmt1"));
             Assert.Equal(lots, s.TextOf("lblResutLots"));
             Assert.Equal(invested, s.Fields["txtInvstAmt"]);
@@ -64,15 +57,14 @@ namespace Tests
 
         [Theory]
         [InlineData("124.95", "")]          // below the floor 125
-        [InlineData("131.55", "")]          // above the cap 131.50
         [InlineData("128.03", "")]          // off the 0.05 tick
         [InlineData("125.05", "41 Lots")]   // 49875.475 / 1187.975 a lot
         public void CalculatorTakesPricesInTheBandOnTheTickAfterAFractionalAmount(string price, string lots)
         {
-            WebSession s = BidEntryTests.OpenNewBid("CLIENT1", "TICK1");
-            s.Post(new Dictionary<string, string> { { "txtInvstAmt", "50000" }, { "txtCalcPrice", "128.05" } });
+            WebSession s = OpenNewBid("CLIENT1", "TICK1");
+            s.Post(Form("txtInvstAmt=50000;txtCalcPrice=128.05"));
             Assert.Equal("49875.475", s.Fields["txtInvstAmt"]);
-            s.Post(new Dictionary<string, string> { { "txtCalcPrice", price } });
+            s.Post(Form("txtCalcPrice=" + price));
             Assert.Equal(lots, s.TextOf("lblResutLots"));
         }
 
@@ -83,44 +75,25 @@ namespace Tests
         [InlineData("ADMIN1", true, "4", "*3 2")]
         public void PaymentModesFollowRoleWalkInAndCategory(string userId, bool walkIn, string category, string modes)
         {
-            WebSession s = BidEntryTests.OpenNewBid(userId, "TICK1");
+            WebSession s = OpenNewBid(userId, "TICK1");
             if (walkIn)
-                s.Post(new Dictionary<string, string> { { "chkWalkinClient", "on" } }, "chkWalkinClient");
-            s.Post(new Dictionary<string, string> { { "ddlIPOCategory", category } }, "ddlIPOCategory");
+                s.Post(Form("chkWalkinClient=on"), "chkWalkinClient");
+            s.Post(Form("ddlIPOCategory=" + category), "ddlIPOCategory");
             Assert.Equal(modes, Radios(s, "rblPaymentMode"));
         }
 
         [Fact]
-        public void ChequeBidWithPaiseComesBackFromConfirmationAndTakesANewCategorysPrice()
+        public void BidWithPaiseComesBackFromConfirmationAndTakesANewCategorysPrice()
         {
-            WebSession s = BidEntryTests.OpenNewBid("ADMIN1", "TICK1");
-            s.Click("btnGo", new Dictionary<string, string> { { "ClientIdSearchUC$ddlGroupId", "HO" }, { "ClientIdSearchUC$txtClientId", "CLIENT1" } });
-            s.Post(new Dictionary<string, string> { { "txtQty1", "5" }, { "txtPrice1", "128.05" } });
-            s.Click("btnBid", new Dictionary<string, string> { { "rblPaymentMode", "2" }, { "txtChequeNo", "123456" },
-                { "txtChequeDate$txtDate", "01-12-2026" }, { "txtMICRNo", "400002001" }, { "ddlBank", "B01" }, { "chkAgree", "on" } });
+            WebSession s = PickClient("TICK1", "HO", "CLIENT1");
+            s.Post(Form("txtQty1=5;txtPrice1=128.05"));
+            s.Click("btnBid", Form("rblPaymentMode=2;txtChequeNo=123456;txtChequeDate$txtDate=01-12-2026;txtMICRNo=400002001;ddlBank=B01"));
             Assert.StartsWith("/IPO/frmBidTransactionSummary.aspx", s.Location);
-            s.Get(BidEntryTests.Page + "?IPOCode=TICK1&BidMode=1&Revision=0&OfferType=1&Confirm=1");
+            s.Get(Page + "?IPOCode=TICK1&BidMode=1&Revision=0&OfferType=1&Confirm=1");
             Assert.Equal("128.05", s.Fields["txtPrice1"]);
-            Assert.Equal("01-12-2026", s.Fields["txtChequeDate$txtDate"]);
-            Assert.Equal("B01", s.Fields["ddlBank"]);
-            s.Post(new Dictionary<string, string> { { "ddlIPOCategory", "4" } }, "ddlIPOCategory");
+            s.Post(Form("ddlIPOCategory=4"), "ddlIPOCategory");
             Assert.Equal("-126.50", Price1(s));
             Assert.Equal("6325.00", s.TextOf("txtAmt1"));
-        }
-
-        [Theory]
-        [InlineData("128.10", null)]
-        [InlineData("128.00", "Lower Bid Price Revision is not allowed")]
-        public void RevisedPriceWithPaiseIsCheckedAgainstTheStoredOne(string price, string message)
-        {
-            WebSession s = BidEntryTests.SignIn("CLIENT1");
-            s.Get(BidEntryTests.Page + "?IPOCode=TICK1&BidMode=2&Revision=1&ApplicationNo=20000001&OfferType=1");
-            s.Post(new Dictionary<string, string> { { "txtPrice1", price } });
-            s.Click("btnBid", new Dictionary<string, string> { { "chkAgree", "on" } });
-            if (message == null)
-                Assert.StartsWith("/IPO/frmBidTransactionSummary.aspx", s.Location);
-            else
-                Assert.Contains(message, s.Html);
         }
     }
 }

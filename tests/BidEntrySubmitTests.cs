@@ -1,50 +1,20 @@
-using System.Collections.Generic;
 using System.Linq;
 using Xunit;
+using static Tests.BidEntryTests;
 
 namespace Tests
 {
-    /// <summary>Makes the bid entry database anew with the sample data and tests/data/submit.sql, once for the test class.</summary>
-    public class BidEntrySubmitData
-    {
-        public BidEntrySubmitData()
-        {
-            Database.Reset(Database.BidEntryRoot, "sample.sql", "submit.sql");
-        }
-    }
-
-    [CollectionDefinition("BidEntrySubmit")]
-    public class BidEntrySubmitCollection : ICollectionFixture<BidEntrySubmitData> { }
-
     /// <summary>Submitting a bid, coming back from the confirmation, stored bids, Clear/Back, balance and payment gateway (B10-B14).</summary>
-    [Collection("BidEntrySubmit")]
+    [Collection("BidEntry")]
     public class BidEntrySubmitTests
     {
-        const string Page = BidEntryTests.Page;
         const string Summary = "/IPO/frmBidTransactionSummary.aspx?Revision=";
-
-        /// <summary>"k=v;k=v" as form changes.</summary>
-        static Dictionary<string, string> Form(string fields)
-        {
-            return fields.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries).Select(f => f.Split('='))
-                .ToDictionary(f => f[0], f => f[1]);
-        }
 
         /// <summary>A new bid on the offer with ASBA bank A01 picked (its locations listed); an admin first picks CLIENT1.</summary>
         static WebSession NewBid(string userId, string ipoCode = "OPEN1")
         {
-            WebSession s = BidEntryTests.OpenNewBid(userId, ipoCode);
-            if (userId == "ADMIN1")
-                s.Click("btnGo", Form("ClientIdSearchUC$ddlGroupId=HO;ClientIdSearchUC$txtClientId=CLIENT1"));
+            WebSession s = userId == "ADMIN1" ? PickClient(ipoCode, "HO", "CLIENT1") : OpenNewBid(userId, ipoCode);
             s.Post(Form("ddlASBABank=A01"), "ddlASBABank");
-            return s;
-        }
-
-        static WebSession OpenStored(string userId, string query)
-        {
-            WebSession s = BidEntryTests.SignIn(userId);
-            s.Get(Page + "?" + query);
-            Assert.Equal(200, (int)s.Status);
             return s;
         }
 
@@ -71,8 +41,7 @@ namespace Tests
         [Fact]
         public void B10_AdminChequeBidForAClientIsKeptInTheSession()
         {
-            WebSession s = BidEntryTests.OpenNewBid("ADMIN1", "OPEN1");
-            s.Click("btnGo", Form("ClientIdSearchUC$ddlGroupId=BR1;ClientIdSearchUC$txtClientId=CLIENT2"));
+            WebSession s = PickClient("OPEN1", "BR1", "CLIENT2");
             s.Click("btnBid", Form("txtQty1=4;txtPrice1=110;rblPaymentMode=2;txtChequeNo=654321;txtChequeDate$txtDate=15-12-2026;txtMICRNo=400002001;ddlBank=B01"));
             AssertRedirected(s, "0");
             s.Get(Page + "?IPOCode=OPEN1&BidMode=1&Revision=0&OfferType=1&Confirm=1");
@@ -111,10 +80,7 @@ namespace Tests
         /// <summary>An admin's walk-in bid for the PAN of CLIENT2, who has bid 10000002 on OPEN1.</summary>
         static WebSession WalkinBidOnABidPan()
         {
-            WebSession s = NewBid("ADMIN1");
-            s.Post(Form("chkWalkinClient=on"), "chkWalkinClient");
-            s.Post(Form("ddlSearch=P"), "ddlSearch");
-            s.Click("btnSearchWalkinClient", Form("txtSearchText=PQRSX5678K"));
+            WebSession s = WalkinSearch("P", "PQRSX5678K");
             s.Post(Form("ddlASBABank=A01"), "ddlASBABank");
             s.Click("btnBid", Form("txtQty1=5;txtPrice1=105;ddlASBALocation=MUM;txtApplicationNo=20000001"));
             Assert.Equal(200, (int)s.Status);
@@ -154,7 +120,7 @@ namespace Tests
         [Fact]
         public void B12_StoredBidOpensForModificationAndRevisesUnderItsFlags()
         {
-            WebSession s = OpenStored("CLIENT1", "IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=10000001");
+            WebSession s = Open("CLIENT1", "IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=10000001");
             Assert.Equal("1", s.Fields["hdnRevNo"]);
             Assert.Equal(new[] { "5", "105", "A01", "MUM", "IN30012310000001" },
                 new[] { "txtQty1", "txtPrice1", "ddlASBABank", "ddlASBALocation", "ddlBeneficiaryId" }.Select(f => s.Fields[f]));
@@ -167,17 +133,17 @@ namespace Tests
 
         [Theory]
         [InlineData(20000011, "txtQty1=6", "Upper Bid Quantity Revision is not allowed")]
-        [InlineData(20000011, "txtPrice1=100", "Lower Bid Price Revision is not allowed")]
+        [InlineData(20000011, "txtPrice1=104.95", "Lower Bid Price Revision is not allowed")]
         [InlineData(20000011, "txtQty1=4;txtPrice1=108", null)]
         [InlineData(20000012, "txtQty1=4", "Bid Quantity Revision is not allowed")]
-        [InlineData(20000012, "txtPrice1=108", "Upper Bid Price Revision is not allowed")]
+        [InlineData(20000012, "txtPrice1=105.05", "Upper Bid Price Revision is not allowed")]
         [InlineData(20000013, "txtQty1=6", "Bid Quantity Revision not allowed")]
-        [InlineData(20000013, "txtPrice1=106", "Bid Price Revision not allowed")]
+        [InlineData(20000013, "txtPrice1=105.05", "Bid Price Revision not allowed")]
         [InlineData(20000014, "txtQty1=4", null)]
         [InlineData(20000015, "txtQty1=6", "Upper Bid Quantity Revision is not allowed")]
         public void B12_RevisionFollowsTheCategorysModifyFlags(int applicationNo, string fields, string message)
         {
-            WebSession s = OpenStored("CLIENT1", "IPOCode=MOD1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=" + applicationNo);
+            WebSession s = Open("CLIENT1", "IPOCode=MOD1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=" + applicationNo);
             s.Click("btnBid", Form(fields));
             if (message == null)
                 AssertRedirected(s, "1");
@@ -188,14 +154,14 @@ namespace Tests
         [Fact]
         public void B12_ViewedAndInProcessBidsAreReadOnly()
         {
-            WebSession s = OpenStored("CLIENT1", "IPOCode=OPEN1&BidMode=3&Revision=1&OfferType=1&ApplicationNo=10000001");
+            WebSession s = Open("CLIENT1", "IPOCode=OPEN1&BidMode=3&Revision=1&OfferType=1&ApplicationNo=10000001");
             Assert.Equal("5", s.Fields["txtQty1"]);
             // Mono marks a disabled list with the class aspNetDisabled only.
             Assert.Matches("<select[^>]*id=\"ddlBeneficiaryId\"[^>]*class=\"aspNetDisabled", s.Html);
             Assert.False(s.Fields.ContainsKey("rblPaymentMode"));
             Assert.Equal("5150.00", s.TextOf("lblPayableAmt"));
 
-            s = OpenStored("CLIENT1", "IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=10000001&BidStatus=PIR");
+            s = Open("CLIENT1", "IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=10000001&BidStatus=PIR");
             Assert.Contains("This bid is being processed and cannot be changed now.", s.Html);
             Assert.Matches("<input[^>]*name=\"btnBid\"[^>]*disabled", s.Html);
             Assert.Matches("<input[^>]*value=\"5\"[^>]*name=\"txtQty1\"[^>]*disabled", s.Html);
@@ -205,11 +171,11 @@ namespace Tests
         public void B12_StoredBidsShowTheirPercentDiscountAndWalkinAccount()
         {
             // Employee category, 10 % off: option 2 is 3 lots of 10 at 100, 3000 less 300.
-            WebSession s = OpenStored("CLIENT1", "IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=20000016");
+            WebSession s = Open("CLIENT1", "IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=20000016");
             Assert.Equal("4725.00", s.TextOf("txtPayableAmt1"));
             Assert.Equal("2700", s.TextOf("txtPayableAmt2"));
-            // A walk-in found by PAN, on the second of the client's accounts, keeps that account's DP.
-            s = OpenStored("ADMIN1", "IPOCode=OPEN1&BidMode=2&Revision=0&OfferType=1&ApplicationNo=20000017");
+            // A walk-in found by PAN, on the last of the client's accounts, keeps that account's DP.
+            s = Open("ADMIN1", "IPOCode=MOD1&BidMode=2&Revision=0&OfferType=1&ApplicationNo=20000017");
             Assert.Equal("30000002", s.Fields["txtBeneficiaryId"]);
             Assert.Equal("IN300999-Third Depository Participant", s.Fields["DPSearchUC$ddlDP"]);
         }
@@ -217,7 +183,7 @@ namespace Tests
         [Fact]
         public void B13_ClearOpensAFreshNewBid()
         {
-            WebSession s = OpenStored("CLIENT1", "IPOCode=OPEN1&BidMode=1&Revision=0&OfferType=1");
+            WebSession s = OpenNewBid("CLIENT1", "OPEN1");
             s.Click("btnClear", Form("txtQty1=5"));
             Assert.Equal(302, (int)s.Status);
             Assert.Equal("/IPO/frmBidTransactionNew.aspx?IPOCode=OPEN1&BidMode=1&Revision=&OfferType=1", s.Location);
@@ -229,7 +195,7 @@ namespace Tests
         [InlineData("IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=10000001", "/IPO/frmTransactionBook.aspx")]
         public void B13_BackGoesToTheLandingPageIPOListOrTransactionBook(string query, string location)
         {
-            WebSession s = OpenStored("CLIENT1", query);
+            WebSession s = Open("CLIENT1", query);
             s.Click("btnBack");
             Assert.Equal(302, (int)s.Status);
             Assert.Equal(location, s.Location);
@@ -238,7 +204,7 @@ namespace Tests
         [Fact]
         public void B14_RefreshShowsTheBalanceAndThePaymentGatewayOpens()
         {
-            WebSession s = OpenStored("CLIENT3", "IPOCode=OPEN1&BidMode=1&Revision=0&OfferType=1");
+            WebSession s = OpenNewBid("CLIENT3", "OPEN1");
             Assert.Equal("0.00", s.TextOf("lblAvailAmt"));
             Database.Query(Database.BidEntryRoot, "UPDATE tblClient SET nIPOBalance = 123456.5 WHERE sClientId = 'CLIENT3'");
             s.Click("btnRefresh");

@@ -1,14 +1,15 @@
 using System.Collections.Generic;
+using System.Linq;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>Makes the bid entry database anew with the sample data, once for the test class.</summary>
+    /// <summary>Makes the bid entry database anew with the sample data and the tests' data, once for all bid entry tests.</summary>
     public class BidEntryData
     {
         public BidEntryData()
         {
-            Database.Reset(Database.BidEntryRoot, "sample.sql");
+            Database.Reset(Database.BidEntryRoot, "sample.sql", "submit.sql", "rules.sql");
         }
     }
 
@@ -20,19 +21,44 @@ namespace Tests
     {
         public const string Page = "/IPO/frmBidTransactionNew.aspx";
 
-        public static WebSession SignIn(string userId)
+        /// <summary>"k=v;k=v" as form changes.</summary>
+        public static Dictionary<string, string> Form(string fields)
+        {
+            return fields.Split(new[] { ';' }, System.StringSplitOptions.RemoveEmptyEntries).Select(f => f.Split('='))
+                .ToDictionary(f => f[0], f => f[1]);
+        }
+
+        /// <summary>Signs the user in and opens the bid entry page with the given query.</summary>
+        public static WebSession Open(string userId, string query)
         {
             WebSession s = new WebSession();
             s.Get("/SignIn.aspx?UserId=" + userId);
             Assert.Contains("Signed in as " + userId, s.Html);
+            s.Get(Page + "?" + query);
+            Assert.Equal(200, (int)s.Status);
             return s;
         }
 
         public static WebSession OpenNewBid(string userId, string ipoCode, string offerType = "1")
         {
-            WebSession s = SignIn(userId);
-            s.Get(Page + "?IPOCode=" + ipoCode + "&BidMode=1&Revision=0&OfferType=" + offerType);
-            Assert.Equal(200, (int)s.Status);
+            return Open(userId, "IPOCode=" + ipoCode + "&BidMode=1&Revision=0&OfferType=" + offerType);
+        }
+
+        /// <summary>A new bid by the admin, who picks a registered client (btnGo).</summary>
+        public static WebSession PickClient(string ipoCode, string groupId, string clientId, string offerType = "1")
+        {
+            WebSession s = OpenNewBid("ADMIN1", ipoCode, offerType);
+            s.Click("btnGo", Form("ClientIdSearchUC$ddlGroupId=" + groupId + ";ClientIdSearchUC$txtClientId=" + clientId));
+            return s;
+        }
+
+        /// <summary>A new bid on OPEN1 by the admin for a walk-in client searched by PAN (P) or beneficiary id (B).</summary>
+        public static WebSession WalkinSearch(string mode, string text)
+        {
+            WebSession s = OpenNewBid("ADMIN1", "OPEN1");
+            s.Post(Form("chkWalkinClient=on"), "chkWalkinClient");
+            s.Post(Form("ddlSearch=" + mode), "ddlSearch");
+            s.Click("btnSearchWalkinClient", Form("txtSearchText=" + text));
             return s;
         }
 
@@ -60,14 +86,16 @@ namespace Tests
         {
             WebSession s = OpenNewBid("ADMIN1", "OPEN1");
             Assert.Contains("id=\"ClientIdSearchUC_txtClientId\"", s.Html);
-            Assert.Contains(">First Sample Bank</option>", s.Html);
+            Assert.Contains("<option value=\"B01\">First Sample Bank</option>", s.Html);
         }
 
-        [Fact]
-        public void B1_OfferNotYetOpenDisablesBid()
+        [Theory]
+        [InlineData("FUT1", "2", "Bid can be submitted only on or after the Start date")]
+        [InlineData("OLD1", "1", "Offer has expired for the selected Category")]
+        public void B1_OfferNotYetOpenOrClosedDisablesBid(string ipoCode, string offerType, string message)
         {
-            WebSession s = OpenNewBid("CLIENT1", "FUT1", "2");
-            Assert.Contains("Bid can be submitted only on or after the Start date", s.Html);
+            WebSession s = OpenNewBid("CLIENT1", ipoCode, offerType);
+            Assert.Contains(message, s.Html);
             Assert.Matches("<input[^>]*name=\"btnBid\"[^>]*disabled", s.Html);
         }
 
@@ -76,7 +104,7 @@ namespace Tests
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
             Assert.DoesNotContain(">Body Corporate</option>", s.Html);
-            s.Post(new Dictionary<string, string> { { "ddlIPOCategory", "2" } }, "ddlIPOCategory");
+            s.Post(Form("ddlIPOCategory=2"), "ddlIPOCategory");
             Assert.Equal("2", s.Fields["ddlIPOCategory"]);
             Assert.Contains(">Body Corporate</option>", s.Html);
             Assert.Equal("100.00", s.TextOf("lblFloorPrice"));
@@ -86,8 +114,7 @@ namespace Tests
         public void B3_BidRowsGiveSharesAmountsPayableMarginAndBestBid()
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
-            s.Post(new Dictionary<string, string> {
-                { "txtQty1", "5" }, { "txtPrice1", "105" }, { "txtQty2", "3" }, { "txtPrice2", "100" }, { "txtQty3", "2" }, { "txtPrice3", "110" } });
+            s.Post(Form("txtQty1=5;txtPrice1=105;txtQty2=3;txtPrice2=100;txtQty3=2;txtPrice3=110"));
             // Market lot 10, retail discount a flat 2 a share, margin 100 % of the best bid.
             Assert.Equal("50", s.TextOf("txtQuantity1"));
             Assert.Equal("5250.00", s.TextOf("txtAmt1"));
@@ -102,12 +129,12 @@ namespace Tests
         public void B4_CalculatorGivesWholeLotsNetOfDiscountAndClearsOutsideTheBand()
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
-            s.Post(new Dictionary<string, string> { { "txtInvstAmt", "50000" }, { "txtCalcPrice", "105" } });
+            s.Post(Form("txtInvstAmt=50000;txtCalcPrice=105"));
             // 105 less 2 = 103 a share, 1030 a lot: 48 lots of 10.
             Assert.Equal("48 Lots", s.TextOf("lblResutLots"));
             Assert.Equal("480 Qty", s.TextOf("lblResutQty"));
             Assert.Equal("49440", s.Fields["txtInvstAmt"]);
-            s.Post(new Dictionary<string, string> { { "txtCalcPrice", "120" } });
+            s.Post(Form("txtCalcPrice=120"));
             Assert.Equal("", s.TextOf("lblResutLots"));
         }
 
@@ -115,7 +142,7 @@ namespace Tests
         public void B9_AsbaBankListsItsLocations()
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
-            s.Post(new Dictionary<string, string> { { "ddlASBABank", "A01" } }, "ddlASBABank");
+            s.Post(Form("ddlASBABank=A01"), "ddlASBABank");
             Assert.Contains(">Mumbai</option>", s.Html);
             Assert.Contains(">Pune</option>", s.Html);
             Assert.DoesNotContain(">Delhi</option>", s.Html);

@@ -117,6 +117,13 @@ namespace Tests
             return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
         }
 
+        /// <summary>The value of the input with the given id, also when it is disabled (null without one).</summary>
+        public string ValueOf(string id)
+        {
+            Match v = Regex.Match(Regex.Match(Html, "<input[^>]*\\bid=\"" + Regex.Escape(id) + "\"[^>]*>").Value, "\\svalue=\"([^\"]*)\"");
+            return v.Success ? HttpUtility.HtmlDecode(v.Groups[1].Value) : null;
+        }
+
         /// <summary>The inner text of the element with the given id (the first match), tags removed.</summary>
         public string TextOf(string id)
         {

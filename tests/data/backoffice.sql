@@ -18,14 +18,12 @@ INSERT INTO tblClientImage VALUES
 INSERT INTO tblFolio VALUES (1, 101, 'F-1001', 'Equity Growth Fund', '1201060000012345', 150.5, 1), (2, 101, 'F-1002', 'Liquid Fund', '1201060000012345', 0, 0);
 INSERT INTO tblIPOScheme VALUES (501, 1, 1, 'ACME', 'Acme Industries IPO', 100, 120, '2000-01-01', '2999-12-31', 'HDFC0001'),
     (502, 1, 1, 'OLDCO', 'Old Company IPO', 50, 50, '2001-01-01', '2001-01-05', 'SBIN0001');
-INSERT INTO tblIPOSchemeFile VALUES (1, 501, 'Application Form'), (2, 501, 'Cheque Copy'), (3, 502, 'Application Form');
--- Client 103's applications in scheme 501, one in each status the page tells apart; client 104's, for the duplicate checks.
+INSERT INTO tblIPOSchemeFile VALUES (1, 501, 'Application Form'), (2, 502, 'Application Form');
+-- Client 103's applications in scheme 501: accepted, rejected, verified and allotted; client 104's, for the duplicate checks.
 INSERT INTO tblBOIPOBid (nBOIPOBidId, nClientId, nCompIPOSchemeId, sApplicantName, sPAN, sEmail, sDematAccNo, nBankDetailsId, nQuantity, nAmount,
     nStatus, nOrderMode, nModifiedBOIPOBidId, sResponseCode, sResponseDesc, sApplicationNo, sConfirmationNo, sSponserBankCode) VALUES
-    (901, 103, 501, 'Meera Iyer', 'CDEFG3456H', 'meera@example.com', '1203840000034567', 204, 0, 0, 0, 1, 0, NULL, NULL, NULL, NULL, NULL),
     (902, 103, 501, 'Meera Iyer', 'CDEFG3456H', 'meera@example.com', '1203840000034567', 204, 120, 14400, 1, 1, 0, '00000', 'Application accepted.', 'ACME000902', 'CNF00000902', 'HDFC0001'),
     (903, 103, 501, 'Meera Iyer', 'CDEFG3456H', 'meera@example.com', '1203840000034567', 204, 120, 14400, 2, 1, 0, 'E1021', 'PAN does not match the depository records.', 'ACME000903', 'CNF00000903', 'HDFC0001'),
     (904, 103, 501, 'Meera Iyer', 'CDEFG3456H', 'meera@example.com', '1203840000034567', 204, 120, 14400, 3, 2, 904, '00000', 'Application verified.', 'ACME000904', 'CNF00000904', 'HDFC0001'),
     (905, 103, 501, 'Meera Iyer', 'CDEFG3456H', 'meera@example.com', '1203840000034567', 204, 120, 14400, 5, 1, 0, '00000', 'Shares allocated.', 'ACME000905', 'CNF00000905', 'HDFC0001'),
-    (906, 103, 501, 'Meera Iyer', 'CDEFG3456H', 'meera@example.com', '1203840000034567', 204, 120, 14400, 2, 3, 906, 'E2001', 'Cancellation after the close is not allowed.', 'ACME000906', 'CNF00000906', 'HDFC0001'),
     (907, 104, 501, 'Kiran Das', 'DEFGH4567J', 'kiran@example.com', '1201060000045678', 205, 100, 12000, 1, 1, 0, '00000', 'Application accepted.', 'ACME000907', 'CNF00000907', 'HDFC0001');

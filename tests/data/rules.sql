@@ -1,7 +1,7 @@
 -- Data for the discount and price-band tests (load after sample.sql).
 -- TICK1: book-built IPO on a 0.05 tick, lot 10. Retail 125.00-131.50 with a 5 % discount, all bid types;
 -- NII bid only with a flat 1.50 discount; QIB partial only at 127.55; employee cut-off only at 120.00-126.50
--- with a 10 % discount and its own dates and limits. Stored bid 20000001: CLIENT1, retail, 5 lots at 128.05.
+-- with a 10 % discount and its own dates and limits.
 INSERT INTO tblIPO VALUES ('TICK1', 'Tick Sample Foods', 1, 2, 1, '', '', 10, 0.05, 10, 1);
 INSERT INTO tblIPOCategory (sIPOCode, nAppCategoryCode, nFloorPrice, nCapPrice, nPartialPrice, dtStartDate, dtEndDate,
     nManual, nCutOff, nPartial, nModifyFlag, nModifyQtyFlag, nModifyPriceFlag, nMarginFlag, nMargin, nDiscountFlag, nDiscount,
@@ -13,10 +13,3 @@ INSERT INTO tblIPOCategory (sIPOCode, nAppCategoryCode, nFloorPrice, nCapPrice, 
 INSERT INTO tblIPOExchange VALUES ('TICK1', 1, 'TICKSAMPLE');
 INSERT INTO tblIPOClientType (sIPOCode, nAppCategoryCode, sClientTypeCode, nDefault) VALUES
     ('TICK1', 1, 'IND', 1), ('TICK1', 2, 'CO', 1), ('TICK1', 3, 'CO', 1), ('TICK1', 4, 'EMP', 1);
-INSERT INTO tblBid (nApplicationNo, sIPOCode, nRevisionNo, sBidStatus, nBidType, nManualClient, sClientId, sGroupId, sWAUserId,
-    sFirstName, sLastName, sPAN, sBrokerCode, sSubBrokerCode, sAddress1, sClientType, nIPOCategoryCode, sDPId, sDPIdName,
-    sBeneficiaryId, nODINUser, nQuantity1, nPrice1, nBestBidAmount, nMarginAmount, nPayableAmount, nBidAmount, nPaymentMode,
-    sASBABankCode, sASBALocationCode, sASBABranchName, sASBAAccountNo, sBidEnteredByClientId, sBidEnteredByGroupId) VALUES
-    (20000001, 'TICK1', 1, 'CF', 1, 0, 'CLIENT1', 'HO', 'CLIENT1', 'Asha', 'Rao', 'ABCDE1234F', 'BRK01', 'SUB01',
-     '12 Sample Street, Mumbai', 'IND', 1, 'IN300123', 'First Depository Participant', '10000001', 1, 50, 12805,
-     640250, 640250, 608237.5, 640250, 3, 'A01', 'MUM', 'Fort', '123456789012', 'CLIENT1', 'HO');

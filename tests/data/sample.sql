@@ -1,6 +1,6 @@
 -- Sample data for the tests and the README (load after App_Data/schema.sql).
 -- Offers: OPEN1 book-built IPO open 2026-2030; FUT1 fixed-price FPO opening 2030-01-01; OLD1 closed IPO;
--- OFS1 offer for sale on NSE and BSE. Users: CLIENT1 (client), ADMIN1 (admin, rights 208 and 284).
+-- OFS1 offer for sale on NSE and BSE. Users: CLIENT1 (client), ADMIN1 (admin, right 208).
 -- Clients: CLIENT1/HO and CLIENT2/BR1. Stored bids: 10000001 (CLIENT1, revised once) and 10000002 (walk-in).
 INSERT INTO tblRegistrar VALUES (1, 'First Registrar Services', 1), (2, 'Second Registry Ltd', 0);
 INSERT INTO tblIPO VALUES
@@ -24,25 +24,25 @@ INSERT INTO tblIPOExchange VALUES ('OPEN1', 1, 'OPENSAMPLE'), ('OPEN1', 3, '5900
 INSERT INTO tblClientType VALUES ('IND', 'Individual', 'IND', 1), ('HUF', 'Hindu Undivided Family', 'HUF', 1),
     ('CO', 'Body Corporate', '', 1), ('EMP', 'EMPLOYEE', '', 1);
 INSERT INTO tblIPOClientType (sIPOCode, nAppCategoryCode, sClientTypeCode, nDefault) VALUES
-    ('OPEN1', 1, 'IND', 1), ('OPEN1', 1, 'HUF', 0), ('OPEN1', 2, 'IND', 0), ('OPEN1', 2, 'HUF', 0), ('OPEN1', 2, 'CO', 1),
+    ('OPEN1', 1, 'IND', 1), ('OPEN1', 1, 'HUF', 0), ('OPEN1', 2, 'CO', 1),
     ('OPEN1', 3, 'CO', 1), ('OPEN1', 4, 'EMP', 1), ('FUT1', 1, 'IND', 1), ('OLD1', 1, 'IND', 1),
     ('OFS1', 99, 'IND', 1), ('OFS1', 99, 'CO', 0);
 
-INSERT INTO tblBank VALUES ('B01', 'First Sample Bank', 1), ('B02', 'Second Sample Bank', 1);
+INSERT INTO tblBank VALUES ('B01', 'First Sample Bank', 1);
 INSERT INTO tblASBABank VALUES ('A01', 'First Sample Bank', 1), ('A02', 'Second Sample Bank', 1);
 INSERT INTO tblASBALocation VALUES ('A01', 'MUM', 'Mumbai'), ('A01', 'PUN', 'Pune'), ('A02', 'DEL', 'Delhi');
-INSERT INTO tblCustodian VALUES ('CUST01', 'First Custodian'), ('CUST02', 'Second Custodian');
+INSERT INTO tblCustodian VALUES ('CUST01', 'First Custodian');
 INSERT INTO tblGroupMaster VALUES ('HO', 'Head Office'), ('BR1', 'Branch One');
 INSERT INTO tblDPMaster VALUES ('IN300123', 'First Depository Participant'), ('12010900', 'Second Depository Participant');
 
 INSERT INTO tblUser (sUserId, sGroupId, nUserType, sUserCode, sGroupCode, sFirstName, sLastName) VALUES
     ('CLIENT1', 'HO', 1, 'CLIENT1', 'HO', 'Asha', 'Rao'), ('ADMIN1', 'HO', 2, 'ADMIN1', 'HO', 'Office', 'Admin');
-INSERT INTO tblUserACL VALUES ('ADMIN1', 208), ('ADMIN1', 284);
+INSERT INTO tblUserACL VALUES ('ADMIN1', 208);
 INSERT INTO tblClient VALUES
     ('CLIENT1', 'HO', 'Asha', 'Rao', 'ABCDE1234F', 'BRK01', 'SUB01', '12 Sample Street, Mumbai', 'IND', '', 'N0001', 'B0001', 500000, 75000),
     ('CLIENT2', 'BR1', 'Vikram', 'Shah', 'PQRSX5678K', 'BRK01', '', '34 Sample Road, Pune', 'HUF', 'CUST01', 'N0002', '', 250000, 10000);
 INSERT INTO tblClientBeneficiary VALUES ('CLIENT1', 'HO', 'IN300123', '10000001', 'Primary'),
-    ('CLIENT1', 'HO', '12010900', '1201090000000001', 'Joint'), ('CLIENT2', 'BR1', 'IN300123', '10000002', '');
+    ('CLIENT2', 'BR1', 'IN300123', '10000002', '');
 
 INSERT INTO tblBid (nApplicationNo, sIPOCode, nRevisionNo, sBidStatus, nBidType, nManualClient, sClientId, sGroupId, sWAUserId,
     sFirstName, sLastName, sPAN, sBrokerCode, sSubBrokerCode, sAddress1, sClientType, nIPOCategoryCode, sDPId, sDPIdName,

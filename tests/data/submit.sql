@@ -1,12 +1,13 @@
--- Data for BidEntrySubmitTests (load after sample.sql).
--- MOD1: an open book-built IPO whose categories carry different modify flags (modify, quantity, price):
+-- Data for BidEntryClientTests and BidEntrySubmitTests (load after sample.sql).
+-- MOD1: an open book-built IPO on a 0.05 tick whose categories carry different modify flags (modify, quantity, price):
 -- retail 0/1/0 (no higher quantity, no lower price), NII 0/3/1 (no quantity change, no higher price),
 -- QIB 2/3/3 (neither may change), employee 2/0/0 (no rule: the modify flag is off).
--- NOMAP1: an open IPO that maps no client type. CLIENT3: a third client (and user), with two NSDL accounts.
+-- NOMAP1: an open IPO that maps no client type. CLIENT3: a third client (and user) with no bid of its own, found as a
+-- walk-in client by PAN or by demat account: two NSDL accounts and one CDSL account.
 -- Stored bids of CLIENT1, confirmed and revised once: 20000011..14 one per category at 5 lots of 105,
 -- 20000015 retail cut-off at 110; 20000016 OPEN1 employee (10 % discount) with two options;
--- 20000017 OPEN1 walk-in CLIENT3 found by PAN, pending, on the second of CLIENT3's two NSDL accounts.
-INSERT INTO tblIPO VALUES ('MOD1', 'Modify Sample Chemicals', 1, 2, 1, '', '', 10, 1, 10, 1);
+-- 20000017 MOD1 walk-in CLIENT3 found by PAN, pending, on the last of CLIENT3's accounts.
+INSERT INTO tblIPO VALUES ('MOD1', 'Modify Sample Chemicals', 1, 2, 1, '', '', 10, 0.05, 10, 1);
 INSERT INTO tblIPOCategory (sIPOCode, nAppCategoryCode, nFloorPrice, nCapPrice, nPartialPrice, dtStartDate, dtEndDate,
     nManual, nCutOff, nPartial, nModifyFlag, nModifyQtyFlag, nModifyPriceFlag, nMarginFlag, nMargin, nDiscountFlag, nDiscount,
     nMaxAmount, nMinAmount, nMaxBidQty) VALUES
@@ -24,7 +25,8 @@ INSERT INTO tblUser (sUserId, sGroupId, nUserType, sUserCode, sGroupCode, sFirst
 INSERT INTO tblDPMaster VALUES ('IN300999', 'Third Depository Participant');
 INSERT INTO tblClient VALUES ('CLIENT3', 'HO', 'Meera', 'Iyer', 'LMNOP4321Q', 'BRK01', '', '56 Sample Lane, Chennai', 'IND', '',
     '', '', 0, 0);
-INSERT INTO tblClientBeneficiary VALUES ('CLIENT3', 'HO', 'IN300123', '30000001', ''), ('CLIENT3', 'HO', 'IN300999', '30000002', '');
+INSERT INTO tblClientBeneficiary VALUES ('CLIENT3', 'HO', 'IN300123', '20000003', ''),
+    ('CLIENT3', 'HO', '12010900', '1201090000000003', ''), ('CLIENT3', 'HO', 'IN300999', '30000002', '');
 INSERT INTO tblBid (nApplicationNo, sIPOCode, nRevisionNo, sBidStatus, nBidType, sClientId, sGroupId, sWAUserId, sFirstName,
     sLastName, sPAN, sBrokerCode, sSubBrokerCode, sAddress1, sClientType, nIPOCategoryCode, sDPId, sDPIdName, sBeneficiaryId,
     nTotalBids, nQuantity1, nPrice1, nQuantity2, nPrice2, nBestBidAmount, nMarginAmount, nPayableAmount, nBidAmount,
@@ -40,6 +42,6 @@ INSERT INTO tblBid (nApplicationNo, sIPOCode, sBidStatus, nBidType, nExternalApp
     sWAUserId, sFirstName, sPAN, sBrokerCode, sAddress1, sClientType, nIPOCategoryCode, sDPId, sDPIdName, sBeneficiaryId,
     nODINUser, nQuantity1, nPrice1, nBestBidAmount, nMarginAmount, nPayableAmount, nBidAmount, nPaymentMode,
     sASBABankCode, sASBALocationCode, sBidEnteredByClientId, sBidEnteredByGroupId) VALUES
-    (20000017, 'OPEN1', 'P', 1, 1, 1, 'P', 'HO', '0', 'Meera Iyer', 'LMNOP4321Q', 'BRK01', '56 Sample Lane, Chennai', 'IND', 1,
+    (20000017, 'MOD1', 'P', 1, 1, 1, 'P', 'HO', '0', 'Meera Iyer', 'LMNOP4321Q', 'BRK01', '56 Sample Lane, Chennai', 'IND', 1,
      'IN300999', 'Third Depository Participant', '30000002', 0, 30, 10000, 300000, 300000, 294000, 300000, 3, 'A01', 'MUM',
      'ADMIN1', 'HO');
