@@ -6,5 +6,3 @@ namespace FT.Presentation { }
 namespace FT.IPODAL { }
 namespace IPOAPP_ApplicationLogic { }
 namespace GenericBL.actionLog { }
-namespace FT.GenericBL { }
-namespace FT.IPOBL { }

@@ -2,7 +2,7 @@
 -- TICK1: book-built IPO on a 0.05 tick, lot 10. Retail 125.00-131.50 with a 5 % discount, all bid types;
 -- NII bid only with a flat 1.50 discount; QIB partial only at 127.55; employee cut-off only at 120.00-126.50
 -- with a 10 % discount and its own dates and limits.
-INSERT INTO tblIPO VALUES ('TICK1', 'Tick Sample Foods', 1, 2, 1, '', '', 10, 0.05, 10, 1);
+INSERT INTO tblIPO VALUES ('TICK1', 'Tick Sample Foods', 2, 1, '', '', 10, 0.05, 10, 1);
 INSERT INTO tblIPOCategory (sIPOCode, nAppCategoryCode, nFloorPrice, nCapPrice, nPartialPrice, dtStartDate, dtEndDate,
     nManual, nCutOff, nPartial, nModifyFlag, nModifyQtyFlag, nModifyPriceFlag, nMarginFlag, nMargin, nDiscountFlag, nDiscount,
     nMaxAmount, nMinAmount, nMaxBidQty) VALUES

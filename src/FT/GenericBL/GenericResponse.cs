@@ -14,9 +14,9 @@ namespace FT.GenericBL
         public DataSet ResponseDataset { get; set; }
 
         /// <summary>A failed response carrying one message.</summary>
-        internal static GenericResponse Fail(string strMessage, DataSet ds = null)
+        internal static GenericResponse Fail(string strMessage)
         {
-            GenericResponse res = new GenericResponse { ResponseStatus = false, ResponseDataset = ds };
+            GenericResponse res = new GenericResponse { ResponseStatus = false };
             res.Messages.Add(strMessage);
             return res;
         }

@@ -37,7 +37,10 @@ namespace FT.IPOBL
             return dt;
         }
 
-        /// <summary>The client types (sClientTypeCode, sClientTypeName) the offer allows in the category, its default first.</summary>
+        /// <summary>
+        /// The active client types (the page passes bActiveOnly true), sClientTypeCode and sClientTypeName,
+        /// that the offer allows in the category, its default first.
+        /// </summary>
         public GenericResponse GetMappedClientTypeList(int iAppCategoryCode, string strIPOCode, bool bActiveOnly)
         {
             return new GenericResponse
@@ -45,28 +48,29 @@ namespace FT.IPOBL
                 ResponseDataset = DBHelper.GetDataSet(strConString,
                     "SELECT m.sClientTypeCode, c.sClientTypeName FROM tblIPOClientType m " +
                     "JOIN tblClientType c ON c.sClientTypeCode = m.sClientTypeCode " +
-                    "WHERE m.sIPOCode = @ipo AND m.nAppCategoryCode = @cat AND m.nStatus = 1 AND (@active = 0 OR c.nActive = 1) " +
+                    "WHERE m.sIPOCode = @ipo AND m.nAppCategoryCode = @cat AND m.nStatus = 1 AND c.nActive = 1 " +
                     "ORDER BY m.nDefault DESC, c.sClientTypeName",
-                    "@ipo", strIPOCode, "@cat", iAppCategoryCode, "@active", bActiveOnly ? 1 : 0)
+                    "@ipo", strIPOCode, "@cat", iAppCategoryCode)
             };
         }
 
         /// <summary>
-        /// The offer's client types with mapping status iStatus in the category named strAppCategoryName,
-        /// as one row: ClientTypeCodeName "code|name,code|name" and sDefault, the default type's code.
+        /// The offer's client types, active or not (the page passes bActiveOnly false), with mapping status
+        /// iStatus in the category named strAppCategoryName, as one row: ClientTypeCodeName
+        /// "code|name,code|name" and sDefault, the default type's code.
         /// </summary>
         public GenericResponse GetClientTypeMappedList(string strIPOCode, int iStatus, bool bActiveOnly, string strAppCategoryName)
         {
-            return GetClientTypeMappedList(strIPOCode, iStatus, bActiveOnly, "a.sAppShortDesc = @cat", strAppCategoryName);
+            return GetClientTypeMappedList(strIPOCode, iStatus, "a.sAppShortDesc = @cat", strAppCategoryName);
         }
 
         /// <summary>As above for the category with this code; -1 takes every category.</summary>
         public GenericResponse GetClientTypeMappedList(string strIPOCode, int iStatus, bool bActiveOnly, int iAppCategoryCode)
         {
-            return GetClientTypeMappedList(strIPOCode, iStatus, bActiveOnly, "(@cat = -1 OR m.nAppCategoryCode = @cat)", iAppCategoryCode);
+            return GetClientTypeMappedList(strIPOCode, iStatus, "(@cat = -1 OR m.nAppCategoryCode = @cat)", iAppCategoryCode);
         }
 
-        private GenericResponse GetClientTypeMappedList(string strIPOCode, int iStatus, bool bActiveOnly, string strCategoryCondition, object objCategory)
+        private GenericResponse GetClientTypeMappedList(string strIPOCode, int iStatus, string strCategoryCondition, object objCategory)
         {
             return new GenericResponse
             {
@@ -75,24 +79,21 @@ namespace FT.IPOBL
                     "IFNULL(MAX(CASE WHEN m.nDefault = 1 THEN m.sClientTypeCode END), '') AS sDefault FROM tblIPOClientType m " +
                     "JOIN tblClientType c ON c.sClientTypeCode = m.sClientTypeCode " +
                     "JOIN tblAppCategory a ON a.nAppCategoryCode = m.nAppCategoryCode " +
-                    "WHERE m.sIPOCode = @ipo AND m.nStatus = @status AND (@active = 0 OR c.nActive = 1) AND " + strCategoryCondition +
-                    " GROUP BY m.sIPOCode",
-                    "@ipo", strIPOCode, "@status", iStatus, "@active", bActiveOnly ? 1 : 0, "@cat", objCategory)
+                    "WHERE m.sIPOCode = @ipo AND m.nStatus = @status AND " + strCategoryCondition + " GROUP BY m.sIPOCode",
+                    "@ipo", strIPOCode, "@status", iStatus, "@cat", objCategory)
             };
         }
 
         /// <summary>
-        /// The client type given by code or name with its exchange codes (BSEOFS: its code for offers for
-        /// sale on BSE); strBSEOFS and iActive narrow the search when not empty / not 0.
+        /// The client type with this name (the page passes the drop-down's text) and its code for offers for
+        /// sale on BSE (BSEOFS); the page passes no BSEOFS or status filter (empty, 0).
         /// </summary>
         public GenericResponse ListExchangeClientType(string strClientType, string strBSEOFS, int iActive)
         {
             return new GenericResponse
             {
                 ResponseDataset = DBHelper.GetDataSet(strConString,
-                    "SELECT sClientTypeCode, sClientTypeName, sBSEOFS AS BSEOFS FROM tblClientType " +
-                    "WHERE @type IN (sClientTypeCode, sClientTypeName) AND (@ofs = '' OR sBSEOFS = @ofs) AND (@active = 0 OR nActive = @active)",
-                    "@type", strClientType, "@ofs", strBSEOFS, "@active", iActive)
+                    "SELECT sClientTypeCode, sClientTypeName, sBSEOFS AS BSEOFS FROM tblClientType WHERE sClientTypeName = @type", "@type", strClientType)
             };
         }
     }

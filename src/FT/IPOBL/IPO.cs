@@ -37,7 +37,7 @@ namespace FT.IPOBL
                 "SELECT sIPOName, nIPOType, nRegistrarID, sRatingAgency, sIPORating, nFaceValue, nTickSize, nMarketLot, nMinLot " +
                 "FROM tblIPO WHERE sIPOCode = @code", "@code", strIPOCode);
             if (ds.Tables[0].Rows.Count == 0)
-                return GenericResponse.Fail("Offer " + strIPOCode + " does not exist", ds);
+                return GenericResponse.Fail("Offer " + strIPOCode + " does not exist");
             DataRow dr = ds.Tables[0].Rows[0];
             IPOName = dr["sIPOName"].ToString();
             IPOType = Convert.ToInt32(dr["nIPOType"]);
@@ -58,7 +58,7 @@ namespace FT.IPOBL
         {
             DataSet ds = DBHelper.GetDataSet(strConString, "SELECT * FROM tblIPOCategory WHERE sIPOCode = @code", "@code", strIPOCode);
             if (ds.Tables[0].Rows.Count == 0)
-                return GenericResponse.Fail("Offer " + strIPOCode + " has no categories", ds);
+                return GenericResponse.Fail("Offer " + strIPOCode + " has no categories");
             IPODetails = new IPODetails();
             foreach (DataRow dr in ds.Tables[0].Rows)
                 IPODetails.SetCategory(dr);

@@ -31,26 +31,20 @@ namespace FT.IPOBL
         /// <summary>iMasterType 1: the active ASBA banks (sBankId, sBankName); 2: the bank's locations (sCityCode, sCityDesc).</summary>
         public static GenericResponse GetASBAMastersForOrder(string strConString, int iMasterType, string strBankId)
         {
-            if (iMasterType == 1)
-                return new GenericResponse
-                {
-                    ResponseDataset = DBHelper.GetDataSet(strConString, "SELECT sBankId, sBankName FROM tblASBABank WHERE nActive = 1 ORDER BY sBankName")
-                };
-            if (iMasterType == 2)
-                return new GenericResponse
-                {
-                    ResponseDataset = DBHelper.GetDataSet(strConString,
-                        "SELECT sCityCode, sCityDesc FROM tblASBALocation WHERE sBankId = @bank ORDER BY sCityDesc", "@bank", strBankId)
-                };
-            return GenericResponse.Fail("Unknown ASBA master " + iMasterType);
+            return new GenericResponse
+            {
+                ResponseDataset = iMasterType == 1
+                    ? DBHelper.GetDataSet(strConString, "SELECT sBankId, sBankName FROM tblASBABank WHERE nActive = 1 ORDER BY sBankName")
+                    : DBHelper.GetDataSet(strConString, "SELECT sCityCode, sCityDesc FROM tblASBALocation WHERE sBankId = @bank ORDER BY sCityDesc", "@bank", strBankId)
+            };
         }
 
-        /// <summary>The custodians' codes (sCustodianCode, sCustodianName).</summary>
+        /// <summary>The custodians' codes (sCustodianCode).</summary>
         public static GenericResponse GetIPOCustodianCode(string strConString)
         {
             return new GenericResponse
             {
-                ResponseDataset = DBHelper.GetDataSet(strConString, "SELECT sCustodianCode, sCustodianName FROM tblCustodian ORDER BY sCustodianCode")
+                ResponseDataset = DBHelper.GetDataSet(strConString, "SELECT sCustodianCode FROM tblCustodian ORDER BY sCustodianCode")
             };
         }
 

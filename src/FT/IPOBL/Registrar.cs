@@ -12,15 +12,12 @@ namespace FT.IPOBL
             this.strConString = strConString;
         }
 
-        /// <summary>Registrars (nRegistrarID, sRegistrarName, nDefault); an empty id or default flag takes all.</summary>
+        /// <summary>The registrars (nRegistrarID, sRegistrarName); the page passes empty filters and searches the list itself.</summary>
         public GenericResponse GetRegistrar(string strRegistrarId, string strDefaultFlag)
         {
             return new GenericResponse
             {
-                ResponseDataset = DBHelper.GetDataSet(strConString,
-                    "SELECT nRegistrarID, sRegistrarName, nDefault FROM tblRegistrar " +
-                    "WHERE (@id = '' OR nRegistrarID = @id) AND (@default = '' OR nDefault = @default) ORDER BY sRegistrarName",
-                    "@id", strRegistrarId, "@default", strDefaultFlag)
+                ResponseDataset = DBHelper.GetDataSet(strConString, "SELECT nRegistrarID, sRegistrarName FROM tblRegistrar ORDER BY sRegistrarName")
             };
         }
     }

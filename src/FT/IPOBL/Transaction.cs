@@ -91,7 +91,7 @@ namespace FT.IPOBL
             DataSet ds = DBHelper.GetDataSet(strConString, "SELECT * FROM tblBid WHERE sIPOCode = @ipo AND CAST(nApplicationNo AS TEXT) = @app",
                 "@ipo", strIPOCode, "@app", strApplicationNo);
             if (ds.Tables[0].Rows.Count == 0)
-                return GenericResponse.Fail("Application " + System.Web.HttpUtility.HtmlEncode(strApplicationNo) + " does not exist in this offer", ds);
+                return GenericResponse.Fail("Application " + System.Web.HttpUtility.HtmlEncode(strApplicationNo) + " does not exist in this offer");
             DataRow dr = ds.Tables[0].Rows[0];
             Func<string, string> str = c => dr[c].ToString();
             Func<string, int> num = c => Convert.ToInt32(dr[c]);
@@ -113,16 +113,15 @@ namespace FT.IPOBL
 
             IPOCode = str("sIPOCode"); ApplicationNo = Convert.ToInt64(dr["nApplicationNo"]); RevisionNo = num("nRevisionNo");
             BidStatus = str("sBidStatus"); BidType = num("nBidType"); ExternalApplication = num("nExternalApplication") == 1;
-            sHdSearch = str("sHdSearch"); Exchange = num("nExchange"); TotalBids = num("nTotalBids"); BestBid = num("nBestBid");
+            sHdSearch = str("sHdSearch"); Exchange = num("nExchange"); TotalBids = num("nTotalBids");
             Quantity1 = Convert.ToInt64(dr["nQuantity1"]); Quantity2 = Convert.ToInt64(dr["nQuantity2"]); Quantity3 = Convert.ToInt64(dr["nQuantity3"]);
             Price1 = dbl("nPrice1"); Price2 = dbl("nPrice2"); Price3 = dbl("nPrice3");
-            BestBidAmount = dbl("nBestBidAmount"); MarginAmount = dbl("nMarginAmount"); PayableAmount = dbl("nPayableAmount"); BidAmount = dbl("nBidAmount");
+            BestBidAmount = dbl("nBestBidAmount"); MarginAmount = dbl("nMarginAmount"); BidAmount = dbl("nBidAmount");
             PaymentMode = num("nPaymentMode"); PGReferenceNo = str("sPGReferenceNo");
             ChequeNo = str("sChequeNo"); MICRCode = str("sMICRCode"); ChequeBranch = str("sChequeBranch");
             ChequeDate = dr["dtChequeDate"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["dtChequeDate"]);
             ASBABankCode = str("sASBABankCode"); ASBALocationCode = str("sASBALocationCode");
             ASBABranchName = str("sASBABranchName"); ASBAAccountNo = str("sASBAAccountNo");
-            BidEnteredByClientId = str("sBidEnteredByClientId"); BidEnteredByGroupId = str("sBidEnteredByGroupId");
             return new GenericResponse { ResponseDataset = ds };
         }
 

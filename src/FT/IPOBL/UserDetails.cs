@@ -57,7 +57,7 @@ namespace FT.IPOBL
             DataSet ds = DBHelper.GetDataSet(strOMConString, "SELECT " + CLIENT_COLUMNS + " FROM tblClient c WHERE c.sClientId = @client AND c.sGroupId = @group",
                 "@client", strClientId, "@group", strGroupId);
             if (ds.Tables[0].Rows.Count == 0)
-                return GenericResponse.Fail("Client Id " + HttpUtility.HtmlEncode(strClientId) + " does not exist", ds);
+                return GenericResponse.Fail("Client Id " + HttpUtility.HtmlEncode(strClientId) + " does not exist");
             SetClient(ds.Tables[0].Rows[0], strOMConString, strBeneficiaryId);
             WAUserId = ClientId;
             ODINUser = true;
@@ -77,7 +77,7 @@ namespace FT.IPOBL
                 "ORDER BY c.sClientId LIMIT 1", "@pan", strPAN.ToUpper(), "@benef", strBeneficiaryId);
             if (ds.Tables[0].Rows.Count == 0)
                 return GenericResponse.Fail(strPAN != string.Empty ? "No client found with PAN " + HttpUtility.HtmlEncode(strPAN)
-                    : "No client found with Beneficiary Id " + HttpUtility.HtmlEncode(strBeneficiaryId), ds);
+                    : "No client found with Beneficiary Id " + HttpUtility.HtmlEncode(strBeneficiaryId));
             SetClient(ds.Tables[0].Rows[0], strConString, bBeneficiaryId ? string.Empty : strBeneficiaryId);
             WAUserId = "0";
             return new GenericResponse { ResponseDataset = ds };
@@ -89,23 +89,21 @@ namespace FT.IPOBL
             DataSet ds = DBHelper.GetDataSet(strWEBADMINConString, "SELECT sNSEUCC, sBSEUCC FROM tblClient " +
                 "WHERE sClientId = @client AND sGroupId = @group AND (sNSEUCC <> '' OR sBSEUCC <> '')", "@client", strClientId, "@group", strGroupId);
             if (ds.Tables[0].Rows.Count == 0)
-                return GenericResponse.Fail("No UCC is registered for client " + HttpUtility.HtmlEncode(strClientId), ds);
+                return GenericResponse.Fail("No UCC is registered for client " + HttpUtility.HtmlEncode(strClientId));
             return new GenericResponse { ResponseDataset = ds };
         }
 
-        /// <summary>The client's balance available for IPO bids (bIPOBalance) or for trading.</summary>
+        /// <summary>The client's balance available for IPO bids (every caller asks for that one: bIPOBalance true).</summary>
         public static double GetFundDetails(string strClientId, string strGroupId, bool bIPOBalance, string strOMConString, string strPGWDBConString)
         {
             return Convert.ToDouble(DBHelper.ExecuteScalar(strOMConString,
-                "SELECT CASE WHEN @ipo = 1 THEN nIPOBalance ELSE nCashBalance END FROM tblClient WHERE sClientId = @client AND sGroupId = @group",
-                "@ipo", bIPOBalance ? 1 : 0, "@client", strClientId, "@group", strGroupId));
+                "SELECT nIPOBalance FROM tblClient WHERE sClientId = @client AND sGroupId = @group", "@client", strClientId, "@group", strGroupId));
         }
 
         private void SetClient(DataRow dr, string strAccountsConString, string strBeneficiaryId)
         {
             ClientId = dr["sClientId"].ToString();
             GroupId = dr["sGroupId"].ToString();
-            BranchCode = GroupId;
             FirstName = dr["sFirstName"].ToString();
             LastName = dr["sLastName"].ToString();
             PAN = dr["sPAN"].ToString();

@@ -6,10 +6,10 @@
 -- Application categories: 1 retail, 2 NII, 3 QIB, 4 employee, 99 non-custodian.
 CREATE TABLE tblAppCategory (nAppCategoryCode INTEGER PRIMARY KEY, sAppShortDesc TEXT NOT NULL);
 
--- Offers. nOfferType 1 IPO, 2 FPO, 3 offer for sale; nIPOType 1 fixed price, 2 book building.
+-- Offers. nIPOType 1 fixed price, 2 book building.
 -- nMarketLot = shares in a lot; nMinLot = fewest lots in a bid.
 CREATE TABLE tblIPO (
-    sIPOCode TEXT PRIMARY KEY, sIPOName TEXT NOT NULL, nOfferType INTEGER NOT NULL, nIPOType INTEGER NOT NULL,
+    sIPOCode TEXT PRIMARY KEY, sIPOName TEXT NOT NULL, nIPOType INTEGER NOT NULL,
     nRegistrarID INTEGER, sRatingAgency TEXT DEFAULT '', sIPORating TEXT DEFAULT '', nFaceValue DOUBLE DEFAULT 0,
     nTickSize DOUBLE DEFAULT 1, nMarketLot INTEGER NOT NULL, nMinLot INTEGER NOT NULL);
 
@@ -32,7 +32,7 @@ CREATE TABLE tblIPOCategory (
 CREATE TABLE tblIPOExchange (sIPOCode TEXT NOT NULL, nExchangeID INTEGER NOT NULL, sExchangeCode TEXT NOT NULL,
     PRIMARY KEY (sIPOCode, nExchangeID));
 
-CREATE TABLE tblRegistrar (nRegistrarID INTEGER PRIMARY KEY, sRegistrarName TEXT NOT NULL, nDefault INTEGER DEFAULT 0);
+CREATE TABLE tblRegistrar (nRegistrarID INTEGER PRIMARY KEY, sRegistrarName TEXT NOT NULL);
 
 -- Client types; sBSEOFS is the type's code for offers for sale on BSE (empty: BSE does not take it).
 CREATE TABLE tblClientType (sClientTypeCode TEXT PRIMARY KEY, sClientTypeName TEXT NOT NULL,
@@ -47,7 +47,7 @@ CREATE TABLE tblBank (sBankId TEXT PRIMARY KEY, sBankName TEXT NOT NULL, nActive
 CREATE TABLE tblASBABank (sBankId TEXT PRIMARY KEY, sBankName TEXT NOT NULL, nActive INTEGER DEFAULT 1);
 CREATE TABLE tblASBALocation (sBankId TEXT NOT NULL, sCityCode TEXT NOT NULL, sCityDesc TEXT NOT NULL,
     PRIMARY KEY (sBankId, sCityCode));
-CREATE TABLE tblCustodian (sCustodianCode TEXT PRIMARY KEY, sCustodianName TEXT NOT NULL);
+CREATE TABLE tblCustodian (sCustodianCode TEXT PRIMARY KEY);
 
 CREATE TABLE tblGroupMaster (sGroupId TEXT PRIMARY KEY, sGroupName TEXT);
 CREATE TABLE tblDPMaster (sDPId TEXT PRIMARY KEY, sDPName TEXT);
@@ -55,9 +55,8 @@ CREATE TABLE tblDPMaster (sDPId TEXT PRIMARY KEY, sDPName TEXT);
 -- Users who sign in: nUserType 1 client (sUserId is then its client id), 2 admin.
 CREATE TABLE tblUser (
     sUserId TEXT PRIMARY KEY, sGroupId TEXT NOT NULL DEFAULT '', nUserType INTEGER NOT NULL,
-    sUserCode TEXT DEFAULT '', sGroupCode TEXT DEFAULT '', sFirstName TEXT DEFAULT '', sLastName TEXT DEFAULT '',
-    nLoginThroughOdin INTEGER DEFAULT 0, sOCToken TEXT DEFAULT '', sOMIP TEXT DEFAULT '127.0.0.1',
-    sSessionKey TEXT DEFAULT '');
+    sUserCode TEXT DEFAULT '', sGroupCode TEXT DEFAULT '', nLoginThroughOdin INTEGER DEFAULT 0, sOCToken TEXT DEFAULT '',
+    sOMIP TEXT DEFAULT '127.0.0.1', sSessionKey TEXT DEFAULT '');
 -- Rights granted to a user (208 walk-in clients, 284 applications after the offer closed).
 CREATE TABLE tblUserACL (sUserId TEXT NOT NULL, nACLId INTEGER NOT NULL, PRIMARY KEY (sUserId, nACLId));
 
@@ -66,7 +65,7 @@ CREATE TABLE tblClient (
     sClientId TEXT NOT NULL, sGroupId TEXT NOT NULL, sFirstName TEXT DEFAULT '', sLastName TEXT DEFAULT '',
     sPAN TEXT DEFAULT '', sBrokerCode TEXT DEFAULT '', sSubBrokerCode TEXT DEFAULT '', sAddress1 TEXT DEFAULT '',
     sClientType TEXT DEFAULT '', sCustodianCode TEXT DEFAULT '', sNSEUCC TEXT DEFAULT '', sBSEUCC TEXT DEFAULT '',
-    nIPOBalance DOUBLE DEFAULT 0, nCashBalance DOUBLE DEFAULT 0, PRIMARY KEY (sClientId, sGroupId));
+    nIPOBalance DOUBLE DEFAULT 0, PRIMARY KEY (sClientId, sGroupId));
 -- Demat accounts: sBeneficiaryId is 8 digits after an NSDL DP id ('IN...'), or all 16 digits (CDSL).
 CREATE TABLE tblClientBeneficiary (sClientId TEXT NOT NULL, sGroupId TEXT NOT NULL, sDPId TEXT NOT NULL,
     sBeneficiaryId TEXT NOT NULL, sRemark TEXT DEFAULT '', PRIMARY KEY (sClientId, sGroupId, sDPId, sBeneficiaryId));
@@ -80,16 +79,13 @@ CREATE TABLE tblBid (
     sLastName TEXT DEFAULT '', sPAN TEXT DEFAULT '', sBrokerCode TEXT DEFAULT '', sSubBrokerCode TEXT DEFAULT '',
     sAddress1 TEXT DEFAULT '', sClientType TEXT DEFAULT '', nIPOCategoryCode INTEGER NOT NULL,
     sCustodianCode TEXT DEFAULT '', sDPId TEXT DEFAULT '', sDPIdName TEXT DEFAULT '', sBeneficiaryId TEXT DEFAULT '',
-    sUCC TEXT DEFAULT '', nODINUser INTEGER DEFAULT 1,
-    nTotalBids INTEGER DEFAULT 1, nBestBid INTEGER DEFAULT 1,
+    sUCC TEXT DEFAULT '', nODINUser INTEGER DEFAULT 1, nTotalBids INTEGER DEFAULT 1,
     nQuantity1 INTEGER DEFAULT 0, nPrice1 DOUBLE DEFAULT 0, nQuantity2 INTEGER DEFAULT 0, nPrice2 DOUBLE DEFAULT 0,
     nQuantity3 INTEGER DEFAULT 0, nPrice3 DOUBLE DEFAULT 0,
-    nBestBidAmount DOUBLE DEFAULT 0, nMarginAmount DOUBLE DEFAULT 0, nPayableAmount DOUBLE DEFAULT 0, nBidAmount DOUBLE DEFAULT 0,
+    nBestBidAmount DOUBLE DEFAULT 0, nMarginAmount DOUBLE DEFAULT 0, nBidAmount DOUBLE DEFAULT 0,
     nPaymentMode INTEGER DEFAULT 1, sPGReferenceNo TEXT DEFAULT '', sChequeNo TEXT DEFAULT '', sMICRCode TEXT DEFAULT '',
     sChequeBranch TEXT DEFAULT '', dtChequeDate DATETIME, sASBABankCode TEXT DEFAULT '', sASBALocationCode TEXT DEFAULT '',
-    sASBABranchName TEXT DEFAULT '', sASBAAccountNo TEXT DEFAULT '',
-    sBidEnteredByClientId TEXT DEFAULT '', sBidEnteredByGroupId TEXT DEFAULT '',
-    dtBidDate DATETIME DEFAULT CURRENT_TIMESTAMP);
+    sASBABranchName TEXT DEFAULT '', sASBAAccountNo TEXT DEFAULT '', dtBidDate DATETIME DEFAULT CURRENT_TIMESTAMP);
 
 CREATE TABLE tblMessage (sMsgCode TEXT PRIMARY KEY, sMsgText TEXT NOT NULL);
 
