@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Tests
@@ -79,6 +80,9 @@ namespace Tests
             // 200000 at the cap price 110 less the flat retail discount 2: 1851 shares, 185 whole lots of 10.
             Assert.Equal("185 Lots", s.TextOf("lblResutLots"));
             Assert.DoesNotContain("Bid can be submitted only on or after the Start date", s.Html);
+            // Every script element before the form is closed: a browser would read an open one's form as script text.
+            string strBeforeForm = s.Html.Substring(0, s.Html.IndexOf("<form"));
+            Assert.Equal(Regex.Matches(strBeforeForm, "<script").Count, Regex.Matches(strBeforeForm, "</script>").Count);
         }
 
         [Fact]
