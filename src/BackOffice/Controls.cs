@@ -40,7 +40,7 @@ namespace BackOffice
     /// <summary>Chooses what to do with a stored application: add a bid, modify it or remove it (EnumOrderMode 1, 2, 3).</summary>
     public class ModifyRemoveInfo : CompositeControl
     {
-        RadioButtonList rblMode;
+        private RadioButtonList rblMode;
 
         public int CurrentModifyRemoveMode { get { return (int?)ViewState["Mode"] ?? 0; } set { ViewState["Mode"] = value; } }
 
@@ -50,8 +50,13 @@ namespace BackOffice
             rblMode.Items.Add(new ListItem("Add bid", "1"));
             rblMode.Items.Add(new ListItem("Modify", "2"));
             rblMode.Items.Add(new ListItem("Remove", "3"));
-            rblMode.SelectedIndexChanged += delegate { CurrentModifyRemoveMode = Convert.ToInt32(rblMode.SelectedValue); };
+            rblMode.SelectedIndexChanged += new EventHandler(rblMode_SelectedIndexChanged);
             Controls.Add(rblMode);
+        }
+
+        private void rblMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            CurrentModifyRemoveMode = Convert.ToInt32(rblMode.SelectedValue);
         }
 
         /// <summary>Shows the current mode as the chosen option.</summary>
@@ -101,8 +106,8 @@ namespace BackOffice
     /// <summary>A Code 39 barcode of the text of the control ValueControlID, drawn as bars of the given widths (mm).</summary>
     public class Barcode : WebControl
     {
-        const string Chars = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ-. *$/+%";
-        static readonly string[] Patterns = { "000110100", "100100001", "001100001", "101100000", "000110001", "100110000", "001110000", "000100101",
+        private const string Chars = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ-. *$/+%";
+        private static readonly string[] Patterns = { "000110100", "100100001", "001100001", "101100000", "000110001", "100110000", "001110000", "000100101",
             "100100100", "001100100", "100001001", "001001001", "101001000", "000011001", "100011000", "001011000", "000001101", "100001100",
             "001001100", "000011100", "100000011", "001000011", "101000010", "000010011", "100010010", "001010010", "000000111", "100000110",
             "001000110", "000010110", "110000001", "011000001", "111000000", "010010001", "110010000", "011010000", "010000101", "110000100",
@@ -119,14 +124,14 @@ namespace BackOffice
             string text = source == null ? "" : source.Text.ToUpperInvariant();
             if (text == "")
                 return;
-            foreach (char c in "*" + text + "*")
+            foreach (char chValue in "*" + text + "*")
             {
-                int i = Chars.IndexOf(c);
-                if (i < 0)
+                int iPattern = Chars.IndexOf(chValue);
+                if (iPattern < 0)
                     continue;
-                for (int k = 0; k < 9; k++)
-                    writer.Write("<span style=\"display:inline-block;height:10mm;width:" + (Patterns[i][k] == '1' ? WideBarWidth : NarrowBarWidth).ToString(System.Globalization.CultureInfo.InvariantCulture)
-                        + "mm;background:" + (k % 2 == 0 ? "#000" : "#fff") + "\"></span>");
+                for (int iBar = 0; iBar < 9; iBar++)
+                    writer.Write("<span style=\"display:inline-block;height:10mm;width:" + (Patterns[iPattern][iBar] == '1' ? WideBarWidth : NarrowBarWidth).ToString(System.Globalization.CultureInfo.InvariantCulture)
+                        + "mm;background:" + (iBar % 2 == 0 ? "#000" : "#fff") + "\"></span>");
                 writer.Write("<span style=\"display:inline-block;width:" + BarSpacing.ToString(System.Globalization.CultureInfo.InvariantCulture) + "mm\"></span>");
             }
             writer.Write("<div>" + System.Web.HttpUtility.HtmlEncode(text) + "</div>");

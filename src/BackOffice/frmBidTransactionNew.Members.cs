@@ -10,8 +10,8 @@ using Tradingenine.BL.ClientManager.CA;
 public partial class IPO_frmBidTransactionNew
 {
     protected IPOTxnListEBo objIPOTxnListEBo = new IPOTxnListEBo();
-    const string ModuleName = "IPO";
-    const string JRegionName = "frmBidTransactionNew";
+    private const string ModuleName = "IPO";
+    private const string JRegionName = "frmBidTransactionNew";
 
     /// <summary>The number of bids of the application (rows of gvwBid).</summary>
     public int NoOfApplication
@@ -20,9 +20,9 @@ public partial class IPO_frmBidTransactionNew
         set { ViewState["NoOfApplication"] = value; }
     }
 
-    int SchemeID { get { return CommonFunction.GetintValue(Request.QueryString["CompIPOSchemeID"]); } }
+    private int SchemeID { get { return CommonFunction.GetintValue(Request.QueryString["CompIPOSchemeID"]); } }
 
-    static void Fill(ListControl list, string first, string sql, params object[] nameValues)
+    private static void Fill(ListControl list, string first, string sql, params object[] nameValues)
     {
         list.DataSource = SqlHelper.Table(sql, nameValues);
         list.DataTextField = "t";
@@ -64,62 +64,63 @@ public partial class IPO_frmBidTransactionNew
     }
 
     /// <summary>Blank list rows numbered from 1: bid number, quantity, price, amount.</summary>
-    protected DataTable CreateTable(int rows)
+    protected DataTable CreateTable(int iRows)
     {
-        DataTable t = new DataTable();
-        t.Columns.Add("BidNo", typeof(int));
-        t.Columns.Add("Quantity", typeof(string));
-        t.Columns.Add("Price", typeof(decimal));
-        t.Columns.Add("Amount", typeof(decimal));
-        for (int i = 1; i <= rows; i++)
-            t.Rows.Add(i, "", 0m, 0m);
-        return t;
+        DataTable dtBids = new DataTable();
+        dtBids.Columns.Add("BidNo", typeof(int));
+        dtBids.Columns.Add("Quantity", typeof(string));
+        dtBids.Columns.Add("Price", typeof(decimal));
+        dtBids.Columns.Add("Amount", typeof(decimal));
+        for (int iBidNo = 1; iBidNo <= iRows; iBidNo++)
+            dtBids.Rows.Add(iBidNo, "", 0m, 0m);
+        return dtBids;
     }
 
-    /// <summary>Shows n bid rows at the scheme's cut-off price; a stored application's quantity and price in its row.</summary>
-    protected void BindApplicationDetails(int n)
+    /// <summary>Shows iNoOfBids bid rows at the scheme's cut-off price; a stored application's quantity and price in its row.</summary>
+    protected void BindApplicationDetails(int iNoOfBids)
     {
-        NoOfApplication = n;
-        hdnNoOfApplication.Value = n.ToString();
-        E_IPOSchemeDetails scheme = new E_IPOSchemeDetails { CompIPOSchemeID = SchemeID, IPOCompanyTypeID = Convert.ToInt32(Session["MarketID"]), CompID = Convert.ToInt32(Session["UserCompanyID"]) };
-        string[] band = scheme.GetIPOPrice().Split('-');
-        DataTable t = CreateTable(n);
-        foreach (DataRow r in t.Rows)
-            r["Price"] = Convert.ToDecimal(band[band.Length - 1]);
-        DataTable stored = SqlHelper.Table("SELECT nQuantity, nAmount FROM tblBOIPOBid WHERE nBOIPOBidId = @b AND nQuantity > 0", "@b", boIPOBidID);
-        if (n > 0 && stored.Rows.Count > 0)
+        NoOfApplication = iNoOfBids;
+        hdnNoOfApplication.Value = iNoOfBids.ToString();
+        E_IPOSchemeDetails objScheme = new E_IPOSchemeDetails { CompIPOSchemeID = SchemeID, IPOCompanyTypeID = Convert.ToInt32(Session["MarketID"]), CompID = Convert.ToInt32(Session["UserCompanyID"]) };
+        string[] strArrBand = objScheme.GetIPOPrice().Split('-');
+        DataTable dtBids = CreateTable(iNoOfBids);
+        foreach (DataRow drBid in dtBids.Rows)
+            drBid["Price"] = Convert.ToDecimal(strArrBand[strArrBand.Length - 1]);
+        DataTable dtStored = SqlHelper.Table("SELECT nQuantity, nAmount FROM tblBOIPOBid WHERE nBOIPOBidId = @b AND nQuantity > 0", "@b", boIPOBidID);
+        if (iNoOfBids > 0 && dtStored.Rows.Count > 0)
         {
-            t.Rows[0]["Quantity"] = stored.Rows[0]["nQuantity"].ToString();
-            t.Rows[0]["Price"] = Convert.ToDecimal(stored.Rows[0]["nAmount"]) / Convert.ToDecimal(stored.Rows[0]["nQuantity"]);
+            dtBids.Rows[0]["Quantity"] = dtStored.Rows[0]["nQuantity"].ToString();
+            dtBids.Rows[0]["Price"] = Convert.ToDecimal(dtStored.Rows[0]["nAmount"]) / Convert.ToDecimal(dtStored.Rows[0]["nQuantity"]);
         }
-        gvwBid.DataSource = t;
+        gvwBid.DataSource = dtBids;
         gvwBid.DataBind();
-        gvwBidQtyDetails.DataSource = t;
+        gvwBidQtyDetails.DataSource = dtBids;
         gvwBidQtyDetails.DataBind();
     }
 
     /// <summary>Totals of the bid rows as entered: quantity, amount, each bid's amount, and the bid price per share (lblAmount).</summary>
     protected void TableFooters()
     {
-        DataTable t = CreateTable(gvwBid.Rows.Count);
-        int totalQty = 0;
-        decimal totalAmount = 0, price = 0;
-        foreach (GridViewRow row in gvwBid.Rows)
+        DataTable dtBids = CreateTable(gvwBid.Rows.Count);
+        int iTotalQty = 0;
+        decimal decTotalAmount = 0;
+        decimal decPrice = 0;
+        foreach (GridViewRow gvwRow in gvwBid.Rows)
         {
-            int qty = CommonFunction.GetintValue(((TextBox)row.FindControl("txtBidQuantity1")).Text);
-            decimal rate = CommonFunction.GetdecValue(((Label)row.FindControl("lblBidPrice1")).Text);
-            DataRow r = t.Rows[row.RowIndex];
-            r["Quantity"] = qty.ToString();
-            r["Price"] = rate;
-            r["Amount"] = qty * rate;
-            totalQty += qty;
-            totalAmount += qty * rate;
-            price = Math.Max(price, rate);
+            int iQty = CommonFunction.GetintValue(((TextBox)gvwRow.FindControl("txtBidQuantity1")).Text);
+            decimal decRate = CommonFunction.GetdecValue(((Label)gvwRow.FindControl("lblBidPrice1")).Text);
+            DataRow drBid = dtBids.Rows[gvwRow.RowIndex];
+            drBid["Quantity"] = iQty.ToString();
+            drBid["Price"] = decRate;
+            drBid["Amount"] = iQty * decRate;
+            iTotalQty += iQty;
+            decTotalAmount += iQty * decRate;
+            decPrice = Math.Max(decPrice, decRate);
         }
-        lblTotBidQty.Text = totalQty.ToString("#,##0");
-        lblTotBidAmount.Text = totalAmount.ToString("#,##0.00");
-        lblAmount.Text = price.ToString("0.##");
-        gvwBidQtyDetails.DataSource = t;
+        lblTotBidQty.Text = iTotalQty.ToString("#,##0");
+        lblTotBidAmount.Text = decTotalAmount.ToString("#,##0.00");
+        lblAmount.Text = decPrice.ToString("0.##");
+        gvwBidQtyDetails.DataSource = dtBids;
         gvwBidQtyDetails.DataBind();
     }
 
@@ -145,8 +146,8 @@ public partial class IPO_frmBidTransactionNew
         DataTable dt = SqlHelper.Table("SELECT sSchemeCode, (SELECT COUNT(*) FROM tblBOIPOBid WHERE nCompIPOSchemeId = @s) + 1 n FROM tblIPOScheme WHERE nCompIPOSchemeId = @s", "@s", SchemeID);
         if (dt.Rows.Count == 0)
             return "";
-        string n = Convert.ToInt32(dt.Rows[0]["n"]).ToString("D6");
-        return dt.Rows[0]["sSchemeCode"] + n + "*" + n;
+        string strNo = Convert.ToInt32(dt.Rows[0]["n"]).ToString("D6");
+        return dt.Rows[0]["sSchemeCode"] + strNo + "*" + strNo;
     }
 
     /// <summary>Shows a message box to the user when the page loads.</summary>

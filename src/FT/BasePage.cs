@@ -8,13 +8,22 @@ namespace FT
     public class BasePage : Page
     {
         /// <summary>URL of the folder holding the style sheets, ending in '/'.</summary>
-        public static string CSSFolder => ConfigurationManager.AppSettings["CSS_FOLDER"];
+        public static string CSSFolder
+        {
+            get { return ConfigurationManager.AppSettings["CSS_FOLDER"]; }
+        }
 
         /// <summary>URL of the folder holding the scripts, ending in '/'.</summary>
-        public static string JSFolder => ConfigurationManager.AppSettings["JS_FOLDER"];
+        public static string JSFolder
+        {
+            get { return ConfigurationManager.AppSettings["JS_FOLDER"]; }
+        }
 
         /// <summary>Folder of the documents shown in the pages (terms and conditions), ending in '/'.</summary>
-        public static string FILESFolder => ConfigurationManager.AppSettings["FILES_FOLDER"];
+        public static string FILESFolder
+        {
+            get { return ConfigurationManager.AppSettings["FILES_FOLDER"]; }
+        }
 
         /// <summary>
         /// Shows the message (an HTML fragment) in a box at the top of the page once it has loaded.

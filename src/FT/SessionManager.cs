@@ -32,7 +32,10 @@ namespace FT
         private const string LOGGEDIN_USER = "LoggedinUser";
 
         /// <summary>The user that signed in to this session; null before sign-in.</summary>
-        public static LoggedinUser GetLoggedinUser => HttpContext.Current.Session[LOGGEDIN_USER] as LoggedinUser;
+        public static LoggedinUser GetLoggedinUser
+        {
+            get { return HttpContext.Current.Session[LOGGEDIN_USER] as LoggedinUser; }
+        }
 
         public static void SetLoggedinUser(LoggedinUser objUser)
         {

@@ -27,23 +27,23 @@ namespace Tradingenine.BL.ClientManager
     public class DPClientMgr
     {
         /// <summary>The bank accounts of a beneficiary account (only verified ones when BankVerified) as Bank_ID / Bank_Details ("bank - A/c: number"); false when there are none.</summary>
-        public bool FillClientBanl(ClientBankDetailsEBo o, ref object result)
+        public bool FillClientBanl(ClientBankDetailsEBo objClientBankDetails, ref object result)
         {
-            ClientBank b = o.Get_ClientBank;
+            ClientBank objClientBank = objClientBankDetails.Get_ClientBank;
             DataTable dt = SqlHelper.Table(@"SELECT cb.nBankDetailsId Bank_ID, bk.sBankName || ' - A/c: ' || cb.sAccountNo Bank_Details FROM tblClientBank cb JOIN tblBankBranch br ON br.nBranchId = cb.nBranchId JOIN tblBank bk ON bk.nBankCode = br.nBankCode
                 WHERE cb.sDematAccNo = @demat AND cb.nDPId = @dp AND (@v = 0 OR cb.bVerified = 1) ORDER BY cb.nBankDetailsId",
-                "@demat", b.DematAccNo, "@dp", b.DPId, "@v", b.BankVerified ? 1 : 0);
+                "@demat", objClientBank.DematAccNo, "@dp", objClientBank.DPId, "@v", objClientBank.BankVerified ? 1 : 0);
             result = dt;
             return dt.Rows.Count > 0;
         }
 
         /// <summary>The client's beneficiary accounts (of one DP when DPID is given) with the client's PAN, contacts and critical-update state.</summary>
-        public void Get_ClientFolioDetails_EntireDetail(DPAccountEBo o, out object result)
+        public void Get_ClientFolioDetails_EntireDetail(DPAccountEBo objDPAccount, out object result)
         {
             result = SqlHelper.Table(@"SELECT d.nDPId, d.sDematAccNo, c.sClientName, c.sPAN, c.sEmail, c.sMobile, c.dtCriticalUpdate, c.bCriticalVerified
                 FROM tblDPAccount d JOIN tblClient c ON c.nClientId = d.nClientId
                 WHERE d.nClientId = @c AND c.nCompanyId = @co AND (@dp IS NULL OR d.nDPId = @dp)",
-                "@c", o.COMPANYDPCLIENTID, "@co", o.CompanyID, "@dp", o.DPID);
+                "@c", objDPAccount.COMPANYDPCLIENTID, "@co", objDPAccount.CompanyID, "@dp", objDPAccount.DPID);
         }
     }
 
@@ -72,8 +72,9 @@ namespace Tradingenine.BL.ClientManager
                 "@s", CompIPOSchemeID, "@co", CompID, "@m", IPOCompanyTypeID);
             if (dt.Rows.Count == 0)
                 return "0";
-            decimal min = Convert.ToDecimal(dt.Rows[0]["nMinPrice"]), max = Convert.ToDecimal(dt.Rows[0]["nMaxPrice"]);
-            return min < max ? min.ToString("0.##") + "-" + max.ToString("0.##") : max.ToString("0.##");
+            decimal decMin = Convert.ToDecimal(dt.Rows[0]["nMinPrice"]);
+            decimal decMax = Convert.ToDecimal(dt.Rows[0]["nMaxPrice"]);
+            return decMin < decMax ? decMin.ToString("0.##") + "-" + decMax.ToString("0.##") : decMax.ToString("0.##");
         }
 
         /// <summary>True when another client has a live application in the scheme with this PAN.</summary>
@@ -150,15 +151,15 @@ namespace Tradingenine.BL.ClientManager
 
     public class MICRBankMgr
     {
-        public void Save(MICRBankEBO o)
+        public void Save(MICRBankEBO objMICRBank)
         {
-            o.ReturnedID = SqlHelper.Insert(@"INSERT INTO tblCashSlip (nCompanyId, nClientId, sName, nSlipType, nCategory, nBankDetailsId, sBankName, nBranchId,
+            objMICRBank.ReturnedID = SqlHelper.Insert(@"INSERT INTO tblCashSlip (nCompanyId, nClientId, sName, nSlipType, nCategory, nBankDetailsId, sBankName, nBranchId,
                 sBranchName, sMICR, nStateCode, sDP, sDematAccNo, nRetail, nEmployee, nNonCustodian, nMaxAmountRetail, nMaxQtyRetail, sApplicationDate, sAllocLevel)
                 VALUES (@co, @c, @n, @t, @cat, @b, @bn, @br, @brn, @micr, @st, @dp, @demat, @ret, @emp, @nc, @maxamt, @maxqty, @date, @alloc)",
-                "@co", o.CompanyID, "@c", o.ClientID, "@n", o.Name, "@t", o.SlipType, "@cat", o.ApplicationCategory, "@b", o.BankAccID, "@bn", o.BankName,
-                "@br", o.BranchID, "@brn", o.BankBranchName, "@micr", o.MICR, "@st", o.StateCode, "@dp", o.DP, "@demat", o.DmatAccount, "@ret", o.RetAppliction,
-                "@emp", o.EmpApplication, "@nc", o.NonCustAppliction, "@maxamt", o.MaxAmountRetail, "@maxqty", o.MaxQtyRetail, "@date", o.ApplicationDate,
-                "@alloc", o.AllowedAllocLevel);
+                "@co", objMICRBank.CompanyID, "@c", objMICRBank.ClientID, "@n", objMICRBank.Name, "@t", objMICRBank.SlipType, "@cat", objMICRBank.ApplicationCategory, "@b", objMICRBank.BankAccID, "@bn", objMICRBank.BankName,
+                "@br", objMICRBank.BranchID, "@brn", objMICRBank.BankBranchName, "@micr", objMICRBank.MICR, "@st", objMICRBank.StateCode, "@dp", objMICRBank.DP, "@demat", objMICRBank.DmatAccount, "@ret", objMICRBank.RetAppliction,
+                "@emp", objMICRBank.EmpApplication, "@nc", objMICRBank.NonCustAppliction, "@maxamt", objMICRBank.MaxAmountRetail, "@maxqty", objMICRBank.MaxQtyRetail, "@date", objMICRBank.ApplicationDate,
+                "@alloc", objMICRBank.AllowedAllocLevel);
         }
     }
 
@@ -174,10 +175,10 @@ namespace Tradingenine.BL.ClientManager
 
     public class FolioSlipBL
     {
-        public void Save(FolioSlipEBO o)
+        public void Save(FolioSlipEBO objFolioSlip)
         {
-            o.ReturnedID = SqlHelper.Insert("INSERT INTO tblFolioSlip (nCompanyId, nClientId, sName, nMarketId, dtCreated) VALUES (@co, @c, @n, @m, datetime('now'))",
-                "@co", o.CompanyID, "@c", o.ClientID, "@n", o.Name, "@m", o.MarketID);
+            objFolioSlip.ReturnedID = SqlHelper.Insert("INSERT INTO tblFolioSlip (nCompanyId, nClientId, sName, nMarketId, dtCreated) VALUES (@co, @c, @n, @m, datetime('now'))",
+                "@co", objFolioSlip.CompanyID, "@c", objFolioSlip.ClientID, "@n", objFolioSlip.Name, "@m", objFolioSlip.MarketID);
         }
     }
 
@@ -186,16 +187,16 @@ namespace Tradingenine.BL.ClientManager
     {
         public static void EmailNotification(int clientId, int type, string body)
         {
-            string to = Convert.ToString(SqlHelper.Scalar("SELECT sEmail FROM tblClient WHERE nClientId = @c", "@c", clientId));
-            if (to != "")
-                EmailGateway.Send(to, type, body);
+            string strTo = Convert.ToString(SqlHelper.Scalar("SELECT sEmail FROM tblClient WHERE nClientId = @c", "@c", clientId));
+            if (strTo != "")
+                EmailGateway.Send(strTo, type, body);
         }
 
         public static void PhoneNotification(int clientId, int type, string body)
         {
-            string to = Convert.ToString(SqlHelper.Scalar("SELECT sMobile FROM tblClient WHERE nClientId = @c", "@c", clientId));
-            if (to != "")
-                SmsGateway.Send(to, type, body);
+            string strTo = Convert.ToString(SqlHelper.Scalar("SELECT sMobile FROM tblClient WHERE nClientId = @c", "@c", clientId));
+            if (strTo != "")
+                SmsGateway.Send(strTo, type, body);
         }
     }
 }

@@ -27,9 +27,13 @@ namespace FT.IPOBL
 
             List<string> lstCodeNames = new List<string>();
             foreach (DataRow dr in dsClientTypeCodes.Tables[0].Rows)
+            {
                 foreach (string strCode in dr[0].ToString().Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
                     if (dictNames.ContainsKey(strCode) && !lstCodeNames.Contains(strCode + "|" + dictNames[strCode]))
                         lstCodeNames.Add(strCode + "|" + dictNames[strCode]);
+                }
+            }
 
             DataTable dt = new DataTable();
             dt.Columns.Add("ClientTypeCodeName");

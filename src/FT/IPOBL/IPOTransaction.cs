@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Linq;
+using System.Collections.Generic;
 using FT.GenericBL;
 
 namespace FT.IPOBL
@@ -26,25 +26,38 @@ namespace FT.IPOBL
         /// <summary>Writes the rows to strFilePath as CSV with a header line.</summary>
         public GenericResponse ExportDuplicatePANCSVFile(DataTable dtData, string strFilePath)
         {
-            Func<object, string> csv = o =>
-            {
-                string s = Convert.ToString(o);
-                return s.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? s : "\"" + s.Replace("\"", "\"\"") + "\"";
-            };
             try
             {
                 using (StreamWriter sw = new StreamWriter(strFilePath))
                 {
-                    sw.WriteLine(string.Join(",", dtData.Columns.Cast<DataColumn>().Select(c => csv(c.ColumnName))));
+                    List<string> lstHeaders = new List<string>();
+                    foreach (DataColumn dc in dtData.Columns)
+                        lstHeaders.Add(ToCSVField(dc.ColumnName));
+                    sw.WriteLine(string.Join(",", lstHeaders));
                     foreach (DataRow dr in dtData.Rows)
-                        sw.WriteLine(string.Join(",", dr.ItemArray.Select(csv)));
+                    {
+                        List<string> lstFields = new List<string>();
+                        foreach (object objValue in dr.ItemArray)
+                            lstFields.Add(ToCSVField(objValue));
+                        sw.WriteLine(string.Join(",", lstFields));
+                    }
                 }
             }
-            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            catch (Exception ex)
             {
+                if (!(ex is IOException || ex is UnauthorizedAccessException))
+                    throw;
                 return GenericResponse.Fail("The file could not be written: " + ex.Message);
             }
             return new GenericResponse();
+        }
+
+        private static string ToCSVField(object objValue)
+        {
+            string strValue = Convert.ToString(objValue);
+            if (strValue.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0)
+                return strValue;
+            return "\"" + strValue.Replace("\"", "\"\"") + "\"";
         }
     }
 }

@@ -93,35 +93,60 @@ namespace FT.IPOBL
             if (ds.Tables[0].Rows.Count == 0)
                 return GenericResponse.Fail("Application " + System.Web.HttpUtility.HtmlEncode(strApplicationNo) + " does not exist in this offer");
             DataRow dr = ds.Tables[0].Rows[0];
-            Func<string, string> str = c => dr[c].ToString();
-            Func<string, int> num = c => Convert.ToInt32(dr[c]);
-            Func<string, double> dbl = c => Convert.ToDouble(dr[c]);
 
-            ManualClient = num("nManualClient") == 1;
+            ManualClient = Convert.ToInt32(dr["nManualClient"]) == 1;
             if (!ManualClient)
             {
-                GenericResponse objRes = User.GetRegisteredClientDetails(str("sClientId"), str("sGroupId"), strConString, strConString, string.Empty);
+                GenericResponse objRes = User.GetRegisteredClientDetails(dr["sClientId"].ToString(), dr["sGroupId"].ToString(), strConString, strConString, string.Empty);
                 if (!objRes.ResponseStatus)
                     return objRes;
             }
-            User.ClientId = str("sClientId"); User.GroupId = str("sGroupId"); User.WAUserId = str("sWAUserId");
-            User.FirstName = str("sFirstName"); User.LastName = str("sLastName"); User.PAN = str("sPAN");
-            User.BrokerCode = str("sBrokerCode"); User.SubBrokerCode = str("sSubBrokerCode"); User.Address1 = str("sAddress1");
-            User.ClientType = str("sClientType"); User.IPOCategoryCode = num("nIPOCategoryCode"); User.CustodianCode = str("sCustodianCode");
-            User.DPId = str("sDPId"); User.DPIdName = str("sDPIdName"); User.BeneficiaryId = str("sBeneficiaryId");
-            User.UCC = str("sUCC"); User.ODINUser = num("nODINUser") == 1;
+            User.ClientId = dr["sClientId"].ToString();
+            User.GroupId = dr["sGroupId"].ToString();
+            User.WAUserId = dr["sWAUserId"].ToString();
+            User.FirstName = dr["sFirstName"].ToString();
+            User.LastName = dr["sLastName"].ToString();
+            User.PAN = dr["sPAN"].ToString();
+            User.BrokerCode = dr["sBrokerCode"].ToString();
+            User.SubBrokerCode = dr["sSubBrokerCode"].ToString();
+            User.Address1 = dr["sAddress1"].ToString();
+            User.ClientType = dr["sClientType"].ToString();
+            User.IPOCategoryCode = Convert.ToInt32(dr["nIPOCategoryCode"]);
+            User.CustodianCode = dr["sCustodianCode"].ToString();
+            User.DPId = dr["sDPId"].ToString();
+            User.DPIdName = dr["sDPIdName"].ToString();
+            User.BeneficiaryId = dr["sBeneficiaryId"].ToString();
+            User.UCC = dr["sUCC"].ToString();
+            User.ODINUser = Convert.ToInt32(dr["nODINUser"]) == 1;
 
-            IPOCode = str("sIPOCode"); ApplicationNo = Convert.ToInt64(dr["nApplicationNo"]); RevisionNo = num("nRevisionNo");
-            BidStatus = str("sBidStatus"); BidType = num("nBidType"); ExternalApplication = num("nExternalApplication") == 1;
-            sHdSearch = str("sHdSearch"); Exchange = num("nExchange"); TotalBids = num("nTotalBids");
-            Quantity1 = Convert.ToInt64(dr["nQuantity1"]); Quantity2 = Convert.ToInt64(dr["nQuantity2"]); Quantity3 = Convert.ToInt64(dr["nQuantity3"]);
-            Price1 = dbl("nPrice1"); Price2 = dbl("nPrice2"); Price3 = dbl("nPrice3");
-            BestBidAmount = dbl("nBestBidAmount"); MarginAmount = dbl("nMarginAmount"); BidAmount = dbl("nBidAmount");
-            PaymentMode = num("nPaymentMode"); PGReferenceNo = str("sPGReferenceNo");
-            ChequeNo = str("sChequeNo"); MICRCode = str("sMICRCode"); ChequeBranch = str("sChequeBranch");
+            IPOCode = dr["sIPOCode"].ToString();
+            ApplicationNo = Convert.ToInt64(dr["nApplicationNo"]);
+            RevisionNo = Convert.ToInt32(dr["nRevisionNo"]);
+            BidStatus = dr["sBidStatus"].ToString();
+            BidType = Convert.ToInt32(dr["nBidType"]);
+            ExternalApplication = Convert.ToInt32(dr["nExternalApplication"]) == 1;
+            sHdSearch = dr["sHdSearch"].ToString();
+            Exchange = Convert.ToInt32(dr["nExchange"]);
+            TotalBids = Convert.ToInt32(dr["nTotalBids"]);
+            Quantity1 = Convert.ToInt64(dr["nQuantity1"]);
+            Quantity2 = Convert.ToInt64(dr["nQuantity2"]);
+            Quantity3 = Convert.ToInt64(dr["nQuantity3"]);
+            Price1 = Convert.ToDouble(dr["nPrice1"]);
+            Price2 = Convert.ToDouble(dr["nPrice2"]);
+            Price3 = Convert.ToDouble(dr["nPrice3"]);
+            BestBidAmount = Convert.ToDouble(dr["nBestBidAmount"]);
+            MarginAmount = Convert.ToDouble(dr["nMarginAmount"]);
+            BidAmount = Convert.ToDouble(dr["nBidAmount"]);
+            PaymentMode = Convert.ToInt32(dr["nPaymentMode"]);
+            PGReferenceNo = dr["sPGReferenceNo"].ToString();
+            ChequeNo = dr["sChequeNo"].ToString();
+            MICRCode = dr["sMICRCode"].ToString();
+            ChequeBranch = dr["sChequeBranch"].ToString();
             ChequeDate = dr["dtChequeDate"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dr["dtChequeDate"]);
-            ASBABankCode = str("sASBABankCode"); ASBALocationCode = str("sASBALocationCode");
-            ASBABranchName = str("sASBABranchName"); ASBAAccountNo = str("sASBAAccountNo");
+            ASBABankCode = dr["sASBABankCode"].ToString();
+            ASBALocationCode = dr["sASBALocationCode"].ToString();
+            ASBABranchName = dr["sASBABranchName"].ToString();
+            ASBAAccountNo = dr["sASBAAccountNo"].ToString();
             return new GenericResponse { ResponseDataset = ds };
         }
 
