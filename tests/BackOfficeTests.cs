@@ -74,7 +74,7 @@ namespace Tests
         {
             WebSession s = Open("clientid=999%5ENobody&CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026");
             Assert.Equal("Client Not Exists.", s.TextOf("lblValidMsg"));
-            Assert.Contains("data-popup=\"pnlMsg\" data-shown=\"true\"", s.Html);
+            Assert.Matches("id=\"pnlMsg\"[^>]*style=\"display:block;\"", s.Html);
         }
 
         [Fact]
@@ -179,6 +179,20 @@ namespace Tests
             s.Click(P + "ibPreview");
             s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
             Assert.Equal("Application cancelled.", Query("SELECT sResponseDesc FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
+            // The exchange refuses a second removal; its refusal is stored and shown.
+            s = Open(Stored(902));
+            s.Click(P + "btnRemove");
+            s.Click(P + "ibPreview");
+            s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
+            Assert.Equal("E0001|The application is already cancelled.", Query("SELECT sResponseCode || '|' || sResponseDesc FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
+            Assert.Equal("The application is already cancelled.", s.ValueOf("txtOutResponseDesc"));
+            // An application that is no longer stored is refused.
+            s = Open(Stored(904));
+            s.Click(P + "btnAdd");
+            s.Click(P + "ibPreview");
+            Query("DELETE FROM tblBOIPOBid WHERE nBOIPOBidId = 904");
+            s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
+            Assert.Equal("Application 904 is not stored.", s.TextOf("lblValidMsg"));
         }
 
         [Fact]
@@ -193,7 +207,7 @@ namespace Tests
             Assert.Equal("2", s.Fields[P + "hdnNoOfApplication"]);
             Assert.Equal(2, Regex.Matches(s.Html, "txtBidQuantity1").Count / 2);
             s.Post(null, P + "Pnltab");
-            Assert.Contains("data-popup=\"pnlPreference\" data-shown=\"true\"", s.Html);
+            Assert.Matches("id=\"pnlPreference\"[^>]*style=\"display:block;\"", s.Html);
         }
 
         [Theory]

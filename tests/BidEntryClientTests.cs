@@ -29,7 +29,8 @@ namespace Tests
             WebSession s = PickClient("OPEN1", "HO", "CLIENT1");
             s.Click("btnGo", Form("ClientIdSearchUC$txtClientId=NOBODY"));
             Assert.Contains("Client Id NOBODY does not exist", s.Html);
-            Assert.Null(s.ValueOf("txtClientName"));
+            // The name field is there, and empty: no value attribute.
+            Assert.Matches("<input(?![^>]*\\svalue=)[^>]*\\bid=\"txtClientName\"", s.Html);
         }
 
         [Fact]
@@ -105,6 +106,14 @@ namespace Tests
             s.Post(Form("ddlExchange=3"), "ddlExchange");
             Assert.Equal("B0001", s.TextOf("lblUCC"));
             Assert.DoesNotMatch("<input[^>]*name=\"btnBid\"[^>]*disabled", s.Html);
+        }
+
+        [Fact]
+        public void B8_OfsClientWithNoUccGetsTheMessageAndNoBid()
+        {
+            WebSession s = PickClient("OFS1", "HO", "CLIENT3", "3");
+            Assert.Contains("No UCC is registered for client CLIENT3", s.Html);
+            Assert.Matches("<input[^>]*name=\"btnBid\"[^>]*disabled", s.Html);
         }
 
         [Fact]

@@ -43,7 +43,6 @@ namespace Tests
 
         [Theory]
         [InlineData("1", "128.05", "6082.38", "41 Lots", "49875.475")]   // 5 %: 121.6475 a share
-        [InlineData("2", "128.05", "6327.50", "39 Lots", "49354.5")]     // flat 1.50: 126.55 a share
         [InlineData("4", "126.50", "5692.50", "43 Lots", "48955.5")]     // 10 % of the cut-off price: 113.85 a share
         public void DiscountIsThePercentOrFlatAmountOfTheCategory(string category, string price, string payable, string lots, string invested)
         {

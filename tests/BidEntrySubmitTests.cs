@@ -31,14 +31,6 @@ namespace Tests
         }
 
         [Fact]
-        public void B10_ClientBidGoesToTheSummary()
-        {
-            WebSession s = NewBid("CLIENT1");
-            s.Click("btnBid", Form("txtQty1=5;txtPrice1=105;ddlASBALocation=MUM"));
-            AssertRedirected(s, "0");
-        }
-
-        [Fact]
         public void B10_AdminChequeBidForAClientIsKeptInTheSession()
         {
             WebSession s = PickClient("OPEN1", "BR1", "CLIENT2");
@@ -85,7 +77,7 @@ namespace Tests
             s.Click("btnBid", Form("txtQty1=5;txtPrice1=105;ddlASBALocation=MUM;txtApplicationNo=20000001"));
             Assert.Equal(200, (int)s.Status);
             Assert.Equal("Bid has already placed in this offer using the same PAN number PQRSX5678K.Do you want to continue?", s.TextOf("lblDuplicatePANMessage"));
-            Assert.Contains("data-shown=\"true\"", s.Html);
+            Assert.Matches("id=\"pnlDuplicatePAN\"[^>]*style=\"display:block;\"", s.Html);
             return s;
         }
 

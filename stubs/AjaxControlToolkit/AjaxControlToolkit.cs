@@ -1,5 +1,6 @@
 // Stand-in for the AjaxControlToolkit library, which no package registry here serves.
 // Only the members that the pages call: a modal popup that the server can open, and tab panels.
+using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 
@@ -16,22 +17,22 @@ namespace AjaxControlToolkit
         public string BackgroundCssClass { get; set; }
         public string OkControlID { get; set; }
         public string CancelControlID { get; set; }
-        public string DropShadow { get; set; }
         public string BehaviorID { get; set; }
 
         public bool Shown { get; private set; }
 
         public void Show() { Shown = true; }
 
-        public void Hide() { Shown = false; }
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            WebControl popup = string.IsNullOrEmpty(PopupControlID) ? null : NamingContainer.FindControl(PopupControlID) as WebControl;
+            if (popup != null)
+                popup.Style["display"] = Shown ? "block" : "none";
+        }
 
         protected override void Render(HtmlTextWriter writer)
         {
-            Control popup = string.IsNullOrEmpty(PopupControlID) ? null : NamingContainer.FindControl(PopupControlID);
-            string popupId = popup == null ? PopupControlID : popup.ClientID;
-            writer.Write("<span id=\"" + ClientID + "\" data-popup=\"" + popupId + "\" data-shown=\"" + (Shown ? "true" : "false") + "\"></span>");
-            writer.Write("<script type=\"text/javascript\">(function(){var p=document.getElementById('" + popupId + "');if(p){p.style.display='"
-                + (Shown ? "block" : "none") + "';}})();</script>");
             if (Shown && !string.IsNullOrEmpty(BackgroundCssClass))
                 writer.Write("<div class=\"" + BackgroundCssClass + "\"></div>");
         }
@@ -53,6 +54,5 @@ namespace AjaxControlToolkit
     [ParseChildren(false)]
     public class TabContainer : Panel
     {
-        public int ActiveTabIndex { get; set; }
     }
 }

@@ -27,3 +27,5 @@ INSERT INTO tblBOIPOBid (nBOIPOBidId, nClientId, nCompIPOSchemeId, sApplicantNam
     (904, 103, 501, 'Meera Iyer', 'CDEFG3456H', 'meera@example.com', '1203840000034567', 204, 120, 14400, 3, 2, 904, '00000', 'Application verified.', 'ACME000904', 'CNF00000904', 'HDFC0001'),
     (905, 103, 501, 'Meera Iyer', 'CDEFG3456H', 'meera@example.com', '1203840000034567', 204, 120, 14400, 5, 1, 0, '00000', 'Shares allocated.', 'ACME000905', 'CNF00000905', 'HDFC0001'),
     (907, 104, 501, 'Kiran Das', 'DEFGH4567J', 'kiran@example.com', '1201060000045678', 205, 100, 12000, 1, 1, 0, '00000', 'Application accepted.', 'ACME000907', 'CNF00000907', 'HDFC0001');
+-- The exchange's book holds the applications it accepted.
+INSERT INTO tblExchangeApplication SELECT sApplicationNo, sConfirmationNo, nOrderMode FROM tblBOIPOBid WHERE sResponseCode = '00000';

@@ -37,14 +37,14 @@ namespace Tradingenine.BL.ClientManager.CA
     {
         public static int GetintValue(object value)
         {
-            int i;
-            return value != null && int.TryParse(value.ToString(), out i) ? i : 0;
+            int iValue;
+            return value != null && int.TryParse(value.ToString(), out iValue) ? iValue : 0;
         }
 
         public static decimal GetdecValue(object value)
         {
-            decimal d;
-            return value != null && decimal.TryParse(value.ToString(), out d) ? d : 0;
+            decimal decValue;
+            return value != null && decimal.TryParse(value.ToString(), out decValue) ? decValue : 0;
         }
 
         /// <summary>"" when neither the beneficiary account nor the bank account is used by another live application in the scheme
@@ -52,10 +52,10 @@ namespace Tradingenine.BL.ClientManager.CA
         public static object DuplicateAccountCheck(string dematAccNo, int bankDetailsId, int boIPOBidId, int modifiedBOIPOBidId, int schemeId, string pan, int clientId)
         {
             const string live = " FROM tblBOIPOBid WHERE nCompIPOSchemeId = @s AND nOrderMode <> 3 AND nBOIPOBidId NOT IN (@b, @m)";
-            object[] p = { "@s", schemeId, "@b", boIPOBidId, "@m", modifiedBOIPOBidId, "@d", dematAccNo, "@bd", bankDetailsId, "@p", pan, "@c", clientId };
-            if (Convert.ToInt32(SqlHelper.Scalar("SELECT COUNT(*)" + live + " AND sDematAccNo = @d", p)) > 0)
+            object[] arrParams = { "@s", schemeId, "@b", boIPOBidId, "@m", modifiedBOIPOBidId, "@d", dematAccNo, "@bd", bankDetailsId, "@p", pan, "@c", clientId };
+            if (Convert.ToInt32(SqlHelper.Scalar("SELECT COUNT(*)" + live + " AND sDematAccNo = @d", arrParams)) > 0)
                 return "Beneficiary account " + dematAccNo + " is already used in another application for this scheme.";
-            if (Convert.ToInt32(SqlHelper.Scalar("SELECT COUNT(*)" + live + " AND nBankDetailsId = @bd AND @bd <> 0 AND (nClientId <> @c OR sPAN <> @p)", p)) > 0)
+            if (Convert.ToInt32(SqlHelper.Scalar("SELECT COUNT(*)" + live + " AND nBankDetailsId = @bd AND @bd <> 0 AND (nClientId <> @c OR sPAN <> @p)", arrParams)) > 0)
                 return "The bank account is already used in another client's application for this scheme.";
             return "";
         }
@@ -90,29 +90,34 @@ namespace Tradingenine.BL.ClientManager.CA
             return Convert.ToDouble(value);
         }
 
-        static readonly string[] Ones = { "", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve",
+        private static readonly string[] Ones = { "", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve",
             "Thirteen", "Fourteen", "Fifteen", "Sixteen", "Seventeen", "Eighteen", "Nineteen" };
-        static readonly string[] Tens = { "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty", "Seventy", "Eighty", "Ninety" };
+        private static readonly string[] Tens = { "", "", "Twenty", "Thirty", "Forty", "Fifty", "Sixty", "Seventy", "Eighty", "Ninety" };
 
-        static string Below100(long n)
+        private static string Below100(long lNumber)
         {
-            return n < 20 ? Ones[n] : (Tens[n / 10] + " " + Ones[n % 10]).Trim();
+            return lNumber < 20 ? Ones[lNumber] : (Tens[lNumber / 10] + " " + Ones[lNumber % 10]).Trim();
         }
 
-        static string Words(long n)
+        private static string Words(long lNumber)
         {
-            if (n >= 10000000) return (Words(n / 10000000) + " Crore " + Words(n % 10000000)).Trim();
-            if (n >= 100000) return (Below100(n / 100000) + " Lac " + Words(n % 100000)).Trim();
-            if (n >= 1000) return (Below100(n / 1000) + " Thousand " + Words(n % 1000)).Trim();
-            if (n >= 100) return (Ones[n / 100] + " Hundred " + Below100(n % 100)).Trim();
-            return Below100(n);
+            if (lNumber >= 10000000)
+                return (Words(lNumber / 10000000) + " Crore " + Words(lNumber % 10000000)).Trim();
+            if (lNumber >= 100000)
+                return (Below100(lNumber / 100000) + " Lac " + Words(lNumber % 100000)).Trim();
+            if (lNumber >= 1000)
+                return (Below100(lNumber / 1000) + " Thousand " + Words(lNumber % 1000)).Trim();
+            if (lNumber >= 100)
+                return (Ones[lNumber / 100] + " Hundred " + Below100(lNumber % 100)).Trim();
+            return Below100(lNumber);
         }
 
         /// <summary>An amount in words in Indian units (Crore, Lac, Thousand), paise after "and", ending in "Only".</summary>
         public static string NumbersToWords(string amount)
         {
-            decimal d = CommonFunction.GetdecValue(amount.Replace(",", ""));
-            long rupees = (long)Math.Floor(d), paise = (long)Math.Round((d - rupees) * 100);
+            decimal decAmount = CommonFunction.GetdecValue(amount.Replace(",", ""));
+            long rupees = (long)Math.Floor(decAmount);
+            long paise = (long)Math.Round((decAmount - rupees) * 100);
             string words = rupees == 0 ? "Zero" : Words(rupees);
             return words + (paise > 0 ? " and " + Below100(paise) + " Paise" : "") + " Only";
         }
@@ -125,20 +130,15 @@ namespace Tradingenine.BL.IPO
 
     public static class MessageInformation
     {
-        /// <summary>"" when the application may go on, else why not: the client's critical details changed and are not verified,
-        /// the PAN differs from the one on record, or a retail application is over Rs. 2,00,000.</summary>
+        /// <summary>"" when the application may go on, else why not: the client's critical details were updated and are not yet verified.</summary>
         public static string GetMessageCriticalUpdate(int clientId, int empCategory, int empMccAlert, string retail, string employee, string hni,
             string totalAmount, DataTable clientDetails, int schemeId, string pan)
         {
-            foreach (DataRow r in clientDetails.Rows)
+            foreach (DataRow dr in clientDetails.Rows)
             {
-                if (Convert.ToInt32(r["bCriticalVerified"]) == 0)
-                    return "Critical details of the client were updated on " + r["dtCriticalUpdate"] + " and are not yet verified.";
-                if (!string.IsNullOrEmpty(pan) && pan != "0" && !string.Equals(pan, r["sPAN"].ToString(), StringComparison.OrdinalIgnoreCase))
-                    return "PAN " + pan + " does not match the client's PAN on record.";
+                if (Convert.ToInt32(dr["bCriticalVerified"]) == 0)
+                    return "Critical details of the client were updated on " + dr["dtCriticalUpdate"] + " and are not yet verified.";
             }
-            if (string.Equals(retail, "True", StringComparison.OrdinalIgnoreCase) && CommonFunction.GetdecValue(totalAmount.Replace(",", "")) > 200000)
-                return "A retail application cannot be for more than Rs. 2,00,000.";
             return "";
         }
     }

@@ -78,91 +78,101 @@ namespace Tradingenine.BL.ClientManager
 
         /// <summary>Fills the client's name and PAN and, for a stored application, its status and exchange response.
         /// False when the client (or the application of that client and scheme) does not exist.</summary>
-        public bool Get_BIDReport_ByClientID(IPOTxnListEBo o)
+        public bool Get_BIDReport_ByClientID(IPOTxnListEBo objTxn)
         {
             DataTable dt = SqlHelper.Table(@"SELECT c.sClientName, IFNULL(NULLIF(c.sPAN,''),'0') sPAN, b.nBOIPOBidId, b.nStatus, b.sResponseCode,
                 b.sResponseDesc, b.sApplicationNo, b.sConfirmationNo, b.sSponserBankCode, b.nModifiedBOIPOBidId, b.nOrderMode
                 FROM tblClient c LEFT JOIN tblBOIPOBid b ON b.nClientId = c.nClientId AND b.nBOIPOBidId = @b AND b.nCompIPOSchemeId = @s
-                WHERE c.nClientId = @c", "@c", o.ClientID, "@b", o.BOIPOBidID, "@s", o.CompIPOSchemeID);
-            if (dt.Rows.Count == 0 || (o.BOIPOBidID != 0 && dt.Rows[0]["nBOIPOBidId"] == DBNull.Value))
+                WHERE c.nClientId = @c", "@c", objTxn.ClientID, "@b", objTxn.BOIPOBidID, "@s", objTxn.CompIPOSchemeID);
+            if (dt.Rows.Count == 0 || (objTxn.BOIPOBidID != 0 && dt.Rows[0]["nBOIPOBidId"] == DBNull.Value))
                 return false;
-            DataRow r = dt.Rows[0];
-            o.ApplicantName = r["sClientName"].ToString();
-            o.Pan = r["sPAN"].ToString();
-            if (o.BOIPOBidID == 0)
+            DataRow dr = dt.Rows[0];
+            objTxn.ApplicantName = dr["sClientName"].ToString();
+            objTxn.Pan = dr["sPAN"].ToString();
+            if (objTxn.BOIPOBidID == 0)
                 return true;
-            o.BOIPOBidStatus = Convert.ToInt32(r["nStatus"]);
-            o.ResponseCode = r["sResponseCode"].ToString();
-            o.ResponseDescription = r["sResponseDesc"].ToString();
-            o.ApplicationNo = r["sApplicationNo"].ToString();
-            o.ConfirmationNo = r["sConfirmationNo"].ToString();
-            o.SponserBankCode = r["sSponserBankCode"].ToString();
-            o.ModifedBOIPOBidID = Convert.ToInt32(r["nModifiedBOIPOBidId"]);
-            o.OrderMode = Convert.ToInt32(r["nOrderMode"]);
+            objTxn.BOIPOBidStatus = Convert.ToInt32(dr["nStatus"]);
+            objTxn.ResponseCode = dr["sResponseCode"].ToString();
+            objTxn.ResponseDescription = dr["sResponseDesc"].ToString();
+            objTxn.ApplicationNo = dr["sApplicationNo"].ToString();
+            objTxn.ConfirmationNo = dr["sConfirmationNo"].ToString();
+            objTxn.SponserBankCode = dr["sSponserBankCode"].ToString();
+            objTxn.ModifedBOIPOBidID = Convert.ToInt32(dr["nModifiedBOIPOBidId"]);
+            objTxn.OrderMode = Convert.ToInt32(dr["nOrderMode"]);
             return true;
         }
 
-        /// <summary>Places a new application, or modifies or cancels a stored one (o.OrderMode), while the scheme is open.</summary>
-        public bool Save(IPOTxnListEBo o)
+        /// <summary>Places a new application, or modifies or cancels a stored one (objTxn.OrderMode), while the scheme is open:
+        /// stores it, hands the order to the exchange and stores the exchange's answer. False when the order is refused.</summary>
+        public bool Save(IPOTxnListEBo objTxn)
         {
             IntOutStatus = 0;
             StrOutResponsecode = ResponseCode = "";
-            string today = DateTime.Today.ToString("yyyy-MM-dd");
-            DataTable scheme = SqlHelper.Table("SELECT sSchemeCode, sSponserBankCode FROM tblIPOScheme WHERE nCompIPOSchemeId = @s AND dtOpen <= @d AND dtClose >= @d",
-                "@s", o.CompIPOSchemeID, "@d", today);
-            if (scheme.Rows.Count == 0)
+            string strToday = DateTime.Today.ToString("yyyy-MM-dd");
+            DataTable dtScheme = SqlHelper.Table("SELECT sSchemeCode, sSponserBankCode FROM tblIPOScheme WHERE nCompIPOSchemeId = @s AND dtOpen <= @d AND dtClose >= @d",
+                "@s", objTxn.CompIPOSchemeID, "@d", strToday);
+            if (dtScheme.Rows.Count == 0)
             {
                 StrOutResponseDesc = ResponseDesc = "The IPO scheme is not open for bidding.";
                 return false;
             }
-            string sponsor = string.IsNullOrEmpty(o.SponserBankCode) ? scheme.Rows[0]["sSponserBankCode"].ToString() : o.SponserBankCode;
-            object[] values = { "@c", o.ClientID, "@s", o.CompIPOSchemeID, "@name", o.ApplicantName, "@pan", o.PAN, "@j1", o.JointName1, "@j2", o.JointName2,
-                "@email", o.EmailID, "@mob", o.MobileNo, "@dp", o.DPCode, "@demat", o.DematAccountNumber, "@folio", o.FolioNo, "@bd", o.BankDetailsID,
-                "@acc", o.BankAccNumber, "@bank", o.BankCode, "@bankname", o.BankName, "@branch", o.BankBranchName + o.BankBranchNameOth, "@micr", o.MICRCode,
-                "@state", o.BankStateCode, "@qty", o.NumberOfEquitySharesBidFor, "@amt", o.TotalBidValue, "@by", o.AppliedBy, "@rep", o.ClientRepId,
-                "@alloc", o.AllocLevel, "@ret", o.RetAppliction, "@hni", o.HNIApplication, "@emp", o.EmpApplication, "@file", o.ApplicationFilePath + o.FileParameter,
-                "@rem", o.ApplicationRemarks, "@sb", sponsor, "@mode", o.OrderMode, "@b", o.BOIPOBidID, "@d", today };
-            int id = o.BOIPOBidID;
-            if (id == 0)
+            string strSponsor = string.IsNullOrEmpty(objTxn.SponserBankCode) ? dtScheme.Rows[0]["sSponserBankCode"].ToString() : objTxn.SponserBankCode;
+            object[] arrValues = { "@c", objTxn.ClientID, "@s", objTxn.CompIPOSchemeID, "@name", objTxn.ApplicantName, "@pan", objTxn.PAN,
+                "@j1", objTxn.JointName1, "@j2", objTxn.JointName2, "@email", objTxn.EmailID, "@mob", objTxn.MobileNo, "@dp", objTxn.DPCode,
+                "@demat", objTxn.DematAccountNumber, "@folio", objTxn.FolioNo, "@bd", objTxn.BankDetailsID, "@acc", objTxn.BankAccNumber,
+                "@bank", objTxn.BankCode, "@bankname", objTxn.BankName, "@branch", objTxn.BankBranchName + objTxn.BankBranchNameOth, "@micr", objTxn.MICRCode,
+                "@state", objTxn.BankStateCode, "@qty", objTxn.NumberOfEquitySharesBidFor, "@amt", objTxn.TotalBidValue, "@by", objTxn.AppliedBy,
+                "@rep", objTxn.ClientRepId, "@alloc", objTxn.AllocLevel, "@ret", objTxn.RetAppliction, "@hni", objTxn.HNIApplication,
+                "@emp", objTxn.EmpApplication, "@file", objTxn.ApplicationFilePath + objTxn.FileParameter, "@rem", objTxn.ApplicationRemarks,
+                "@sb", strSponsor, "@mode", objTxn.OrderMode, "@b", objTxn.BOIPOBidID, "@d", strToday };
+            int iBOIPOBidID = objTxn.BOIPOBidID;
+            ExchangeAnswer objAnswer;
+            if (iBOIPOBidID == 0)
             {
-                id = SqlHelper.Insert(@"INSERT INTO tblBOIPOBid (nClientId, nCompIPOSchemeId, sApplicantName, sPAN, sJointName1, sJointName2, sEmail, sMobile, sDPCode,
+                iBOIPOBidID = SqlHelper.Insert(@"INSERT INTO tblBOIPOBid (nClientId, nCompIPOSchemeId, sApplicantName, sPAN, sJointName1, sJointName2, sEmail, sMobile, sDPCode,
                     sDematAccNo, sFolioNo, nBankDetailsId, sBankAccNo, nBankCode, sBankName, sBranchName, sMICR, nStateCode, nQuantity, nAmount, sAppliedBy,
                     nClientRepId, nAllocLevel, sRetail, sHNI, sEmployee, sApplicationFile, sRemarks, sSponserBankCode, nStatus, nOrderMode, nModifiedBOIPOBidId, dtApplied)
                     VALUES (@c, @s, @name, @pan, @j1, @j2, @email, @mob, @dp, @demat, @folio, @bd, @acc, @bank, @bankname, @branch, @micr, @state, @qty, @amt, @by,
-                    @rep, @alloc, @ret, @hni, @emp, @file, @rem, @sb, 1, @mode, 0, @d)", values);
-                StrOutApplicationNo = scheme.Rows[0]["sSchemeCode"] + id.ToString("D6");
-                StrOutConfirmationNo = "CNF" + id.ToString("D8");
-                StrOutResponseDesc = "Application accepted.";
+                    @rep, @alloc, @ret, @hni, @emp, @file, @rem, @sb, 1, @mode, 0, @d)", arrValues);
+                objAnswer = Exchange.Place(dtScheme.Rows[0]["sSchemeCode"].ToString(), iBOIPOBidID);
+                StrOutApplicationNo = objAnswer.ApplicationNo;
+                StrOutConfirmationNo = objAnswer.ConfirmationNo;
                 SqlHelper.Execute("UPDATE tblBOIPOBid SET sApplicationNo = @a, sConfirmationNo = @n WHERE nBOIPOBidId = @b",
-                    "@a", StrOutApplicationNo, "@n", StrOutConfirmationNo, "@b", id);
-            }
-            else if (Convert.ToInt32(SqlHelper.Scalar("SELECT nOrderMode FROM tblBOIPOBid WHERE nBOIPOBidId = @b", "@b", id)) == (int)EnumOrderMode.Cancel)
-            {
-                StrOutResponsecode = ResponseCode = "E0001";
-                StrOutResponseDesc = ResponseDesc = "The application is already cancelled.";
-                return false;
-            }
-            else if (o.OrderMode == (int)EnumOrderMode.Cancel)
-            {
-                StrOutResponseDesc = "Application cancelled.";
-                SqlHelper.Execute("UPDATE tblBOIPOBid SET nOrderMode = @mode, nModifiedBOIPOBidId = @b, sRemarks = @rem WHERE nBOIPOBidId = @b", values);
+                    "@a", StrOutApplicationNo, "@n", StrOutConfirmationNo, "@b", iBOIPOBidID);
             }
             else
             {
-                StrOutResponseDesc = "Application modified.";
-                SqlHelper.Execute(@"UPDATE tblBOIPOBid SET sEmail = @email, sMobile = @mob, nBankDetailsId = @bd, sBankAccNo = @acc, nBankCode = @bank,
-                    sBankName = @bankname, sBranchName = @branch, sMICR = @micr, nStateCode = @state, nQuantity = @qty, nAmount = @amt, sRemarks = @rem,
-                    nOrderMode = IFNULL(NULLIF(@mode, 0), nOrderMode), nModifiedBOIPOBidId = @b WHERE nBOIPOBidId = @b", values);
+                object objApplicationNo = SqlHelper.Scalar("SELECT IFNULL(sApplicationNo, '') FROM tblBOIPOBid WHERE nBOIPOBidId = @b", "@b", iBOIPOBidID);
+                if (objApplicationNo == null)
+                {
+                    StrOutResponseDesc = ResponseDesc = "Application " + iBOIPOBidID + " is not stored.";
+                    return false;
+                }
+                objAnswer = Exchange.Amend(objApplicationNo.ToString(), objTxn.OrderMode);
+                if (objAnswer.ResponseCode == Exchange.ACCEPTED && objTxn.OrderMode == (int)EnumOrderMode.Cancel)
+                {
+                    SqlHelper.Execute("UPDATE tblBOIPOBid SET nOrderMode = @mode, nModifiedBOIPOBidId = @b, sRemarks = @rem WHERE nBOIPOBidId = @b", arrValues);
+                }
+                else if (objAnswer.ResponseCode == Exchange.ACCEPTED)
+                {
+                    SqlHelper.Execute(@"UPDATE tblBOIPOBid SET sEmail = @email, sMobile = @mob, nBankDetailsId = @bd, sBankAccNo = @acc, nBankCode = @bank,
+                        sBankName = @bankname, sBranchName = @branch, sMICR = @micr, nStateCode = @state, nQuantity = @qty, nAmount = @amt, sRemarks = @rem,
+                        nOrderMode = IFNULL(NULLIF(@mode, 0), nOrderMode), nModifiedBOIPOBidId = @b WHERE nBOIPOBidId = @b", arrValues);
+                }
             }
+            StrOutResponsecode = ResponseCode = objAnswer.ResponseCode;
+            StrOutResponseDesc = ResponseDesc = objAnswer.ResponseDesc;
+            SqlHelper.Execute("UPDATE tblBOIPOBid SET sResponseCode = @r, sResponseDesc = @t WHERE nBOIPOBidId = @b",
+                "@r", StrOutResponsecode, "@t", StrOutResponseDesc, "@b", iBOIPOBidID);
+            if (objAnswer.ResponseCode != Exchange.ACCEPTED)
+                return false;
             IntOutStatus = 1;
-            StrOutResponsecode = ResponseCode = "00000";
-            StrOutSponserBankCode = sponsor;
-            SqlHelper.Execute("UPDATE tblBOIPOBid SET sResponseCode = @r, sResponseDesc = @t WHERE nBOIPOBidId = @b", "@r", StrOutResponsecode, "@t", StrOutResponseDesc, "@b", id);
-            if (!string.IsNullOrEmpty(o.OutPutLogPath))
+            StrOutSponserBankCode = strSponsor;
+            if (!string.IsNullOrEmpty(objTxn.OutPutLogPath))
             {
-                Directory.CreateDirectory(o.OutPutLogPath);
-                File.AppendAllText(Path.Combine(o.OutPutLogPath, "BidStatus.log"),
-                    DateTime.Now.ToString("s") + "\t" + id + "\t" + o.OrderMode + "\t" + StrOutResponsecode + "\t" + StrOutResponseDesc + Environment.NewLine);
+                Directory.CreateDirectory(objTxn.OutPutLogPath);
+                File.AppendAllText(Path.Combine(objTxn.OutPutLogPath, "BidStatus.log"),
+                    DateTime.Now.ToString("s") + "\t" + iBOIPOBidID + "\t" + objTxn.OrderMode + "\t" + StrOutResponsecode + "\t" + StrOutResponseDesc + Environment.NewLine);
             }
             return true;
         }

@@ -83,14 +83,14 @@ namespace FT.IPOBL
             return new GenericResponse { ResponseDataset = ds };
         }
 
-        /// <summary>The client's unique client codes on NSE and BSE (sNSEUCC, sBSEUCC); fails when it has neither.</summary>
+        /// <summary>The client's unique client codes on NSE and BSE (sNSEUCC, sBSEUCC); fails, with the empty rows, when it has neither.</summary>
         public GenericResponse GetClientUCCDetails(string strClientId, string strGroupId, string strWEBADMINConString)
         {
             DataSet ds = DBHelper.GetDataSet(strWEBADMINConString, "SELECT sNSEUCC, sBSEUCC FROM tblClient " +
                 "WHERE sClientId = @client AND sGroupId = @group AND (sNSEUCC <> '' OR sBSEUCC <> '')", "@client", strClientId, "@group", strGroupId);
-            if (ds.Tables[0].Rows.Count == 0)
-                return GenericResponse.Fail("No UCC is registered for client " + HttpUtility.HtmlEncode(strClientId));
-            return new GenericResponse { ResponseDataset = ds };
+            GenericResponse objResp = ds.Tables[0].Rows.Count == 0 ? GenericResponse.Fail("No UCC is registered for client " + HttpUtility.HtmlEncode(strClientId)) : new GenericResponse();
+            objResp.ResponseDataset = ds;
+            return objResp;
         }
 
         /// <summary>The client's balance available for IPO bids (every caller asks for that one: bIPOBalance true).</summary>

@@ -28,3 +28,5 @@ CREATE TABLE IF NOT EXISTS tblCashSlip (nSlipId INTEGER PRIMARY KEY, nCompanyId 
 CREATE TABLE IF NOT EXISTS tblFolioSlip (nSlipId INTEGER PRIMARY KEY, nCompanyId INTEGER, nClientId INTEGER, sName TEXT, nMarketId INTEGER, dtCreated TEXT);
 -- Messages that the e-mail and SMS gateway stand-ins record instead of sending.
 CREATE TABLE IF NOT EXISTS tblNotification (nId INTEGER PRIMARY KEY, sChannel TEXT, sTo TEXT, nType INTEGER, sBody TEXT, dtSent TEXT);
+-- The exchange stand-in's book of the applications placed with it.
+CREATE TABLE IF NOT EXISTS tblExchangeApplication (sApplicationNo TEXT PRIMARY KEY, sConfirmationNo TEXT, nOrderMode INTEGER NOT NULL);
