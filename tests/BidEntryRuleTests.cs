@@ -44,7 +44,7 @@ namespace Tests
         [Theory]
         [InlineData("1", "128.05", "6082.38", "41 Lots", "49875.475")]   // 5 %: 121.6475 a share
         [InlineData("4", "126.50", "5692.50", "43 Lots", "48955.5")]     // 10 % of the cut-off price: 113.85 a share
-        public void DiscountIsThePercentOrFlatAmountOfTheCategory(string category, string price, string payable, string lots, string invested)
+        public void DiscountIsThePercentOfTheCategory(string category, string price, string payable, string lots, string invested)
         {
             WebSession s = OpenNewBid("CLIENT1", "TICK1");
             s.Post(Form("ddlIPOCategory=" + category), "ddlIPOCategory");
