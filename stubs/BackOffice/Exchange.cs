@@ -24,7 +24,7 @@ namespace Tradingenine.BL.ClientManager
         {
             ExchangeAnswer objAnswer = new ExchangeAnswer();
             objAnswer.ApplicationNo = strSchemeCode + iReference.ToString("D6");
-            if (SqlHelper.Scalar("SELECT nOrderMode FROM tblExchangeApplication WHERE sApplicationNo = @a", "@a", objAnswer.ApplicationNo) != null)
+            if (OrderModeOf(objAnswer.ApplicationNo) != null)
             {
                 return Refuse(objAnswer, "E0003", "The application number is already in use.");
             }
@@ -41,7 +41,7 @@ namespace Tradingenine.BL.ClientManager
         {
             ExchangeAnswer objAnswer = new ExchangeAnswer();
             objAnswer.ApplicationNo = strApplicationNo;
-            object objMode = SqlHelper.Scalar("SELECT nOrderMode FROM tblExchangeApplication WHERE sApplicationNo = @a", "@a", strApplicationNo);
+            object objMode = OrderModeOf(strApplicationNo);
             if (objMode == null)
             {
                 return Refuse(objAnswer, "E0002", "The application is not in the exchange's book.");
@@ -58,6 +58,12 @@ namespace Tradingenine.BL.ClientManager
                 objAnswer.ResponseDesc = "Application cancelled.";
             }
             return objAnswer;
+        }
+
+        /// <summary>The order mode of the book's application, null when the book does not hold it.</summary>
+        private static object OrderModeOf(string strApplicationNo)
+        {
+            return SqlHelper.Scalar("SELECT nOrderMode FROM tblExchangeApplication WHERE sApplicationNo = @a", "@a", strApplicationNo);
         }
 
         private static ExchangeAnswer Refuse(ExchangeAnswer objAnswer, string strCode, string strReason)

@@ -94,9 +94,13 @@ function TextOf(strId) {
     return ctl == null ? '' : (ctl.value == undefined ? ctl.innerHTML : ctl.value);
 }
 
-// A row's shares: lots times the market lot.
+// A row's shares: lots times the market lot (NaN when either is not a number).
+function SharesOf(strQtyId) {
+    return parseInt(TextOf(strQtyId), 10) * parseInt(TextOf('lblMktLot'), 10);
+}
+
 function CalculateOrderQuantity(strQtyId, strQuantityId) {
-    var iShares = parseInt(TextOf(strQtyId), 10) * parseInt(TextOf('lblMktLot'), 10);
+    var iShares = SharesOf(strQtyId);
     document.getElementById(strQuantityId).innerHTML = isNaN(iShares) ? '' : String(iShares);
 }
 
@@ -106,7 +110,7 @@ function CalculateBidValue(strQtyId, strPriceId, strAmtId, strPayableId) {
     var arrDiscount = { '1': ['lblDiscountRetail', 'hdnRetDiscountFlag'], '2': ['lblDiscountNIB', 'hdnNIBDiscountFlag'],
         '3': ['lblDiscountQIB', 'hdnQIBDiscountFlag'], '4': ['lblDiscountEMP', 'hdnEMPDiscountFlag'],
         '99': ['lblDiscountNonCust', 'hdnNonCustDiscountFlag'] }[TextOf('ddlIPOCategory')];
-    var iShares = parseInt(TextOf(strQtyId), 10) * parseInt(TextOf('lblMktLot'), 10);
+    var iShares = SharesOf(strQtyId);
     var dPrice = parseFloat(TextOf(strPriceId));
     var dDiscount = arrDiscount == null ? 0 : parseFloat(TextOf(arrDiscount[0]).replace('%', ''));
     if (isNaN(dDiscount)) {
