@@ -464,6 +464,9 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                     Response.Redirect("frmBidTransactionSummary.aspx?Revision=" + hdRevision.Value + "&OfferType="+offerType, false);
                                 }
                             }
+                            else {
+                                SetErrorMessage(gen_GnericResponse);
+                            }
 
                         }
                         else {
@@ -845,6 +848,9 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                     Response.Redirect("frmBidTransactionSummary.aspx?Revision=" + hdRevision.Value+ "&OfferType="+offerType, false);
                                 }
                             }
+                            else {
+                                SetErrorMessage(gen_GnericResponse);
+                            }
 
                         }
                         else {
@@ -857,6 +863,7 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
         catch (Exception ex) {
             ErrorLog.WriteLog("frmBidTransaction.aspx", "btnBid_Click",
                 GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
+            BasePage.ShowCustomizedErrorMessage(MsgManager.GetMsgCodeValue("IPO11"), Page, GetType());
         }
     }
 }

@@ -113,9 +113,9 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
             else
             {
                 ddlBeneficiaryId.SelectedValue = strClientBeneficiaryId;
-                ddlDPId.SelectedValue = ((System.String)(ddlBeneficiaryId.SelectedItem.Value)).Substring(0, 8);
                 if (ddlBeneficiaryId.SelectedItem.Value != "-1")
                 {
+                    ddlDPId.SelectedValue = ((System.String)(ddlBeneficiaryId.SelectedItem.Value)).Substring(0, 8);
                     txtDPId.Enabled = false;
                 }
             }
@@ -573,7 +573,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
         strFile = "DuplicatePAN_" + DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + "_" + DateTime.Now.Hour.ToString("00") +
             DateTime.Now.Minute.ToString("00") + ".csv";
 
-        string FilePath = strPath + "\\" + strFile;
+        string FilePath = strPath + "\\" + Session.SessionID + "_" + strFile;
 
         GenericResponse objRes = new GenericResponse();
         IPOTransaction objTransaction = new IPOTransaction();
@@ -686,7 +686,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
                     {
                         if (!isExchangeChanged)
                         {
-                            for (int Cntr = 0; Cntr <= ddlExchange.Items.Count; Cntr++)
+                            for (int Cntr = ddlExchange.Items.Count; Cntr > 0; Cntr--)
                             {
                                 ddlExchange.Items.RemoveAt(0);
                             }

@@ -92,10 +92,9 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                     ddlClientType.DataBind();
                 }
             }
-            // Restores the client type kept in the hidden field for non-walk-in clients. ListItem
-            // equality compares both text and value, so the check matches only an item whose text
-            // equals its code.
-            if (chkWalkinClient.Checked == false && hidClientType.Value != string.Empty && ddlClientType.Items.Contains(new ListItem(hidClientType.Value, hidClientType.Value)))
+            // Restores the client type kept in the hidden field for non-walk-in clients, when the
+            // list holds an item with that code.
+            if (chkWalkinClient.Checked == false && hidClientType.Value != string.Empty && ddlClientType.Items.FindByValue(hidClientType.Value) != null)
             {
                 ddlClientType.SelectedValue = hidClientType.Value;
             }
@@ -167,7 +166,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                     }
                 }
 
-                if (chkWalkinClient.Checked == false && hidClientType.Value != string.Empty && ddlClientType.Items.Contains(new ListItem(hidClientType.Value, hidClientType.Value)))
+                if (chkWalkinClient.Checked == false && hidClientType.Value != string.Empty && ddlClientType.Items.FindByValue(hidClientType.Value) != null)
                 {
                     ddlClientType.SelectedValue = hidClientType.Value;
                 }

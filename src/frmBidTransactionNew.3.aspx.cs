@@ -106,7 +106,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
                     int intMaxBidQtyQIB = Convert.ToInt32(lblMaxBidQtyQIB.Text);  //Max Qty QIB
                     int intMaxBidQtyEMP = Convert.ToInt32(lblMaxBidQtyEMP.Text);  //Max Qty Employe Category
 
-                    int intQty, intQty2, intQty3;
+                    long intQty, intQty2, intQty3;
                     double dblPrice1, dblPrice2, dblPrice3;
 
                     // An empty box stays zero, and zero means that option was not entered. Later
@@ -122,17 +122,17 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
 
                     if (txtQty1.Text != string.Empty)
                     {
-                        intQty = Convert.ToInt32(txtQty1.Text);
+                        intQty = Convert.ToInt64(txtQty1.Text);
                     }
 
                     if (txtQty2.Text != string.Empty)
                     {
-                        intQty2 = Convert.ToInt32(txtQty2.Text);
+                        intQty2 = Convert.ToInt64(txtQty2.Text);
                     }
 
                     if (txtQty3.Text != string.Empty)
                     {
-                        intQty3 = Convert.ToInt32(txtQty3.Text);
+                        intQty3 = Convert.ToInt64(txtQty3.Text);
                     }
 
                     if (txtPrice1.Text != string.Empty)

@@ -134,8 +134,9 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
         if (objTransaction.ManualClient)
         {
             DPSearchUC.DP = objTransaction.User.DPIdnName;
-            // A 16-character beneficiary id is taken to already carry the DP id. A shorter one is
-            // stored without it, so the DP id is prefixed to build the full value shown.
+            // An id on an "IN" DP is shown as stored, without the DP id that the DP fields show, so
+            // that a revision stores it unchanged. A 16-character id already carries the DP id; any
+            // other one gets the DP id prefixed to build the full value shown.
             if (objTransaction.User.DPId.StartsWith("IN") || objTransaction.User.BeneficiaryId.Length == 16)
             {
                 txtBeneficiaryId.Text = objTransaction.User.BeneficiaryId;

@@ -24,14 +24,27 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
     private const string DP_ID = "DP Id";
 
     /// <summary>
-    /// These fields are static, so they are shared by every request and user in the application
-    /// domain. A value set for one request can be read while another request is rendering.
+    /// Each page keeps its own title, terms URL and searched PAN in its view state, set on the
+    /// first load or in one postback and read in later ones. The DP/Beneficiary captions are set on
+    /// every request; they start in the walk-in order (DP Id first).
     /// </summary>
-    public static string TITLE_BIDTRANSACTION;
-    public static string strDPBenefLabel1;
-    public static string strDPBenefLabel2;
-    protected static string strTNCUrl;
-    public static string strSearchPanNo;
+    public string TITLE_BIDTRANSACTION
+    {
+        get { return (string)ViewState["TITLE_BIDTRANSACTION"]; }
+        set { ViewState["TITLE_BIDTRANSACTION"] = value; }
+    }
+    public string strDPBenefLabel1 = DP_ID;
+    public string strDPBenefLabel2 = BENEFICIARY_ID;
+    protected string strTNCUrl
+    {
+        get { return (string)ViewState["strTNCUrl"]; }
+        set { ViewState["strTNCUrl"] = value; }
+    }
+    public string strSearchPanNo
+    {
+        get { return (string)ViewState["strSearchPanNo"]; }
+        set { ViewState["strSearchPanNo"] = value; }
+    }
     private static bool isAllowedPostApplication;
     private bool isExchangeChanged;
 
@@ -266,8 +279,8 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
         if (GenericConfigManager.IsAdminUser)
         {
             // For a walk-in client the labels show DP Id first. On return from the confirmation
-            // page (hdBack "Y") they are not reassigned, so the static values set earlier are
-            // kept.
+            // page (hdBack "Y") they are not reassigned, so the order LoadBidDetails set for the
+            // bid's search is kept.
             if (chkWalkinClient.Checked)
             {
                 if (hdBack.Value != "Y")

@@ -45,6 +45,8 @@ namespace Tests
             s.Post(Form("ddlBeneficiaryId=-100"), "ddlBeneficiaryId");
             Assert.Contains("id=\"txtSearchBeneficiaryId\"", s.Html);
             Assert.Contains("id=\"DPSearchUC1_ddlDP\"", s.Html);
+            // Another admin meanwhile types an account in for another PAN.
+            WalkinSearch("P", "pqrsx5678k").Post(Form("ddlBeneficiaryId=-100"), "ddlBeneficiaryId");
             s.Post(Form("ddlASBABank=A01"), "ddlASBABank");
             s.Click("btnBid", Form(AsbaBid + ";txtApplicationNo=12345678;DPSearchUC1$ddlDP=12010900-Second Depository Participant;txtSearchBeneficiaryId=1201090000000077"));
             Assert.Equal(302, (int)s.Status);

@@ -110,6 +110,22 @@ namespace Tests
         }
 
         [Fact]
+        public void B11_TypedInWalkinBidBackFromConfirmationShowsItsDpIdFirst()
+        {
+            WebSession s = OpenNewBid("ADMIN1", "OPEN1");
+            s.Post(Form("chkWalkinClient=on"), "chkWalkinClient");
+            s.Post(Form("ddlSearch=S"), "ddlSearch");
+            s.Post(Form("ddlASBABank=A01"), "ddlASBABank");
+            s.Click("btnBid", Form("txtQty1=5;txtPrice1=105;ddlASBALocation=MUM;txtApplicationNo=30000001;txtClientName=Ravi Kumar;" +
+                "txtPanNo=RAVIK1234L;DPSearchUC$ddlDP=IN300123-First Depository Participant;txtBeneficiaryId=40000004"));
+            AssertRedirected(s, "0");
+            // A client's page, which shows Beneficiary Id first, opens meanwhile.
+            OpenNewBid("CLIENT1", "OPEN1");
+            s.Get(Page + "?IPOCode=OPEN1&BidMode=1&Revision=0&OfferType=1&Back=1&Confirm=1");
+            Assert.Equal("DP Id:", s.TextOf("tdDPBenefLabel1"));
+        }
+
+        [Fact]
         public void B12_StoredBidOpensForModificationAndRevisesUnderItsFlags()
         {
             WebSession s = Open("CLIENT1", "IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=10000001");

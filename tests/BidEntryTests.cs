@@ -114,6 +114,18 @@ namespace Tests
             Assert.Equal("100.00", s.TextOf("lblFloorPrice"));
         }
 
+        [Theory]
+        [InlineData("CLIENT2")]
+        [InlineData("ADMIN1")]
+        public void B2_ClientsOwnClientTypeComesBackWithACategoryThatMapsIt(string userId)
+        {
+            // CLIENT2's type HUF (Hindu Undivided Family) is mapped to retail beside the default IND, not to NII.
+            WebSession s = userId == "ADMIN1" ? PickClient("OPEN1", "BR1", "CLIENT2") : OpenNewBid(userId, "OPEN1");
+            s.Post(Form("ddlIPOCategory=2"), "ddlIPOCategory");
+            s.Post(Form("ddlIPOCategory=1"), "ddlIPOCategory");
+            Assert.Equal("HUF", s.Fields["ddlClientType"]);
+        }
+
         [Fact]
         public void B3_BidRowsGiveSharesAmountsPayableMarginAndBestBid()
         {

@@ -121,7 +121,7 @@ namespace ASP
         }
 
         /// <summary>
-        /// Writes the label text for the beneficiary cell: whitespace, the static strDPBenefLabel2
+        /// Writes the label text for the beneficiary cell: whitespace, the page's strDPBenefLabel2
         /// text, then a colon.
         /// </summary>
         private void __RendertdlblBeneficiaryId(global::System.Web.UI.HtmlTextWriter __w, global::System.Web.UI.Control parameterContainer)
@@ -143,9 +143,8 @@ namespace ASP
             11136,
             21,
             false});
-            // strDPBenefLabel2 is a static member of the base class, so the label text is shared
-            // by every request; if it is null, Write emits nothing and only the colon appears.
-            __w.Write(global::IPO_frmBidTransactionNew.strDPBenefLabel2);
+            // strDPBenefLabel2 is a member of the base class, set for this request.
+            __w.Write(this.strDPBenefLabel2);
             __PageInspector_EndRenderTracing(new object[] {
                     __w});
             __PageInspector_BeginRenderTracing(new object[] {

@@ -86,7 +86,7 @@ __PageInspector_BeginRenderTracing(new object [] {
             });
 // This becomes the client-side constant C_S_IPO_TERMS_CONDITION_URL. Like the other inserted
 // values, it is written without encoding.
-__w.Write(global::IPO_frmBidTransactionNew.strTNCUrl);
+__w.Write(this.strTNCUrl);
 __PageInspector_EndRenderTracing(new object [] {
                 __w
             });
@@ -112,7 +112,7 @@ __PageInspector_BeginRenderTracing(new object [] {
             });
 // The title is looked up for the current culture on every render and is passed as the
 // HidePopUpHeader argument.
-__w.Write(FT.GenericBL.ResourceManager.GetCultureSpecificNames(global::IPO_frmBidTransactionNew.TITLE_BIDTRANSACTION));
+__w.Write(FT.GenericBL.ResourceManager.GetCultureSpecificNames(this.TITLE_BIDTRANSACTION));
 __PageInspector_EndRenderTracing(new object [] {
                 __w
             });

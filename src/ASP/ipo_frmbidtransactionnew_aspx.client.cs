@@ -125,7 +125,7 @@ namespace ASP
             cell.ID = "tdDPBenefLabel1";
             cell.Style.Add("width", "20%");
             cell.Attributes["class"] = "lblFld";
-            cell.SetRenderMethodDelegate(delegate(HtmlTextWriter w, Control c) { w.Write(global::IPO_frmBidTransactionNew.strDPBenefLabel1); w.Write(":"); });
+            cell.SetRenderMethodDelegate(delegate(HtmlTextWriter w, Control c) { w.Write(this.strDPBenefLabel1); w.Write(":"); });
             return cell;
         }
 

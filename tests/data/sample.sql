@@ -1,6 +1,6 @@
 -- Sample data for the tests and the README (load after App_Data/schema.sql).
 -- Offers: OPEN1 book-built IPO open 2026-2030; FUT1 fixed-price FPO opening 2030-01-01; OLD1 closed IPO;
--- OFS1 offer for sale on NSE and BSE. Users: CLIENT1 (client), ADMIN1 (admin, right 208).
+-- OFS1 offer for sale on NSE and BSE. Users: CLIENT1 and CLIENT2 (clients), ADMIN1 (admin, right 208).
 -- Clients: CLIENT1/HO and CLIENT2/BR1. Stored bids: 10000001 (CLIENT1, revised once) and 10000002 (walk-in).
 INSERT INTO tblRegistrar VALUES (1, 'First Registrar Services'), (2, 'Second Registry Ltd');
 INSERT INTO tblIPO VALUES
@@ -36,7 +36,7 @@ INSERT INTO tblGroupMaster VALUES ('HO', 'Head Office'), ('BR1', 'Branch One');
 INSERT INTO tblDPMaster VALUES ('IN300123', 'First Depository Participant'), ('12010900', 'Second Depository Participant');
 
 INSERT INTO tblUser (sUserId, sGroupId, nUserType, sUserCode, sGroupCode) VALUES
-    ('CLIENT1', 'HO', 1, 'CLIENT1', 'HO'), ('ADMIN1', 'HO', 2, 'ADMIN1', 'HO');
+    ('CLIENT1', 'HO', 1, 'CLIENT1', 'HO'), ('CLIENT2', 'BR1', 1, 'CLIENT2', 'BR1'), ('ADMIN1', 'HO', 2, 'ADMIN1', 'HO');
 INSERT INTO tblUserACL VALUES ('ADMIN1', 208);
 INSERT INTO tblClient VALUES
     ('CLIENT1', 'HO', 'Asha', 'Rao', 'ABCDE1234F', 'BRK01', 'SUB01', '12 Sample Street, Mumbai', 'IND', '', 'N0001', 'B0001', 500000),
