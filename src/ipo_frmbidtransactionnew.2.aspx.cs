@@ -249,7 +249,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
     {
         DataSet ds = new DataSet();
 
-        clientID = Convert.ToInt32(Request.QueryString["clientid"].Split('^')[0]);
+        clientID = Request.QueryString["clientid"] == null ? 0 : Convert.ToInt32(Request.QueryString["clientid"].Split('^')[0]);
 
         if (clientID == 0)
             return;
@@ -468,6 +468,17 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
                 }
 
 
+                if (cblApplicationFiles.SelectedIndex < 0)
+                {
+                    ibConfirm.Enabled = true;
+                    Label1.Visible = true;
+                    Label2.Visible = false;
+                    lblValidMsg.Visible = true;
+                    lblValidMsg.Text = "Please select the application file.";
+                    mdlPopUpIPOMsg.Show();
+                    return;
+                }
+
                 IPOBL oIPOBL = new IPOBL();
 
                 foreach (ListItem oListItem in cblApplicationFiles.Items)
@@ -608,7 +619,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
 
         oMICRBankEBO.Name = Request.QueryString["clientid"].Split('^')[1];
 
-        oMICRBankEBO.EmpApplication = hdnEmpApplication.Value == "true" ? 1 : 0;
+        oMICRBankEBO.EmpApplication = hdnEmpApplication.Value == "True" ? 1 : 0;
 
         oMICRBankEBO.RetAppliction = hdnRetAppliction.Value == "True" ? 1 : 0;
 
@@ -830,7 +841,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
 
         if (!IsPostBack)
         {
-            string clientID1 = Request.QueryString["clientid"].Split('^')[0];
+            string clientID1 = Request.QueryString["clientid"] == null ? "0" : Request.QueryString["clientid"].Split('^')[0];
             boIPOBidID = Convert.ToInt32(Request.QueryString["boipobidid"]);
 
             cmbBankBranch.Enabled = false;
@@ -1169,11 +1180,11 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
         }
         catch (Exception ex)
         {
-            ibConfirm.Enabled = true;
+            Logger.Error(ModuleName, JRegionName, JMethod, ex);
             Label1.Visible = true;
             Label2.Visible = false;
             lblValidMsg.Visible = true;
-            lblValidMsg.Text = "Please Click Proceed button again.";
+            lblValidMsg.Text = "The application could not be completed. Please check whether it was stored before entering it again.";
             mdlPopUpIPOMsg.Show();
         }
 

@@ -40,12 +40,14 @@ namespace Tests
             return d;
         }
 
-        /// <summary>A new application of client 101 for one bid of 100 shares at the cut-off (120), with the declarations given.</summary>
-        static WebSession ConfirmNew(string query = NewApp, string declaration = "on")
+        static bool ConfirmDisabled(WebSession s) { return Regex.IsMatch(s.Html, "<input[^>]*name=\"" + Regex.Escape(P) + "ibConfirm\"[^>]*disabled"); }
+
+        /// <summary>A new application of client 101 for one bid of 100 shares at the cut-off (120), with the declarations and file given.</summary>
+        static WebSession ConfirmNew(string query = NewApp, string declaration = "on", string file = "Application Form")
         {
             WebSession s = Open(query);
             s.Click(P + "ibClear", F("hdnNoOfApplication", "1"));
-            Dictionary<string, string> f = F(QtyName(s), "100", "cblApplicationFiles$0", "Application Form", "ckbConsent", "on", "txtEmail", "asha@example.com",
+            Dictionary<string, string> f = F(QtyName(s), "100", "cblApplicationFiles$0", file, "ckbConsent", "on", "txtEmail", "asha@example.com",
                 "txtMobile", "9800000001", "hdnRetAppliction", "True");
             if (declaration != null)
                 f[P + "ckbLetter"] = declaration;
@@ -75,6 +77,15 @@ namespace Tests
             WebSession s = Open("clientid=999%5ENobody&CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026");
             Assert.Equal("Client Not Exists.", s.TextOf("lblValidMsg"));
             Assert.Matches("id=\"pnlMsg\"[^>]*style=\"display:block;\"", s.Html);
+        }
+
+        [Fact]
+        public void O1_OpensWithoutAClient()
+        {
+            WebSession s = Open("CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026");
+            Assert.True(HasButton(s, "Btnsearch"));
+            ClickImage(s, "ibBenficiery");
+            Assert.Equal(200, (int)s.Status);
         }
 
         [Fact]
@@ -159,6 +170,24 @@ namespace Tests
             Assert.Equal("Beneficiary account 1201060000012345 is already used in another application for this scheme.", ConfirmNew().TextOf("lblValidMsg"));
             Assert.Equal("Critical details of the client were updated on 2026-01-10 and are not yet verified.",
                 ConfirmNew("clientid=102%5EVikram%20Shah&CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026").TextOf("lblValidMsg"));
+        }
+
+        [Fact]
+        public void O5_ConfirmWithoutApplicationFileAsksForOne()
+        {
+            WebSession s = ConfirmNew(file: null);
+            Assert.Equal("Please select the application file.", s.TextOf("lblValidMsg"));
+            Assert.False(ConfirmDisabled(s));
+        }
+
+        [Fact]
+        public void O5_FailureAfterTheBidIsStoredDoesNotAskForAnotherClick()
+        {
+            Query("DROP TABLE tblCashSlip");
+            WebSession s = ConfirmNew();
+            Assert.Equal("1", Query("SELECT COUNT(*) FROM tblBOIPOBid WHERE nBOIPOBidId = 908"));
+            Assert.Equal("The application could not be completed. Please check whether it was stored before entering it again.", s.TextOf("lblValidMsg"));
+            Assert.True(ConfirmDisabled(s));
         }
 
         [Fact]

@@ -81,6 +81,12 @@ namespace Tradingenine.BL.ClientManager.CA
         {
             System.Diagnostics.Trace.WriteLine(module + "." + region + "." + method + " exit");
         }
+
+        /// <summary>Writes an exception that a page catches to the server's error output.</summary>
+        public static void Error(string module, string region, string method, Exception ex)
+        {
+            Console.Error.WriteLine(module + "." + region + "." + method + ": " + ex);
+        }
     }
 
     public static class proj
