@@ -8,7 +8,8 @@ namespace AjaxControlToolkit
 {
     /// <summary>
     /// Keeps the popup panel hidden until the server calls Show(); then the panel is rendered
-    /// visible for that response, with a screen behind it in BackgroundCssClass.
+    /// visible for that response, with a screen behind it in BackgroundCssClass, until its
+    /// OkControlID button is clicked.
     /// </summary>
     public class ModalPopupExtender : Control
     {
@@ -31,10 +32,17 @@ namespace AjaxControlToolkit
                 popup.Style["display"] = Shown ? "block" : "none";
         }
 
+        /// <summary>The screen, and a script by which the OkControlID button hides it and the popup again.</summary>
         protected override void Render(HtmlTextWriter writer)
         {
             if (Shown && !string.IsNullOrEmpty(BackgroundCssClass))
-                writer.Write("<div class=\"" + BackgroundCssClass + "\"></div>");
+                writer.Write("<div id=\"" + ClientID + "_background\" class=\"" + BackgroundCssClass + "\"></div>");
+            Control popup = string.IsNullOrEmpty(PopupControlID) ? null : NamingContainer.FindControl(PopupControlID);
+            Control ok = string.IsNullOrEmpty(OkControlID) ? null : NamingContainer.FindControl(OkControlID);
+            if (Shown && popup != null && ok != null)
+                writer.Write("<script type=\"text/javascript\">document.getElementById('" + ok.ClientID + "').onclick = function () { "
+                    + "document.getElementById('" + popup.ClientID + "').style.display = 'none'; var b = document.getElementById('"
+                    + ClientID + "_background'); if (b) b.style.display = 'none'; return false; };</script>");
         }
     }
 
