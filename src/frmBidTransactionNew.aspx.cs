@@ -280,7 +280,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
         {
             // For a walk-in client the labels show DP Id first. On return from the confirmation
             // page (hdBack "Y") they are not reassigned, so the order LoadBidDetails set for the
-            // bid's search is kept.
+            // bid's search, or else the walk-in order they start in, is kept.
             if (chkWalkinClient.Checked)
             {
                 if (hdBack.Value != "Y")
