@@ -68,7 +68,7 @@ namespace ASP
             return row;
         }
 
-        // Row 1 (rows 2 and 3 are built in _App_Web_frmbidtransactionnew.aspx.994104c6.cs)
+        // The cells of bid row 1 (rows 2 and 3 are in the BidRows piece)
 
         private TextBox __BidTextBox(string id, int maxLength, short tabIndex, System.EventHandler changed)
         {

@@ -11,8 +11,6 @@ using System.Web.Mail;
 using clog = GenericBL.actionLog;
 using System.Net.Mail;
 using System.Web.Services;
-using System.Net.Mail;
-using IPOAPP_ApplicationLogic;
 using FTWebControl;
 using AjaxControlToolkit;
 
