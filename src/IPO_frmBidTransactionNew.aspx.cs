@@ -41,13 +41,11 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
 
         try
         {
-            UserControls_ClientIdUC clientUC = (UserControls_ClientIdUC)ClientIdSearchUC;
-            clientUC.GroupIdControl.SelectedValue = user.GroupId;
+            ClientIdSearchUC.GroupIdControl.SelectedValue = user.GroupId;
         }
         catch (Exception e)
         {
-            UserControls_ClientIdUC clientUC = (UserControls_ClientIdUC)ClientIdSearchUC;
-            clientUC.GroupIdControl.SelectedValue = FT.SessionManager.GetLoggedinUser.GroupId;
+            ClientIdSearchUC.GroupIdControl.SelectedValue = FT.SessionManager.GetLoggedinUser.GroupId;
         }
 
         if (bValid)
@@ -55,7 +53,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
             BindClientType(hdnIPOCode.Value);
             ddlClientType.SelectedValue = user.ClientType;
             hidClientType.Value = user.ClientType;
-            if ((Convert.ToInt32(ddlIPOCategory.SelectedValue) == 3) && (!GenericConfigManager.IsAdminUser))
+            if ((Convert.ToInt32(ddlIPOCategory.SelectedValue) == EnumCategory.QIB) && (!GenericConfigManager.IsAdminUser))
             {
                 ddlIPOCategory.Enabled = false;
                 ddlClientType.Enabled = false;
@@ -83,7 +81,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
             tdlblBeneficiaryId.Visible = true;
 
 
-            ((System.Web.UI.Control)DPSearchUC).Visible = false;
+            DPSearchUC.Visible = false;
 
             txtDPId.Visible = true;
             txtDPId.Enabled = true;
@@ -103,8 +101,8 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
                 if (ddlBeneficiaryId.SelectedItem.Value != "-1")
                 {
                     BindDPId(user.BeneficiaryDetails);
-                    ddlDPId.SelectedValue = ((System.String)(ddlBeneficiaryId.SelectedItem.Value)).Substring(0, 8);
-                    ((UserControls_DPSearchUC)DPSearchUC).DP = ddlDPId.SelectedItem.Text;
+                    ddlDPId.SelectedValue = ddlBeneficiaryId.SelectedItem.Value.Substring(0, 8);
+                    DPSearchUC.DP = ddlDPId.SelectedItem.Text;
                     txtDPId.Enabled = false;
 
                 }
@@ -115,7 +113,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
                 ddlBeneficiaryId.SelectedValue = strClientBeneficiaryId;
                 if (ddlBeneficiaryId.SelectedItem.Value != "-1")
                 {
-                    ddlDPId.SelectedValue = ((System.String)(ddlBeneficiaryId.SelectedItem.Value)).Substring(0, 8);
+                    ddlDPId.SelectedValue = ddlBeneficiaryId.SelectedItem.Value.Substring(0, 8);
                     txtDPId.Enabled = false;
                 }
             }
@@ -377,7 +375,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
         {
             int intBidType = Convert.ToInt32(rblBidType.SelectedItem.Value);
 
-            if (intBidType == 1)
+            if (intBidType == (int)Transaction.BidTypes.Bid)
             {
                 if (hdnQtyModifyFlag.Value == "0")
                 {
@@ -661,8 +659,8 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage, System.Web.SessionS
             string strGroupId = string.Empty;
             if (GenericConfigManager.IsAdminUser)
             {
-                strClientId = ((UserControls_ClientIdUC)ClientIdSearchUC).ClientId;
-                strGroupId = ((UserControls_ClientIdUC)ClientIdSearchUC).GroupId;
+                strClientId = ClientIdSearchUC.ClientId;
+                strGroupId = ClientIdSearchUC.GroupId;
             }
             else
             {

@@ -1,6 +1,5 @@
 // The page's control fields, one for each control that the builders of the generated class
-// (src/ASP) create or that the code-behind uses. No designer file survived; each type is the one its
-// builder assigns.
+// (src/ASP) create or that the code-behind uses, each of the type that its builder assigns.
 public partial class IPO_frmBidTransactionNew
 {
     protected global::FTWebControl.FTWebButton btnBack;

@@ -191,7 +191,7 @@ public partial class IPO_frmBidTransactionNew : BasePage
             // instead of the text box.
             if (GenericConfigManager.IsAdminUser == true && chkWalkinClient.Checked == true)
             {
-                (DPSearchUC).DP = strDPId + "-" + strDPName;
+                DPSearchUC.DP = strDPId + "-" + strDPName;
             }
             else
             {
@@ -290,11 +290,11 @@ public partial class IPO_frmBidTransactionNew : BasePage
             strSB.Append("&ManagerID=" + SessionManager.GetLoggedinUser.UserInfo.OMIP);
            
 
-            string strtmpURL = string.Empty;
-            strtmpURL = "../PaymentGateway/SendDataPG.aspx?" + strSB.ToString();
+            string strPGUrl = string.Empty;
+            strPGUrl = "../PaymentGateway/SendDataPG.aspx?" + strSB.ToString();
             // The gateway opens in a new window, so this page's balance stays stale until it is
             // refreshed.
-            ClientScript.RegisterClientScriptBlock(typeof(Page), "", "<script language=javascript>window.open('" + strtmpURL + "');</script>");
+            ClientScript.RegisterClientScriptBlock(typeof(Page), "", "<script language=javascript>window.open('" + strPGUrl + "');</script>");
             lblIPOAvailAmtMsg.Text = "Click on the refresh button to check the exact balance once the PG transaction is done";
         }
         catch (Exception ex)
@@ -343,48 +343,46 @@ public partial class IPO_frmBidTransactionNew : BasePage
 
     private bool CalculateLots_ServerValidate()
     {
-        bool IsValid = true;
+        bool bValid = true;
         try
         {
             string strCalcPrice = txtCalcPrice.Text;
-            string strInvstAmt = txtInvstAmt.Text;
-            double hdCapPrice = 0;
-            double hdFloorPrice = 0;
-            string strTickSize = lblTickSize.Text;
+            double dCapPrice = 0;
+            double dFloorPrice = 0;
 
             // When the floor is not disclosed, the tick size serves as the lowest allowed price.
             if (lblFloorPrice.Text == "Non-Disclosed")
             {
-                hdFloorPrice = Convert.ToDouble(lblTickSize.Text);
+                dFloorPrice = Convert.ToDouble(lblTickSize.Text);
             }
             else
             {
-                hdFloorPrice = Convert.ToDouble(lblFloorPrice.Text);
+                dFloorPrice = Convert.ToDouble(lblFloorPrice.Text);
             }
             // When the cap is not disclosed, any price up to 999998 passes the upper check.
             if (lblCapPrice.Text == "Non-Disclosed")
             {
-                hdCapPrice = 999998;
+                dCapPrice = 999998;
             }
             else
             {
-                hdCapPrice = Convert.ToDouble(lblCapPrice.Text);
+                dCapPrice = Convert.ToDouble(lblCapPrice.Text);
             }
-            if (Convert.ToDouble(strCalcPrice) < hdFloorPrice)
+            if (Convert.ToDouble(strCalcPrice) < dFloorPrice)
             {
-                IsValid = false;
+                bValid = false;
             }
-            if(Convert.ToDouble(strCalcPrice) > hdCapPrice)
+            if(Convert.ToDouble(strCalcPrice) > dCapPrice)
             {
-                IsValid = false;
+                bValid = false;
             }          
 
             // Both values are scaled by 100 so that tick sizes to two decimals can be checked with
             // the remainder operator. Example: price 101.50 with tick 0.50 gives 10150 % 50 = 0,
             // which is accepted.
-            if (Convert.ToDouble(strCalcPrice) > 0 && (Math.Round(Convert.ToDouble(strCalcPrice) * 100) % Math.Round(Convert.ToDouble(strTickSize) * 100)) != 0)
+            if (Convert.ToDouble(strCalcPrice) > 0 && (Math.Round(Convert.ToDouble(strCalcPrice) * 100) % Math.Round(Convert.ToDouble(lblTickSize.Text) * 100)) != 0)
             {
-                IsValid = false;
+                bValid = false;
             }
 
 
@@ -392,9 +390,9 @@ public partial class IPO_frmBidTransactionNew : BasePage
         catch (Exception ex)
         {
             ErrorLog.WriteLog("frmBidTransaction.aspx", "CalculateLots_ServerValidate", GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
-            IsValid = false;
+            bValid = false;
         }
-        return IsValid;
+        return bValid;
     }
     protected void txtInvstAmt_Changed(object sender, EventArgs e)
     {
@@ -424,12 +422,11 @@ public partial class IPO_frmBidTransactionNew : BasePage
             // keeps its previous value.
             if (CalculateLots_ServerValidate())
             {
-                double dNoOfShares;
+                double dLotCost;
                 long lResultLot;
                 double dMktLot = Convert.ToDouble(lblMktLot.Text);
-                string strInvstAmt = txtInvstAmt.Text;
                 double dCalPrice = Convert.ToDouble(txtCalcPrice.Text);
-                double iInvstAmt = Convert.ToDouble(strInvstAmt);
+                double dInvstAmt = Convert.ToDouble(txtInvstAmt.Text);
                 double dDiscount = 0;
                 bool blnMarginDiscountType = true; //true for Percent and false for Amount
                 string strDiscount = "";
@@ -494,7 +491,7 @@ public partial class IPO_frmBidTransactionNew : BasePage
                     }
                     dDiscount = Convert.ToDouble(strDiscount);
                 }
-                else if (ddlIPOCategory.SelectedItem.Value == ("NonCustodian").ToString())
+                else if (ddlIPOCategory.SelectedItem.Value == "NonCustodian")
                 {
                     strDiscount = "0.00";
                     blnMarginDiscountType = false;
@@ -508,7 +505,7 @@ public partial class IPO_frmBidTransactionNew : BasePage
                     || (hdnNIBMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == ((int)IPOCommonMethods.AppCategry.NIB).ToString())
                     || (hdnQIBMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == ((int)IPOCommonMethods.AppCategry.QIB).ToString())
                     || (hdnEMPMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == ((int)IPOCommonMethods.AppCategry.Employee).ToString())
-                    || hdnEMPMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == ("NonCustodian").ToString())
+                    || hdnEMPMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "NonCustodian")
                 {
                     if (blnMarginDiscountType == true)
                     {
@@ -527,28 +524,28 @@ public partial class IPO_frmBidTransactionNew : BasePage
                 }
 
                 // This is the cost of one market lot at the discounted price.
-                dNoOfShares = dMktLot * dCalPrice;
+                dLotCost = dMktLot * dCalPrice;
 
                 // Lots are investment divided by the cost of one lot. The text form is split on
                 // '.' only to find the fractional part for the rounding step below.
-                string strResultLot = Convert.ToString(iInvstAmt / dNoOfShares);
+                string strResultLot = Convert.ToString(dInvstAmt / dLotCost);
                 string[] arrResultLot = strResultLot.Split('.');
                 bool bRoundingRequired = false;
                 // A whole-number result has no '.' and so needs no correction.
                 if (arrResultLot.Length > 1 && !string.IsNullOrEmpty(arrResultLot[1]))
                 {
-                    double dDnisDifference = Convert.ToDouble(strResultLot) - Convert.ToDouble(arrResultLot[0]);
-                    if (dDnisDifference >= 0.5)
+                    double dFraction = Convert.ToDouble(strResultLot) - Convert.ToDouble(arrResultLot[0]);
+                    if (dFraction >= 0.5)
                     {
                         bRoundingRequired = true;
                     }
                 }
 
-                // The line above rounds to the nearest lot with halves going up, and this step
+                // The next line rounds to the nearest lot with halves going up, and this step
                 // takes one back whenever the fraction was 0.5 or more. For positive amounts the
                 // net result is the whole number of lots that fit. Example: 200000 / (10 × 95) =
                 // 210.53, which rounds to 211 and drops back to 210.
-                lResultLot = Convert.ToInt32(Math.Round(iInvstAmt / dNoOfShares, MidpointRounding.AwayFromZero));
+                lResultLot = Convert.ToInt32(Math.Round(dInvstAmt / dLotCost, MidpointRounding.AwayFromZero));
                 if (bRoundingRequired == true)
                 {
                     lResultLot = lResultLot - 1;
@@ -558,7 +555,7 @@ public partial class IPO_frmBidTransactionNew : BasePage
                 lblResutQty.Text = (Convert.ToInt32(Math.Round(lResultLot * dMktLot))).ToString() + " Qty";
                 // The investment box is rewritten to what the whole lots actually cost, so it can
                 // come out lower than what was typed.
-                txtInvstAmt.Text = Convert.ToString(lResultLot * dNoOfShares);
+                txtInvstAmt.Text = Convert.ToString(lResultLot * dLotCost);
             }
         }
         catch (Exception ex)
@@ -572,26 +569,26 @@ public partial class IPO_frmBidTransactionNew : BasePage
     {
         try
         {
-            double dNoOfShares;
-            double hdCapPrice = 0;
+            double dLotCost;
+            double dCapPrice = 0;
             bool blnMarginDiscountType = true; //true for Percent and false for Amount
             // On a fresh fill, the calculator starts from a 200000 investment at the cap price.
             int iInvstAmt = 200000;
 
             if (lblCapPrice.Text == "Non-Disclosed")
             {
-                hdCapPrice = 999998;
+                dCapPrice = 999998;
             }
             else
             {
-                hdCapPrice = Convert.ToDouble(lblCapPrice.Text);
+                dCapPrice = Convert.ToDouble(lblCapPrice.Text);
             }
 
             double dMktLot = Convert.ToDouble(lblMktLot.Text);            
             double dDiscount = 0;
             // The price box is pre-filled with the cap, which becomes 999998 when the cap is not
             // disclosed.
-            txtCalcPrice.Text = hdCapPrice.ToString();
+            txtCalcPrice.Text = dCapPrice.ToString();
             string strDiscount = "";
 
             if (ddlIPOCategory.SelectedItem.Value == ((int)IPOCommonMethods.AppCategry.Retail).ToString())
@@ -650,7 +647,7 @@ public partial class IPO_frmBidTransactionNew : BasePage
                 }
                 dDiscount = Convert.ToDouble(strDiscount);
             }
-            else if (ddlIPOCategory.SelectedItem.Value == ("99").ToString())
+            else if (ddlIPOCategory.SelectedItem.Value == "99")
             {
                 strDiscount = "0.00";
                 blnMarginDiscountType = false;
@@ -661,51 +658,51 @@ public partial class IPO_frmBidTransactionNew : BasePage
                     || (hdnNIBMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == ((int)IPOCommonMethods.AppCategry.NIB).ToString())
                     || (hdnQIBMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == ((int)IPOCommonMethods.AppCategry.QIB).ToString())
                     || (hdnEMPMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == ((int)IPOCommonMethods.AppCategry.Employee).ToString())
-                    || hdnNonCustMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == ("99").ToString())
+                    || hdnNonCustMarginFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "99")
             {
                 if (blnMarginDiscountType == true)
                 {
-                    dDiscount = hdCapPrice * (dDiscount / 100);
-                    hdCapPrice = hdCapPrice - dDiscount;
+                    dDiscount = dCapPrice * (dDiscount / 100);
+                    dCapPrice = dCapPrice - dDiscount;
                 }
                 else if (blnMarginDiscountType == false)
                 {
-                    hdCapPrice = hdCapPrice - dDiscount;
+                    dCapPrice = dCapPrice - dDiscount;
                 }
             }
             else
             {
-                hdCapPrice = hdCapPrice - dDiscount;
+                dCapPrice = dCapPrice - dDiscount;
             }
             
-            dNoOfShares = dMktLot * hdCapPrice;
-            long result;
+            dLotCost = dMktLot * dCapPrice;
+            long lResultLot;
 
             // This uses the same whole-lot rounding as CalculateInvestmentLots.
-            string strResultLot = Convert.ToString(iInvstAmt / dNoOfShares);
+            string strResultLot = Convert.ToString(iInvstAmt / dLotCost);
             string[] arrResultLot = strResultLot.Split('.');
             bool bRoundingRequired = false;
             if (arrResultLot.Length > 1 && !string.IsNullOrEmpty(arrResultLot[1]))
             {
-                double dDnisDifference = Convert.ToDouble(strResultLot) - Convert.ToDouble(arrResultLot[0]);
-                if (dDnisDifference >= 0.5)
+                double dFraction = Convert.ToDouble(strResultLot) - Convert.ToDouble(arrResultLot[0]);
+                if (dFraction >= 0.5)
                 {
                     bRoundingRequired = true;
                 }
             }
 
-            result = Convert.ToInt32(Math.Round(iInvstAmt / dNoOfShares, MidpointRounding.AwayFromZero));
+            lResultLot = Convert.ToInt32(Math.Round(iInvstAmt / dLotCost, MidpointRounding.AwayFromZero));
             if (bRoundingRequired == true)
             {
-                result = result - 1;
+                lResultLot = lResultLot - 1;
             }
 
-            lblResutLots.Text = Convert.ToString(result) + " Lots";
-            lblResutQty.Text = (Convert.ToInt32(Math.Round(result * dMktLot))).ToString() + " Qty";
-            txtInvstAmt.Text = Convert.ToString(result * dNoOfShares);
+            lblResutLots.Text = Convert.ToString(lResultLot) + " Lots";
+            lblResutQty.Text = (Convert.ToInt32(Math.Round(lResultLot * dMktLot))).ToString() + " Qty";
+            txtInvstAmt.Text = Convert.ToString(lResultLot * dLotCost);
             // For category "99", the computed figures are cleared and the result shows zero lots
             // and zero quantity.
-            if (ddlIPOCategory.SelectedItem.Value == ("99").ToString())
+            if (ddlIPOCategory.SelectedItem.Value == "99")
             {
                 txtInvstAmt.Text = "";
                 txtCalcPrice.Text = "";            
@@ -734,10 +731,10 @@ public partial class IPO_frmBidTransactionNew : BasePage
                 if (ddlIPOCategory.SelectedValue == "4")
                 {
                     ddlClientType.Items.Clear();
-                    ListItem objTmp = new ListItem();
-                    objTmp.Value = "EMP";
-                    objTmp.Text = "EMPLOYEE";
-                    ddlClientType.Items.Insert(0, objTmp);
+                    ListItem objEmpItem = new ListItem();
+                    objEmpItem.Value = "EMP";
+                    objEmpItem.Text = "EMPLOYEE";
+                    ddlClientType.Items.Insert(0, objEmpItem);
                 }
                 else
                 {
@@ -746,8 +743,8 @@ public partial class IPO_frmBidTransactionNew : BasePage
 
                     if (objResponse.ResponseDataset.Tables[0].Rows.Count > 0)
                     {
-                        ClientType objTemp = new ClientType(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString);
-                        DataTable dt = objTemp.ProcessIPOClientTypeName(objResponse.ResponseDataset);
+                        ClientType objClientType = new ClientType(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString);
+                        DataTable dt = objClientType.ProcessIPOClientTypeName(objResponse.ResponseDataset);
 
                         // Only the first row is read. It holds comma-separated "code|name" pairs,
                         // and an entry without '|' throws here.

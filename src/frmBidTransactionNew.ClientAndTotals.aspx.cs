@@ -7,8 +7,8 @@ using FT.GenericBL;
 using FT.IPOBL;
 
 /// <summary>
-/// The page members that the other partial files call and that none of them define: client
-/// loading, prices for the bid type, margin and payable totals, and the handlers the markup wires.
+/// Client loading, prices for the bid type, margin and payable totals, and the handlers that the
+/// markup wires.
 /// </summary>
 public partial class IPO_frmBidTransactionNew : FT.BasePage
 {

@@ -41,8 +41,8 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                     // result throws at Rows[0], and the exception is logged.
                     GenericResponse ClientTyperesponse = Transaction.GetClientTypeforIPO(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString, hdnIPOCode.Value);
                     ClientType objclient = new ClientType(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString);
-                    DataTable sdt = objclient.ProcessIPOClientTypeName(ClientTyperesponse.ResponseDataset);
-                    string ClientTypeList = sdt.Rows[0]["ClientTypeCodeName"].ToString();
+                    DataTable dtClientTypeNames = objclient.ProcessIPOClientTypeName(ClientTyperesponse.ResponseDataset);
+                    string ClientTypeList = dtClientTypeNames.Rows[0]["ClientTypeCodeName"].ToString();
                     string[] fields = ClientTypeList.Split(',');
 
                     DataTable dt = new DataTable();
@@ -119,7 +119,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
             }
             else
             {
-                string strIPOCategoryName = ddlIPOCategory.SelectedItem.Text.ToString();
+                string strIPOCategoryName = ddlIPOCategory.SelectedItem.Text;
 
                 GenericResponse response = new GenericResponse();
                 ClientType objClientType = new ClientType(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString);
@@ -404,7 +404,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
         // lblPartial value. Offer type "3" limits type 1 to a single row. A non-numeric selected
         // value throws here, and this method has no catch.
         int iBidType = Convert.ToInt32(rblBidType.SelectedItem.Value);
-        if (iBidType == 1)
+        if (iBidType == (int)Transaction.BidTypes.Bid)
         {
             if (hdOfferType.Value == "3")
             {
@@ -520,7 +520,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
 
         int iBidType = Convert.ToInt32(rblBidType.SelectedItem.Value);
-        if (iBidType == 1)
+        if (iBidType == (int)Transaction.BidTypes.Bid)
         {
             txtQty2.Enabled = true;
             txtQty3.Enabled = true;
@@ -629,30 +629,30 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
         }
         try
         {
-            string calvalue = string.Empty;
+            string strPayableAmt = string.Empty;
 
             // Discount text for the selected category. A trailing "%" is stripped so the number
             // can be parsed. The same text is read as a percent or as a per-share amount depending
             // on that category's flag.
-            string iDicount = "";
+            string strDiscount = "";
             if (ddlIPOCategory.SelectedItem.Value == "1")
             {
                 if ((lblDiscountRetail.Text).Contains("%") == true)
                 {
-                    iDicount = lblDiscountRetail.Text.Remove(lblDiscountRetail.Text.Length - 1, 1);
+                    strDiscount = lblDiscountRetail.Text.Remove(lblDiscountRetail.Text.Length - 1, 1);
                 }
                 else
                 {
-                    iDicount = lblDiscountRetail.Text;
+                    strDiscount = lblDiscountRetail.Text;
                 }
                 // Flag "1" treats the discount as a percent of the price. For example, 5 at price
                 // 100 gives 95 per share, and 95 × 150 shares gives 14250. Any other flag value
                 // takes the else branch.
                 if (hdnRetDiscountFlag.Value == "1")
                 {
-                    double discountedPrice = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(iDicount) / 100));
-                    double discountprice = Convert.ToSingle(txtPrice.Text) - discountedPrice;
-                    calvalue = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
+                    double discountAmount = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(strDiscount) / 100));
+                    double discountprice = Convert.ToSingle(txtPrice.Text) - discountAmount;
+                    strPayableAmt = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
 
                 }
                 else
@@ -661,7 +661,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                     // amount. For example, 15225.00 − 2 × 150 gives 14925. If the amount or
                     // quantity label was blanked above, this throws and the payable amount is
                     // blanked.
-                    calvalue = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(iDicount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
+                    strPayableAmt = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(strDiscount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
 
                 }
             }
@@ -669,21 +669,21 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
             {
                 if ((lblDiscountQIB.Text).Contains("%") == true)
                 {
-                    iDicount = lblDiscountQIB.Text.Remove(lblDiscountQIB.Text.Length - 1, 1);
+                    strDiscount = lblDiscountQIB.Text.Remove(lblDiscountQIB.Text.Length - 1, 1);
                 }
                 else
                 {
-                    iDicount = lblDiscountQIB.Text;
+                    strDiscount = lblDiscountQIB.Text;
                 }
                 if (hdnQIBDiscountFlag.Value == "1")
                 {
-                    double dicounttoption = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(iDicount) / 100));
-                    double discountprice = Convert.ToSingle(txtPrice.Text) - dicounttoption;
-                    calvalue = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
+                    double discountAmount = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(strDiscount) / 100));
+                    double discountprice = Convert.ToSingle(txtPrice.Text) - discountAmount;
+                    strPayableAmt = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
                 }
                 else
                 {
-                    calvalue = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(iDicount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
+                    strPayableAmt = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(strDiscount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
 
                 }
             }
@@ -692,21 +692,21 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
             {
                 if ((lblDiscountNIB.Text).Contains("%") == true)
                 {
-                    iDicount = lblDiscountNIB.Text.Remove(lblDiscountNIB.Text.Length - 1, 1);
+                    strDiscount = lblDiscountNIB.Text.Remove(lblDiscountNIB.Text.Length - 1, 1);
                 }
                 else
                 {
-                    iDicount = lblDiscountNIB.Text;
+                    strDiscount = lblDiscountNIB.Text;
                 }
                 if (hdnNIBDiscountFlag.Value == "1")
                 {
-                    double dicounttoption = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(iDicount) / 100));
-                    double discountprice = Convert.ToSingle(txtPrice.Text) - dicounttoption;
-                    calvalue = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
+                    double discountAmount = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(strDiscount) / 100));
+                    double discountprice = Convert.ToSingle(txtPrice.Text) - discountAmount;
+                    strPayableAmt = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
                 }
                 else
                 {
-                    calvalue = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(iDicount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
+                    strPayableAmt = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(strDiscount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
                 }
             }
 
@@ -714,21 +714,21 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
             {
                 if ((lblDiscountEMP.Text).Contains("%") == true)
                 {
-                    iDicount = lblDiscountEMP.Text.Remove(lblDiscountEMP.Text.Length - 1, 1);
+                    strDiscount = lblDiscountEMP.Text.Remove(lblDiscountEMP.Text.Length - 1, 1);
                 }
                 else
                 {
-                    iDicount = lblDiscountEMP.Text;
+                    strDiscount = lblDiscountEMP.Text;
                 }
                 if (hdnEMPDiscountFlag.Value == "1")
                 {
-                    double dicounttoption = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(iDicount) / 100));
-                    double discountprice = Convert.ToSingle(txtPrice.Text) - dicounttoption;
-                    calvalue = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
+                    double discountAmount = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(strDiscount) / 100));
+                    double discountprice = Convert.ToSingle(txtPrice.Text) - discountAmount;
+                    strPayableAmt = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
                 }
                 else
                 {
-                    calvalue = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(iDicount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
+                    strPayableAmt = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(strDiscount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
 
                 }
             }
@@ -736,24 +736,23 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
             {
                 // This category has a fixed discount of zero, so either branch gives a payable
                 // amount equal to the gross amount.
-                iDicount = "0.00";
+                strDiscount = "0.00";
                 if (hdnNonCustDiscountFlag.Value == "1")
                 {
-                    double NonCustdicounttoption = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(iDicount) / 100));
-                    double discountprice = Convert.ToSingle(txtPrice.Text) - NonCustdicounttoption;
-                    calvalue = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
+                    double discountAmount = Convert.ToDouble(txtPrice.Text) * ((Convert.ToSingle(strDiscount) / 100));
+                    double discountprice = Convert.ToSingle(txtPrice.Text) - discountAmount;
+                    strPayableAmt = Convert.ToString(discountprice * Convert.ToInt64(txtQuantity.Text) * Convert.ToInt32(lblMktLot.Text));
                 }
                 else
                 {
-                    calvalue = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(iDicount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
+                    strPayableAmt = Convert.ToString(Convert.ToSingle(lblAmount.Text) - (Convert.ToSingle(strDiscount) * (Convert.ToSingle(lblQuantity.Text))));//AmtwithoutDiscount- Amt(with Discount)
 
                 }
             }
 
-            // For a category value not handled above, calvalue is still empty. Converting it
+            // For a category value not handled above, strPayableAmt is still empty. Converting it
             // throws, so the payable label ends up blank.
-            double dblCalvalue = Convert.ToDouble(calvalue);
-            lblPayableAmt.Text = dblCalvalue.ToString("0.00");
+            lblPayableAmt.Text = Convert.ToDouble(strPayableAmt).ToString("0.00");
         }
         catch (Exception)
         {
@@ -774,17 +773,17 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
         try
         {
             double dBidAmount = 0;
-            double d1 = 0, d2 = 0, d3 = 0;
+            double dAmt1 = 0, dAmt2 = 0, dAmt3 = 0;
             if (txtAmt1.Text != string.Empty)
-                d1 = Convert.ToDouble(txtAmt1.Text);
+                dAmt1 = Convert.ToDouble(txtAmt1.Text);
             if (txtAmt2.Text != string.Empty)
-                d2 = Convert.ToDouble(txtAmt2.Text);
+                dAmt2 = Convert.ToDouble(txtAmt2.Text);
             if (txtAmt3.Text != string.Empty)
-                d3 = Convert.ToDouble(txtAmt3.Text);
+                dAmt3 = Convert.ToDouble(txtAmt3.Text);
 
             // The ternary picks the maximum. On ties the later operand wins, but the value is the
             // same.
-            dBidAmount = d1 > d2 ? (d1 > d3 ? d1 : d3) : (d2 > d3 ? d2 : d3);
+            dBidAmount = dAmt1 > dAmt2 ? (dAmt1 > dAmt3 ? dAmt1 : dAmt3) : (dAmt2 > dAmt3 ? dAmt2 : dAmt3);
             hdnMaxBidValue.Value = dBidAmount.ToString("0.00");
             lblBestBidAmt.Text = dBidAmount.ToString("0.00");
         }

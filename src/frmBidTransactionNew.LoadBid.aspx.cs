@@ -29,7 +29,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
     private bool IsClientTypeForIPOAvailable(string strClientId, string strGroupId)
     {
-        string IpcCategories = string.Empty;
+        string strClientTypeCodes = string.Empty;
 
         GenericResponse genResponse = new GenericResponse();
         try
@@ -41,23 +41,22 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                 /////////////////////////////
                 /////+[IPO Client Type + Start]
                 /////////////////////////////
-                UserDetails objUser = new UserDetails(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString);
-                GenericResponse objGn = FT.IPOBL.Transaction.GetClientTypeforIPO(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString,hdnIPOCode.Value);
+                GenericResponse objClientTypeResponse = FT.IPOBL.Transaction.GetClientTypeforIPO(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString,hdnIPOCode.Value);
                 // No mapping rows for the IPO is treated the same as an unmapped client type, so
                 // the bid button is disabled.
-                if (objGn.ResponseDataset.Tables[0].Rows.Count > 0)
+                if (objClientTypeResponse.ResponseDataset.Tables[0].Rows.Count > 0)
                 {
                     bool isClientTypeMapped = false;
                     // The first row whose list contains the selected client type is enough, so the
                     // loop stops there.
-                    for (int j = 0; j < objGn.ResponseDataset.Tables[0].Rows.Count; j++)
+                    for (int j = 0; j < objClientTypeResponse.ResponseDataset.Tables[0].Rows.Count; j++)
                     {
-                        IpcCategories = objGn.ResponseDataset.Tables[0].Rows[j][0].ToString();
+                        strClientTypeCodes = objClientTypeResponse.ResponseDataset.Tables[0].Rows[j][0].ToString();
                         // Wrapping both the stored list and the selected value in commas makes the
                         // match whole-entry only. A row "1,11" becomes ",1,11,", so "11" matches
                         // ",11," but "1" cannot match inside "11".
-                        IpcCategories = "," + IpcCategories + ",";
-                        if (IpcCategories.Contains("," + ddlClientType.SelectedValue + ","))
+                        strClientTypeCodes = "," + strClientTypeCodes + ",";
+                        if (strClientTypeCodes.Contains("," + ddlClientType.SelectedValue + ","))
                         {
                             isClientTypeMapped = true;
                             break;
@@ -164,7 +163,6 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                     txtPanNo.Enabled = false;
 
                     UserDetails objUserDetails = new UserDetails(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString);
-                    GenericResponse objGenericResponse = new GenericResponse();
                     objUserDetails.GetManualClientDetails(objTransaction.User.PAN.ToUpper(), "", false);
 
                     strDPBenefLabel1 = BENEFICIARY_ID; strDPBenefLabel2 = DP_ID;
@@ -222,7 +220,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                     {
                         BindDPId(objUserDetails.BeneficiaryDetails);
                         // The first 8 characters of the combined beneficiary value are used as the
-                        // DP id key. This relies on the DP id being prefixed as at line 170.
+                        // DP id key: the list values carry the DP id as their first 8 characters.
                         ddlDPId.SelectedValue = ddlBeneficiaryId.SelectedItem.Value.Substring(0, 8);
                         DPSearchUC.DP = ddlDPId.SelectedItem.Text;
                         txtDPId.Text = DPSearchUC.DP;
@@ -330,7 +328,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
         BindClientType(hdnIPOCode.Value);
 
-        SetIPOMarginDetails(hdnIPOCode.Value, ddlIPOCategory.SelectedValue.ToString());
+        SetIPOMarginDetails(hdnIPOCode.Value, ddlIPOCategory.SelectedValue);
 
         if (objTransaction.User.ODINUser)
         {
@@ -399,34 +397,34 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                 txtChequeNo.Text = objTransaction.ChequeNo;
                 txtMICRNo.Text = objTransaction.MICRCode;
                 ddlBank.SelectedValue = objTransaction.ChequeBranch;
-                ((DateTimePickerUC)txtChequeDate).Text = objTransaction.ChequeDate.ToString("dd-MM-yyyy");
+                txtChequeDate.Text = objTransaction.ChequeDate.ToString("dd-MM-yyyy");
             }
         }
         else if (objTransaction.PaymentMode == ((int)PayMode.ASBA))
         {
             ddlASBABank.SelectedValue = objTransaction.ASBABankCode;
-            // The ASBA bank change handler is called directly before the location is selected.
-            // This is presumably so the location list is filled for that bank first; with an empty
-            // list, setting SelectedValue would fail.
+            // The ASBA bank change handler is called directly before the location is selected, so
+            // that the location list is filled for that bank first; with an empty list, setting
+            // SelectedValue would fail.
             ddlASBABank_SelectedIndexChanged(null, null);
             ddlASBALocation.SelectedValue = objTransaction.ASBALocationCode;
             txtASBABranchName.Text = objTransaction.ASBABranchName;
             txtASBAAccountNo.Text = objTransaction.ASBAAccountNo;
         }
         else if (objTransaction.PGReferenceNo != null)
-            hdnPGRefNo.Value = objTransaction.PGReferenceNo.ToString();
+            hdnPGRefNo.Value = objTransaction.PGReferenceNo;
 
 
         if (!GenericConfigManager.IsAdminUser)
             rblPaymentMode.SelectedValue = "1";
 
         txtQuantity1.Text = objTransaction.Quantity1.ToString();
-        long multiple = new long();
+        long lngLots;
         // Integer division turns the share quantity into whole lots. For example, 150 shares with
         // a market lot of 50 gives 3. lblMktLot must already hold the lot size from
         // SetIPOCommonDetails, or Convert throws.
-        multiple = (objTransaction.Quantity1 / Convert.ToInt64(lblMktLot.Text));
-        txtQty1.Text = multiple.ToString();
+        lngLots = (objTransaction.Quantity1 / Convert.ToInt64(lblMktLot.Text));
+        txtQty1.Text = lngLots.ToString();
         if (Convert.ToInt32(rblBidType.SelectedValue) == 2 || Convert.ToInt32(rblBidType.SelectedValue) == 3)
         {
             txtQty2.Enabled = false;
@@ -437,13 +435,13 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
         }
 
         // Prices are stored in hundredths, so a stored 12550 shows as 125.5.
-        txtPrice1.Text = Convert.ToString(objTransaction.Price1 / (double)100);
+        txtPrice1.Text = Convert.ToString(objTransaction.Price1 / 100);
         // Amount is lots × price × lot size. For example, 3 × 125.5 × 50 = 18825.
         txtAmt1.Text = ((Convert.ToInt32(txtQty1.Text))*(Convert.ToDouble(txtPrice1.Text))*(Convert.ToInt32(lblMktLot.Text))).ToString();
         // Previous quantities and prices are kept as colon-terminated lists, one entry per bid
         // level. Levels 2 and 3 are appended below, giving for example "3:2:1:".
-        hdnPrevQty.Value = multiple.ToString() + ":";
-        hdnPrevPrice.Value = Convert.ToString(objTransaction.Price1 / (double)100) + ":";
+        hdnPrevQty.Value = lngLots.ToString() + ":";
+        hdnPrevPrice.Value = Convert.ToString(objTransaction.Price1 / 100) + ":";
         string payableAmt = string.Empty;
         double discPercent = 0;
 
@@ -518,8 +516,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
 
         // The payable amount is re-parsed so it can be shown with two decimals.
-        double dTemp = Convert.ToDouble(payableAmt);
-        txtPayableAmt1.Text = dTemp.ToString("0.00");
+        txtPayableAmt1.Text = Convert.ToDouble(payableAmt).ToString("0.00");
 
         // Second and third bid levels apply only to plain bids on a BookBuilding issue. TotalBids
         // decides how many of them are filled.
@@ -528,11 +525,11 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
             if (objTransaction.TotalBids > 1)
             {
                 txtQuantity2.Text = objTransaction.Quantity2.ToString();
-                multiple = (objTransaction.Quantity2 / Convert.ToInt64(lblMktLot.Text));
-                txtQty2.Text = multiple.ToString();
-                txtPrice2.Text = Convert.ToString(objTransaction.Price2 / (double)100);
+                lngLots = (objTransaction.Quantity2 / Convert.ToInt64(lblMktLot.Text));
+                txtQty2.Text = lngLots.ToString();
+                txtPrice2.Text = Convert.ToString(objTransaction.Price2 / 100);
                 hdnPrevQty.Value = hdnPrevQty.Value + txtQty2.Text + ":";
-                hdnPrevPrice.Value = hdnPrevPrice.Value + Convert.ToString(objTransaction.Price2 / (double)100) + ":";
+                hdnPrevPrice.Value = hdnPrevPrice.Value + Convert.ToString(objTransaction.Price2 / 100) + ":";
                 txtAmt2.Text = ((Convert.ToInt32(txtQty2.Text)) * (Convert.ToDouble(txtPrice2.Text)) * (Convert.ToInt32(lblMktLot.Text))).ToString();
                 if (((hdnRetDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "1") || (hdnNIBDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "2") || (hdnQIBDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "3") || (hdnEMPDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "4") || (hdnNonCustDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == EnumCategory.NON.ToString())))
                 {
@@ -549,11 +546,11 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
             if (objTransaction.TotalBids > 2)
             {
                 txtQuantity3.Text = objTransaction.Quantity3.ToString();
-                multiple = (objTransaction.Quantity3 / Convert.ToInt64(lblMktLot.Text));
-                txtQty3.Text = multiple.ToString();
-                txtPrice3.Text = Convert.ToString(objTransaction.Price3 / (double)100);
+                lngLots = (objTransaction.Quantity3 / Convert.ToInt64(lblMktLot.Text));
+                txtQty3.Text = lngLots.ToString();
+                txtPrice3.Text = Convert.ToString(objTransaction.Price3 / 100);
                 hdnPrevQty.Value = hdnPrevQty.Value + txtQty3.Text + ":";
-                hdnPrevPrice.Value = hdnPrevPrice.Value + Convert.ToString(objTransaction.Price3 / (double)100) + ":";
+                hdnPrevPrice.Value = hdnPrevPrice.Value + Convert.ToString(objTransaction.Price3 / 100) + ":";
                 txtAmt3.Text = ((Convert.ToInt32(txtQty3.Text)) * (Convert.ToDouble(txtPrice3.Text)) * (Convert.ToInt32(lblMktLot.Text))).ToString();
                 if (((hdnRetDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "1") || (hdnNIBDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "2") || (hdnQIBDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "3") || (hdnEMPDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == "4") || (hdnNonCustDiscountFlag.Value == "1" && ddlIPOCategory.SelectedItem.Value == EnumCategory.NON.ToString())))
                 {
@@ -570,12 +567,12 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
         }
 
         // Margin, best bid and bid amounts are stored in hundredths, like prices.
-        lblMarginPay.Text = (objTransaction.MarginAmount / (double)100).ToString("0.00");
-        lblBestBidAmt.Text = (objTransaction.BestBidAmount /(double)100).ToString("0.00");
+        lblMarginPay.Text = (objTransaction.MarginAmount / 100).ToString("0.00");
+        lblBestBidAmt.Text = (objTransaction.BestBidAmount / 100).ToString("0.00");
         lblPayableAmt.Text = CalculatePayableAmount();
         
-        hdnMaxBidValue.Value = (objTransaction.BestBidAmount / (double)100).ToString("0.00");
-        hdnPrevMgnPay.Value = (objTransaction.BidAmount /(double)100).ToString();
+        hdnMaxBidValue.Value = (objTransaction.BestBidAmount / 100).ToString("0.00");
+        hdnPrevMgnPay.Value = (objTransaction.BidAmount / 100).ToString();
         hdnPGRefNo.Value = objTransaction.PGReferenceNo;
 
         // For manual clients, general field enabling is skipped when returning with hdBack "Y".
@@ -692,8 +689,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
                 }
 
-                string registrarName = GetRegistrar(objIPO.RegistrarId);
-                lblRegistrar.Text = registrarName;
+                lblRegistrar.Text = GetRegistrar(objIPO.RegistrarId);
                 lblRatingAgency.Text = objIPO.RatingAgency.ToUpper();
                 lblIPORating.Text = objIPO.IPORating;
                 lblFaceValue.Text = objIPO.FaceValue.ToString("0.00");
@@ -705,8 +701,8 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                 #region Bank combo
                 if (GenericConfigManager.IsAdminUser)
                 {
-                    GenericResponse response2 = FT.IPOBL.IPOCommonMethods.GetActivebanks(SessionManager.GetLoggedinUser.UserInfo.WEBADMINConString);                    
-                    ddlBank.DataSource = response2.ResponseDataset.Tables[0];
+                    GenericResponse objBankResponse = FT.IPOBL.IPOCommonMethods.GetActivebanks(SessionManager.GetLoggedinUser.UserInfo.WEBADMINConString);                    
+                    ddlBank.DataSource = objBankResponse.ResponseDataset.Tables[0];
                     ddlBank.DataTextField = "sBankName";
                     ddlBank.DataValueField = "sBankId";
                     ddlBank.DataBind();

@@ -24,29 +24,29 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
     bool ValidateClientType(string strClientTypeCode)
     {
         bool status = false;
-        if (hdOfferType.Value == 3.ToString())
+        if (hdOfferType.Value == ((int)Offer_Type.OFFER_FOR_SALE).ToString())
         {
             // For offer type 3, exchange 1 is accepted without consulting the client type table.
-            if (ddlExchange.SelectedValue == 1.ToString())
+            if (ddlExchange.SelectedValue == ((int)Exchanges.NSE).ToString())
             {
                 status = true;
             }
             else
             {
-                GenericResponse gr1 = new GenericResponse();
+                GenericResponse objExchClientTypeResponse = new GenericResponse();
                 FT.IPOBL.ClientType ctype = new FT.IPOBL.ClientType(FT.SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString);
 
                 // On other exchanges the client type passes only if its first row has a non-empty
                 // BSEOFS value. A null response, a null dataset or zero rows leaves status false.
-                gr1 = ctype.ListExchangeClientType(strClientTypeCode, string.Empty, 0);
+                objExchClientTypeResponse = ctype.ListExchangeClientType(strClientTypeCode, string.Empty, 0);
 
-                if (gr1 != null && gr1.ResponseDataset != null)
+                if (objExchClientTypeResponse != null && objExchClientTypeResponse.ResponseDataset != null)
                 {
-                    if (gr1.ResponseStatus)
+                    if (objExchClientTypeResponse.ResponseStatus)
                     {
-                        if (gr1.ResponseDataset.Tables[0].Rows.Count > 0)
+                        if (objExchClientTypeResponse.ResponseDataset.Tables[0].Rows.Count > 0)
                         {
-                            if (gr1.ResponseDataset.Tables[0].Rows[0]["BSEOFS"] != null && Convert.ToString(gr1.ResponseDataset.Tables[0].Rows[0]["BSEOFS"]) != "")
+                            if (objExchClientTypeResponse.ResponseDataset.Tables[0].Rows[0]["BSEOFS"] != null && Convert.ToString(objExchClientTypeResponse.ResponseDataset.Tables[0].Rows[0]["BSEOFS"]) != "")
                                 status = true;
                             else
                                 status = false;
@@ -184,13 +184,13 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                 }
                 // Categories 2 and 3 are forced to ASBA: every other option is disabled and
                 // deselected. Convert.ToInt32 throws if the category value is not numeric.
-                if (Convert.ToInt32(ddlIPOCategory.SelectedValue) == 2 || Convert.ToInt32(ddlIPOCategory.SelectedValue) == 3)
+                if (Convert.ToInt32(ddlIPOCategory.SelectedValue) == EnumCategory.NII || Convert.ToInt32(ddlIPOCategory.SelectedValue) == EnumCategory.QIB)
                 {
                     foreach (ListItem li in rblPaymentMode.Items)
                     {
                         li.Selected = false;
                         li.Enabled = false;
-                        if (li.Value == 3.ToString())
+                        if (li.Value == ((int)PayMode.ASBA).ToString())
                         {
                             li.Selected = true;
                             li.Enabled = true;

@@ -15,11 +15,11 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
         lblErrorMsg.Text = string.Empty;
         try {
             if (IsClientTypeForIPOAvailable(SessionManager.GetLoggedinUser.UserId, SessionManager.GetLoggedinUser.GroupId)) {
-                double totalAmtBestBidPrice;
-                double totalAmtNBestBidPrice1 = 0.0;
-                double totalAmtNBestBidPrice2 = 0.0;
-                double bestBidDate = 0;
-                double bidDataFields = 0;
+                double totalAmt1;
+                double totalAmt2 = 0.0;
+                double totalAmt3 = 0.0;
+                double bestBidAmt = 0;
+                double highestPrice = 0;
                 double dis1 = 0;
                 double dis2 = 0;
                 double dis3 = 0;
@@ -27,8 +27,6 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                 double discount2 = 0;
                 
                 if (cvBidTransaction.IsValid) {
-                    GenericResponse biddingBookBindData = new GenericResponse();
-                    biddingBookBindData.ResponseStatus = true;
                     
                     if (hdnBidMode.Value == ((int)(BidMode.NEW_BID)).ToString()) {
                         if (chkExternalApp.Checked && txtApplicationNo.Text.Length > 0 && txtApplicationNo.Text.Length != IPOConfigManager.IPO_APPLICATION_NUMBER_LENGTH) {
@@ -38,16 +36,16 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
 
                         FT.IPOBL.Transaction transAdd = new FT.IPOBL.Transaction(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString);
                         transAdd.IPOCode = hdnIPOCode.Value;
-                        transAdd.BidMode = 1;
+                        transAdd.BidMode = (int)BidMode.NEW_BID;
                         if (GenericConfigManager.IsAdminUser) {
                             string clientId = string.Empty;
                             string groupId = string.Empty;
                             if (chkWalkinClient.Checked) {
-                                groupId = ((UserControls_ClientIdUC)(ClientIdSearchUC)).GroupIdControl.SelectedValue;
+                                groupId = ClientIdSearchUC.GroupIdControl.SelectedValue;
                             }
                             else {
-                                clientId = ((UserControls_ClientIdUC)(ClientIdSearchUC)).ClientId;
-                                groupId = ((UserControls_ClientIdUC)(ClientIdSearchUC)).GroupId;
+                                clientId = ClientIdSearchUC.ClientId;
+                                groupId = ClientIdSearchUC.GroupId;
                             }
                             if (chkWalkinClient.Checked) {
                                 transAdd.User.WAUserId = "0";
@@ -63,11 +61,11 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                 if (hdSearch.Value == "P") {
                                     transAdd.sHdSearch = "P";
                                     transAdd.User.PAN = txtPanNo.Text.ToUpper();
-                                    if ((((string)(ddlBeneficiaryId.SelectedItem.Value)) == "-100")
+                                    if (ddlBeneficiaryId.SelectedItem.Value == "-100"
                                                 || txtSearchBeneficiaryId.Visible) {
                                         transAdd.User.PAN = strSearchPanNo;
-                                        transAdd.User.DPId =((UserControls_DPSearchUC)(DPSearchUC1)).DP.Substring(0, ((UserControls_DPSearchUC)(DPSearchUC1)).DP.IndexOf('-'));
-                                        transAdd.User.DPIdName = ((UserControls_DPSearchUC)(DPSearchUC1)).DP.Substring(((UserControls_DPSearchUC)(DPSearchUC1)).DP.IndexOf('-') + 1);
+                                        transAdd.User.DPId =DPSearchUC1.DP.Substring(0, DPSearchUC1.DP.IndexOf('-'));
+                                        transAdd.User.DPIdName = DPSearchUC1.DP.Substring(DPSearchUC1.DP.IndexOf('-') + 1);
                                         transAdd.User.BeneficiaryId = txtSearchBeneficiaryId.Text;
                                     }
                                     else {
@@ -101,8 +99,8 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                 else {
                                     transAdd.sHdSearch = "S";
                                     transAdd.User.PAN = txtPanNo.Text.ToUpper();
-                                    transAdd.User.DPId = ((UserControls_DPSearchUC)(DPSearchUC)).DP.Substring(0, ((UserControls_DPSearchUC)(DPSearchUC)).DP.IndexOf('-'));
-                                    transAdd.User.DPIdName = ((UserControls_DPSearchUC)(DPSearchUC)).DP.Substring(((UserControls_DPSearchUC)(DPSearchUC)).DP.IndexOf('-') + 1);
+                                    transAdd.User.DPId = DPSearchUC.DP.Substring(0, DPSearchUC.DP.IndexOf('-'));
+                                    transAdd.User.DPIdName = DPSearchUC.DP.Substring(DPSearchUC.DP.IndexOf('-') + 1);
                                     transAdd.User.BeneficiaryId = txtBeneficiaryId.Text;
                                 }
                                 transAdd.User.CustodianCode = ddlIPOCustodianCode.SelectedIndex > 0 ? ddlIPOCustodianCode.SelectedValue : string.Empty;
@@ -158,10 +156,10 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                         transAdd.BestBidAmount = Convert.ToDouble(hdnMaxBidValue.Value) * 100;
                         transAdd.Quantity1 = Convert.ToInt64(txtQuantity1.Text);
                         transAdd.Price1 = Convert.ToDouble(txtPrice1.Text) * 100;
-                        totalAmtBestBidPrice = Convert.ToDouble(txtAmt1.Text) * 100;
-                        if (transAdd.BestBidAmount == totalAmtBestBidPrice) {
+                        totalAmt1 = Convert.ToDouble(txtAmt1.Text) * 100;
+                        if (transAdd.BestBidAmount == totalAmt1) {
                             transAdd.BestBid = bestBidSeq;
-                            bestBidDate = totalAmtBestBidPrice;
+                            bestBidAmt = totalAmt1;
                         }
 
                         string strDiscount="";
@@ -221,7 +219,7 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                 dis1 = Convert.ToSingle(lblDiscountEMP.Text);
                             }
                         }
-                        else if (ddlIPOCategory.SelectedItem.Value == "99") {
+                        else if (ddlIPOCategory.SelectedItem.Value == ((int)(IPOApplicationCategory.NonCustodian)).ToString()) {
                             dis1 = 0;
                         }
                         transAdd.Discount1 = dis1;
@@ -230,7 +228,7 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                             bestBidSeq++;
                             transAdd.Quantity2 = Convert.ToInt64(txtQuantity2.Text);
                             transAdd.Price2 = Convert.ToDouble(txtPrice2.Text) * 100;
-                            totalAmtNBestBidPrice1 = Convert.ToDouble(txtAmt2.Text) * 100;
+                            totalAmt2 = Convert.ToDouble(txtAmt2.Text) * 100;
                             if (ddlIPOCategory.SelectedItem.Value == ((int)(IPOCategory.RETAIL_IND)).ToString()) {
                                 if(lblDiscountRetail.Text.Contains("%")) {
                                     strDiscount = lblDiscountRetail.Text.Remove((lblDiscountRetail.Text).Length-1, 1);
@@ -288,9 +286,9 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                 }
                             }
                             transAdd.Discount2 = dis2;
-                            if (transAdd.BestBidAmount == totalAmtNBestBidPrice1) {
+                            if (transAdd.BestBidAmount == totalAmt2) {
                                 transAdd.BestBid = bestBidSeq;
-                                bestBidDate = totalAmtNBestBidPrice1;
+                                bestBidAmt = totalAmt2;
                             }
                             transAdd.PayableAmt2 = Convert.ToDouble(txtPayableAmt2.Text);
                         }
@@ -298,7 +296,7 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                             bestBidSeq++;
                             transAdd.Quantity3 = Convert.ToInt64(txtQuantity3.Text);
                             transAdd.Price3 = Convert.ToDouble(txtPrice3.Text) * 100;
-                            totalAmtNBestBidPrice2 = Convert.ToDouble(txtAmt3.Text) * 100;
+                            totalAmt3 = Convert.ToDouble(txtAmt3.Text) * 100;
                             if (ddlIPOCategory.SelectedItem.Value == ((int)(IPOCategory.RETAIL_IND)).ToString()) {
                                 if(lblDiscountRetail.Text.Contains("%")) {
                                     strDiscount = lblDiscountRetail.Text.Remove((lblDiscountRetail.Text).Length-1, 1);
@@ -356,14 +354,14 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                 }
                             }
                             transAdd.Discount3 = dis3;
-                            if (transAdd.BestBidAmount == totalAmtNBestBidPrice2) {
+                            if (transAdd.BestBidAmount == totalAmt3) {
                                 transAdd.BestBid = bestBidSeq;
-                                bestBidDate = totalAmtNBestBidPrice2;
+                                bestBidAmt = totalAmt3;
                             }
                             transAdd.PayableAmt3 = Convert.ToDouble(txtPayableAmt3.Text);
                         }
 
-                        bidDataFields = transAdd.Price1 > transAdd.Price2
+                        highestPrice = transAdd.Price1 > transAdd.Price2
                                 ? transAdd.Price1 > transAdd.Price3
                                         ? transAdd.Price1
                                         : transAdd.Price3
@@ -371,16 +369,16 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                         ? transAdd.Price2
                                         : transAdd.Price3;
 
-                        if ((totalAmtBestBidPrice == totalAmtNBestBidPrice1) && (totalAmtBestBidPrice == bestBidDate)
+                        if ((totalAmt1 == totalAmt2) && (totalAmt1 == bestBidAmt)
                                     && (transAdd.Price1 > transAdd.Price2)) {
                             transAdd.BestBid = 1;
                         }
-                        if (totalAmtBestBidPrice == totalAmtNBestBidPrice2 && totalAmtBestBidPrice == bestBidDate
+                        if (totalAmt1 == totalAmt3 && totalAmt1 == bestBidAmt
                                     && transAdd.Price1 > transAdd.Price3) {
                             transAdd.BestBid = 1;
                         }
 
-                        if (totalAmtNBestBidPrice1 == totalAmtNBestBidPrice2 && totalAmtNBestBidPrice2 == bestBidDate
+                        if (totalAmt2 == totalAmt3 && totalAmt3 == bestBidAmt
                                     && transAdd.Price2 > transAdd.Price3) {
                             transAdd.BestBid = 2;
                         }
@@ -388,14 +386,14 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                         // Code to consider, in the case of duplicate best Bid amounts
                         // take the one with Higher Price as the best bid
 
-                        if (totalAmtBestBidPrice == totalAmtNBestBidPrice1 && totalAmtBestBidPrice == totalAmtNBestBidPrice2) {
-                            if ( transAdd.Price1== bidDataFields) {
+                        if (totalAmt1 == totalAmt2 && totalAmt1 == totalAmt3) {
+                            if ( transAdd.Price1== highestPrice) {
                                 transAdd.BestBid = 1;
                             }
-                            else if ( transAdd.Price2== bidDataFields) {
+                            else if ( transAdd.Price2== highestPrice) {
                                 transAdd.BestBid = 2;
                             }
-                            else if ( transAdd.Price3== bidDataFields) {
+                            else if ( transAdd.Price3== highestPrice) {
                                 transAdd.BestBid = 3;
                             }
                         }
@@ -403,21 +401,16 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                         transAdd.TotalBids = bestBidSeq;
                         transAdd.PaymentMode = Convert.ToInt32(rblPaymentMode.SelectedValue);
                         if (transAdd.PaymentMode == (int)(IPOPaymode.CHEQUE)) {
-                            transAdd.PaymentMode = (int)(IPOPaymode.CHEQUE);
                             transAdd.ChequeNo = txtChequeNo.Text;
                             transAdd.MICRCode = txtMICRNo.Text;
                             if (ddlBank.SelectedValue != "-1") {
                                 transAdd.ChequeBranch = ddlBank.SelectedValue;
                             }
-                            {
-                                string dateT = ((DateTimePickerUC)(txtChequeDate)).Text;
-                                dateT =FT.IPOBL.IPOCommonMethods.ConvertToNormalDate(dateT);
-                                DateTime dt = Convert.ToDateTime(dateT);
-                                transAdd.ChequeDate = dt;
-                            }
+                            string strChequeDate = txtChequeDate.Text;
+                            strChequeDate =FT.IPOBL.IPOCommonMethods.ConvertToNormalDate(strChequeDate);
+                            transAdd.ChequeDate = Convert.ToDateTime(strChequeDate);
                         }
                         else if (transAdd.PaymentMode == (int)(IPOPaymode.ASBA)) {
-                            transAdd.PaymentMode = (int)(IPOPaymode.ASBA);
                             transAdd.ASBALocationCode = ddlASBALocation.SelectedValue;
                             transAdd.ASBALocationName = ddlASBALocation.SelectedItem.Text;
                             transAdd.ASBABankCode = ddlASBABank.SelectedValue;
@@ -453,10 +446,10 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                         if(chkWalkinClient.Checked) {
 
                             FT.IPOBL.IPOTransaction ipoTran = new FT.IPOBL.IPOTransaction();
-                            GenericResponse gen_GnericResponse = new GenericResponse();
-                            gen_GnericResponse = ipoTran.GetDuplicatePANDetails(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString, transAdd.IPOCode, txtPanNo.Text.ToUpper(), txtApplicationNo.Text);
-                            if (gen_GnericResponse.ResponseStatus) {
-                                if (gen_GnericResponse.ResponseDataset.Tables[0].Rows.Count > 0) {
+                            GenericResponse objDupPANResponse = new GenericResponse();
+                            objDupPANResponse = ipoTran.GetDuplicatePANDetails(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString, transAdd.IPOCode, txtPanNo.Text.ToUpper(), txtApplicationNo.Text);
+                            if (objDupPANResponse.ResponseStatus) {
+                                if (objDupPANResponse.ResponseDataset.Tables[0].Rows.Count > 0) {
                                     lblDuplicatePANMessage.Text = "Bid has already placed in this offer using the same PAN number " + global::System.Web.HttpUtility.HtmlEncode(txtPanNo.Text.ToUpper()) + ".Do you want to continue?";
                                     mpeDuplicatePAN.Show();
                                 }
@@ -465,7 +458,7 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                 }
                             }
                             else {
-                                SetErrorMessage(gen_GnericResponse);
+                                SetErrorMessage(objDupPANResponse);
                             }
 
                         }
@@ -482,8 +475,8 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                         string clientId = string.Empty;
                         string groupId = string.Empty;
                         if (GenericConfigManager.IsAdminUser) {
-                            clientId = ((UserControls_ClientIdUC)(ClientIdSearchUC)).ClientId;
-                            groupId = ((UserControls_ClientIdUC)(ClientIdSearchUC)).GroupId;
+                            clientId = ClientIdSearchUC.ClientId;
+                            groupId = ClientIdSearchUC.GroupId;
                         }
                         else {
                             clientId = SessionManager.GetLoggedinUser.UserId;
@@ -494,8 +487,6 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                         trans.User.DPIdName = txtDPId.Text.Substring(txtDPId.Text.IndexOf('-') + 1);
                         if (chkWalkinClient.Checked) {
                             trans.User.WAUserId = "0";
-                            trans.User.ClientId = clientId;
-                            trans.User.GroupId = groupId;
                             trans.User.BranchCode = groupId;
                             trans.User.FirstName = txtClientName.Text;
                             trans.User.ClientType = ddlClientType.SelectedItem.Value;
@@ -506,8 +497,8 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                             trans.User.CustodianCode = ddlIPOCustodianCode.SelectedIndex > 0 ? ddlIPOCustodianCode.SelectedValue : string.Empty;
                             trans.User.Address1 = txtAddress.Text;
                             trans.User.ODINUser = false;
-                            trans.User.DPId = ((UserControls_DPSearchUC)(DPSearchUC)).DP.Substring(0, ((UserControls_DPSearchUC)(DPSearchUC)).DP.IndexOf('-'));
-                            trans.User.DPIdName = ((UserControls_DPSearchUC)(DPSearchUC)).DP.Substring(((UserControls_DPSearchUC)(DPSearchUC)).DP.IndexOf('-') + 1);
+                            trans.User.DPId = DPSearchUC.DP.Substring(0, DPSearchUC.DP.IndexOf('-'));
+                            trans.User.DPIdName = DPSearchUC.DP.Substring(DPSearchUC.DP.IndexOf('-') + 1);
                             trans.User.BeneficiaryId = txtBeneficiaryId.Text;
                             trans.ApplicationNo = Convert.ToInt64(txtApplicationNo.Text);
                             hdnApplicationNo.Value = txtApplicationNo.Text;
@@ -550,13 +541,13 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                         }
                         trans.IPOCode = hdnIPOCode.Value;
                         trans.ApplicationNo = Convert.ToInt64(hdnApplicationNo.Value);
-                        trans.BidMode = 2;
+                        trans.BidMode = (int)BidMode.REVISE_BID;
                         trans.BidType = Convert.ToInt32(rblBidType.SelectedValue);
                         int bestBidSeq = 1;
                         trans.BestBidAmount = Convert.ToDouble(hdnMaxBidValue.Value) * 100;
                         trans.Quantity1 = Convert.ToInt64(txtQuantity1.Text);
                         trans.Price1 = Convert.ToDouble(txtPrice1.Text) * 100;
-                        totalAmtBestBidPrice = Convert.ToDouble(txtAmt1.Text) * 100;
+                        totalAmt1 = Convert.ToDouble(txtAmt1.Text) * 100;
                         string strDiscount="";
                         if (ddlIPOCategory.SelectedItem.Value == ((int)(IPOCategory.RETAIL_IND)).ToString()) {
                             if(lblDiscountRetail.Text.Contains("%")) {
@@ -615,16 +606,16 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                             }
                         }
                         trans.Discount1 = discount1;
-                        if (trans.BestBidAmount == totalAmtBestBidPrice) {
+                        if (trans.BestBidAmount == totalAmt1) {
                             trans.BestBid = bestBidSeq;
-                            bestBidDate = totalAmtBestBidPrice;
+                            bestBidAmt = totalAmt1;
                         }
                         trans.PayableAmt1 = Convert.ToDouble(txtPayableAmt1.Text);
                         if (txtPrice2.Text != "" && txtQty2.Text != "") {
                             bestBidSeq++;
                             trans.Quantity2 = Convert.ToInt64(txtQuantity2.Text);
                             trans.Price2 = Convert.ToDouble(txtPrice2.Text) * 100;
-                            totalAmtNBestBidPrice1 = Convert.ToDouble(txtAmt2.Text) * 100;
+                            totalAmt2 = Convert.ToDouble(txtAmt2.Text) * 100;
                             if (ddlIPOCategory.SelectedItem.Value == ((int)(IPOCategory.RETAIL_IND)).ToString()) {
                                 if(lblDiscountRetail.Text.Contains("%")) {
                                     strDiscount = lblDiscountRetail.Text.Remove((lblDiscountRetail.Text).Length-1, 1);
@@ -683,9 +674,9 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                             }
                             trans.Discount2 = discount2;
 
-                            if (trans.BestBidAmount == totalAmtNBestBidPrice1) {
+                            if (trans.BestBidAmount == totalAmt2) {
                                 trans.BestBid = bestBidSeq;
-                                bestBidDate = totalAmtNBestBidPrice1;
+                                bestBidAmt = totalAmt2;
                             }
                             trans.PayableAmt2 = Convert.ToDouble(txtPayableAmt2.Text);
                         }
@@ -693,7 +684,7 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                             bestBidSeq++;
                             trans.Quantity3 = Convert.ToInt64(txtQuantity3.Text);
                             trans.Price3 = Convert.ToDouble(txtPrice3.Text) * 100;
-                            totalAmtNBestBidPrice2 = Convert.ToDouble(txtAmt3.Text) * 100;
+                            totalAmt3 = Convert.ToDouble(txtAmt3.Text) * 100;
                             if (ddlIPOCategory.SelectedItem.Value == ((int)(IPOCategory.RETAIL_IND)).ToString()) {
                                 if(lblDiscountRetail.Text.Contains("%")) {
                                     strDiscount = lblDiscountRetail.Text.Remove((lblDiscountRetail.Text).Length-1, 1);
@@ -752,13 +743,13 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                             }
                             trans.Discount3 = dis3;
 
-                            if (trans.BestBidAmount == totalAmtNBestBidPrice2) {
+                            if (trans.BestBidAmount == totalAmt3) {
                                 trans.BestBid = bestBidSeq;
-                                bestBidDate = totalAmtNBestBidPrice2;
+                                bestBidAmt = totalAmt3;
                             }
                             trans.PayableAmt3 = Convert.ToDouble(txtPayableAmt3.Text);
                         }
-                        bidDataFields = trans.Price1 > trans.Price2
+                        highestPrice = trans.Price1 > trans.Price2
                                 ? trans.Price1 > trans.Price3
                                         ? trans.Price1
                                         : trans.Price3
@@ -766,27 +757,27 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                         ? trans.Price2
                                         : trans.Price3;
 
-                        if ((totalAmtBestBidPrice == totalAmtNBestBidPrice1) && (totalAmtNBestBidPrice1 == bestBidDate)
+                        if ((totalAmt1 == totalAmt2) && (totalAmt2 == bestBidAmt)
                                     && (trans.Price1 > trans.Price2)) {
                             trans.BestBid = 1;
                         }
-                        if (totalAmtBestBidPrice == totalAmtNBestBidPrice2 && totalAmtNBestBidPrice2 == bestBidDate
+                        if (totalAmt1 == totalAmt3 && totalAmt3 == bestBidAmt
                                     && trans.Price1 > trans.Price3) {
                             trans.BestBid = 1;
                         }
 
-                        if (totalAmtNBestBidPrice1 == totalAmtNBestBidPrice2 && totalAmtNBestBidPrice2 == bestBidDate
+                        if (totalAmt2 == totalAmt3 && totalAmt3 == bestBidAmt
                                     && trans.Price2 > trans.Price3) {
                             trans.BestBid = 2;
                         }
-                        if (totalAmtBestBidPrice == totalAmtNBestBidPrice1 && totalAmtBestBidPrice == totalAmtNBestBidPrice2) {
-                            if (trans.Price1 == bidDataFields) {
+                        if (totalAmt1 == totalAmt2 && totalAmt1 == totalAmt3) {
+                            if (trans.Price1 == highestPrice) {
                                 trans.BestBid = 1;
                             }
-                            else if (trans.Price2 == bidDataFields) {
+                            else if (trans.Price2 == highestPrice) {
                                 trans.BestBid = 2;
                             }
-                            else if (trans.Price3 == bidDataFields) {
+                            else if (trans.Price3 == highestPrice) {
                                 trans.BestBid = 3;
                             }
                         }
@@ -799,15 +790,11 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                             if (ddlBank.SelectedValue != "-1") {
                                 trans.ChequeBranch = ddlBank.SelectedValue;
                             }
-                            {
-                                string dateT = ((DateTimePickerUC)(txtChequeDate)).Text;
-                                dateT =FT.IPOBL.IPOCommonMethods.ConvertToNormalDate(dateT);
-                                DateTime dt =Convert.ToDateTime(dateT);
-                                trans.ChequeDate = dt;
-                            }
+                            string strChequeDate = txtChequeDate.Text;
+                            strChequeDate =FT.IPOBL.IPOCommonMethods.ConvertToNormalDate(strChequeDate);
+                            trans.ChequeDate = Convert.ToDateTime(strChequeDate);
                         }
                         else if (trans.PaymentMode == ((int)(IPOPaymode.ASBA))) {
-                            trans.PaymentMode = (int)(IPOPaymode.ASBA);
                             trans.ASBALocationCode = ddlASBALocation.SelectedValue;
                             trans.ASBALocationName = ddlASBALocation.SelectedItem.Text;
                             trans.ASBABankCode = ddlASBABank.SelectedValue;
@@ -837,10 +824,10 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                         if(chkWalkinClient.Checked) {
 
                             FT.IPOBL.IPOTransaction ipoTran = new FT.IPOBL.IPOTransaction();
-                            GenericResponse gen_GnericResponse = new GenericResponse();
-                            gen_GnericResponse = ipoTran.GetDuplicatePANDetails(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString, trans.IPOCode, txtPanNo.Text.ToUpper(), txtApplicationNo.Text);
-                            if (gen_GnericResponse.ResponseStatus) {
-                                if (gen_GnericResponse.ResponseDataset.Tables[0].Rows.Count > 0) {
+                            GenericResponse objDupPANResponse = new GenericResponse();
+                            objDupPANResponse = ipoTran.GetDuplicatePANDetails(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString, trans.IPOCode, txtPanNo.Text.ToUpper(), txtApplicationNo.Text);
+                            if (objDupPANResponse.ResponseStatus) {
+                                if (objDupPANResponse.ResponseDataset.Tables[0].Rows.Count > 0) {
                                     lblDuplicatePANMessage.Text = "Bid has already placed in this offer using the same PAN number " + global::System.Web.HttpUtility.HtmlEncode(txtPanNo.Text.ToUpper()) + ".Do you want to continue?";
                                     mpeDuplicatePAN.Show();
                                 }
@@ -849,7 +836,7 @@ public partial class IPO_frmBidTransactionNew : global::FT.BasePage, global::Sys
                                 }
                             }
                             else {
-                                SetErrorMessage(gen_GnericResponse);
+                                SetErrorMessage(objDupPANResponse);
                             }
 
                         }

@@ -26,11 +26,11 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
     private bool ValidateBidDetails(ref string strErrorMsg)
     {
         bool Ret = true;
-        bool blnCutOffEntry;
+        bool blnPartialEntry;
         try
         {
             //Check for indicative Price
-            blnCutOffEntry = false;
+            blnPartialEntry = false;
             // Categories 2 and 3 may not use bid type 2. The rule is tied to the dropdown values,
             // not to their display text.
             if (ddlIPOCategory.SelectedValue == "2" || ddlIPOCategory.SelectedValue == "3")
@@ -46,7 +46,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
             if (rblBidType.SelectedValue == "3")
             {
                 //Indicative Price
-                blnCutOffEntry = true;
+                blnPartialEntry = true;
             }
 
             //Check for Qty & Price validations
@@ -326,7 +326,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
                         double dblTickSize = Convert.ToDouble(lblTickSize.Text);  //Tick Size
 
                         //Check Price
-                        if (dblPrice1 < dblFloorPrice && blnCutOffEntry == false)
+                        if (dblPrice1 < dblFloorPrice && blnPartialEntry == false)
                         {
                             Ret = false;
                             strErrorMsg = strErrorMsg + "<br/><li>Price 1(Rs.) Per share should be greater than or equal to " + dblFloorPrice;
@@ -361,7 +361,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
                         else if (intQty2 > 0 && dblPrice2 > 0)
                         {
                             // The floor is waived for bid type 3, as it is for Price1.
-                            if (dblPrice2 < dblFloorPrice && blnCutOffEntry == false)
+                            if (dblPrice2 < dblFloorPrice && blnPartialEntry == false)
                             {
                                 Ret = false;
                                 strErrorMsg = strErrorMsg + "<br/><li>Price 2(Rs.) Per share should be greater than or equal to " + dblFloorPrice;
@@ -394,7 +394,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage,IRequiresSessionStat
                         }
                         else if (intQty3 > 0 && dblPrice3 > 0)
                         {
-                            if (dblPrice3 < dblFloorPrice && blnCutOffEntry == false)
+                            if (dblPrice3 < dblFloorPrice && blnPartialEntry == false)
                             {
                                 Ret = false;
                                 strErrorMsg = strErrorMsg + "<br/><li>Price 3(Rs.) Per share should be greater than or equal to " + dblFloorPrice;

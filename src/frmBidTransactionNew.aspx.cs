@@ -119,7 +119,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                 // This is compared against the hidden field rather than sOfferType. That field is
                 // only set when OfferType is present, so without it the offer-for-sale handling is
                 // skipped.
-                if (hdOfferType.Value == (((int)Offer_Type.OFFER_FOR_SALE)).ToString())
+                if (hdOfferType.Value == ((int)Offer_Type.OFFER_FOR_SALE).ToString())
                 {
                     EnableDisableControls();
                 }
@@ -139,14 +139,14 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
                 // BidMode is compared against the integer value of Bid_Mode. Any value other than
                 // NEW or MODIFY is handled as a view-only bid.
-                if (strMode == (((int)Bid_Mode.NEW)).ToString()) //New Bid
+                if (strMode == ((int)Bid_Mode.NEW).ToString()) //New Bid
                 {
                     TITLE_BIDTRANSACTION = "Bid Entry - New Bid";
                     btnClear.Visible = true;
                     chkWalkinClient.Focus();
                     dvCalculator.Visible = true;
                 }
-                else if (strMode == (((int)Bid_Mode.MODIFY)).ToString()) //Modify Bid
+                else if (strMode == ((int)Bid_Mode.MODIFY).ToString()) //Modify Bid
                 {
                     TITLE_BIDTRANSACTION = "Bid Entry - Modify Bid";
                     btnClear.Visible = false;
@@ -192,7 +192,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                         ClientIdSearchUC.BindGroupId();
                         // When modifying or viewing a bid, the client cannot be changed, so the
                         // client id and walk-in option are locked.
-                        if (strMode != (((int)Bid_Mode.NEW)).ToString()) // Modify or Edit Bid
+                        if (strMode != ((int)Bid_Mode.NEW).ToString()) // Modify or Edit Bid
                         {
                             EnableClientId(false);
                             chkWalkinClient.Enabled = false;
@@ -216,7 +216,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
 
 
                     //To Load Old Bids
-                    if (hdnBidMode.Value == (((int)Bid_Mode.NEW)).ToString())
+                    if (hdnBidMode.Value == ((int)Bid_Mode.NEW).ToString())
                     {
                         //Disable/Enable fields depending upon bid entry permission and start date
                         EnableDisableFields();
@@ -233,7 +233,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
                     }
                 }
 
-                if (strMode == (((int)Bid_Mode.NEW)).ToString())
+                if (strMode == ((int)Bid_Mode.NEW).ToString())
                 {
                     FillInvestData();
                 }
@@ -321,7 +321,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
     {
         try
         {
-            if (hdOfferType.Value != (((int)Offer_Type.OFFER_FOR_SALE)).ToString())
+            if (hdOfferType.Value != ((int)Offer_Type.OFFER_FOR_SALE).ToString())
             {
                 GenericResponse oGResponse = FPOAppCategory.GetFPOApplicationCategory(SessionManager.GetLoggedinUser.UserInfo.IPOWEBConString, strIPOCode);
                 // Binding happens only if the first table has rows. Otherwise the list stays empty
@@ -344,7 +344,7 @@ public partial class IPO_frmBidTransactionNew : FT.BasePage
             }
             else
             {
-                ListItem li = new ListItem("NonCustodian", "99");
+                ListItem li = new ListItem("NonCustodian", ((int)IPOApplicationCategory.NonCustodian).ToString());
                 ddlIPOCategory.Items.Add(li);
 
             }
