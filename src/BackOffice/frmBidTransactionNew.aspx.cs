@@ -113,7 +113,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
         if (objIPOBL.Get_BIDReport_ByClientID(objIPOTxnListEBo))
         {
             txtIPOSchemeCode.Enabled = false;
-            txtBeneficiary.Search(Convert.ToInt32(objIPOTxnListEBo.ClientID));
+            txtBeneficiary.Search(objIPOTxnListEBo.ClientID);
             txtBeneficiary.WhereCondition = " 1=1 ";
 
             txtApplicationDate.Text = Request.QueryString["FromDate"]; 
@@ -380,7 +380,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
                         if (bankName == "Deutsche Bank" || bankName == "Standard Chartered Bank")
                         {
                             oIPOTxnListEBo.BankName = strBankName;
-                            oIPOTxnListEBo.BankCode = Convert.ToInt32(BranchCode);
+                            oIPOTxnListEBo.BankCode = BranchCode;
                         }
                     }
                 }
@@ -607,7 +607,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
 
         oMICRBankEBO.BankName = cmbBank.SelectedValue != "0" ? cmbBank.SelectedItem.Text : "";
         oMICRBankEBO.BankBranchName = Convert.ToInt32(cmbBankBranch.SelectedValue) == 0 ?
-           txtBranch.Text.ToString() : "";
+           txtBranch.Text : "";
 
         oMICRBankEBO.DGCC = -1;
 
@@ -714,7 +714,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
     /// </summary>
     private bool ValidationBeforeSave()
     {
-        bool isValied = false;
+        bool hasErrors = false;
         string strValid = "";
         lblValidMsg.Text = "";
 
@@ -727,8 +727,8 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
             strValid = strValid + "Please give consent for if you are ready to withdraw your application on the same day in case of \nnot getting allotment in the respective IPO.\n";
         }
 
-        isValied = (strValid != "" ? true : false);
-        if (isValied)
+        hasErrors = (strValid != "" ? true : false);
+        if (hasErrors)
         {
             Label1.Visible = true;
             Label2.Visible = false;
@@ -833,15 +833,15 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
 
         #region ReferralRefresh
 
-        string hdnComm = (txtNumberOfSharesApplied.Text).ToString();
-        hdnComm = hdnComm.Replace(",", "");
-        txtNumberOfSharesApplied.Attributes.Add("onblur", "return OnCalc('" + hdnComm + "','" + hdnLastAppliedQuantity.Value + "','" + txtNumberOfSharesApplied.ClientID + "');");
+        string strSharesApplied = txtNumberOfSharesApplied.Text;
+        strSharesApplied = strSharesApplied.Replace(",", "");
+        txtNumberOfSharesApplied.Attributes.Add("onblur", "return OnCalc('" + strSharesApplied + "','" + hdnLastAppliedQuantity.Value + "','" + txtNumberOfSharesApplied.ClientID + "');");
 
         #endregion
 
         if (!IsPostBack)
         {
-            string clientID1 = Request.QueryString["clientid"] == null ? "0" : Request.QueryString["clientid"].Split('^')[0];
+            string strClientID = Request.QueryString["clientid"] == null ? "0" : Request.QueryString["clientid"].Split('^')[0];
             boIPOBidID = Convert.ToInt32(Request.QueryString["boipobidid"]);
 
             cmbBankBranch.Enabled = false;
@@ -877,7 +877,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
             if (Page.Request.QueryString["clientid"] != null)
             {
                 Btnsearch.Visible = false;
-                txtBeneficiary.Search(clientID = Convert.ToInt32(clientID1));
+                txtBeneficiary.Search(clientID = Convert.ToInt32(strClientID));
 
                 if (txtBeneficiary.Records == "0")
                 {
@@ -900,8 +900,8 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
             WhereConditionImg.Search(clientID, "IMG");
             WhereConditionSign.Search(clientID, "SGN");
 
-            imgClient.ImageUrl = clsCommon.Get_ClientImageFromDB(imgClient.ImageUrl, Convert.ToInt32(clientID), "IMG");
-            imgSign.ImageUrl = clsCommon.Get_ClientImageFromDB(imgSign.ImageUrl, Convert.ToInt32(clientID), "SGN");
+            imgClient.ImageUrl = clsCommon.Get_ClientImageFromDB(imgClient.ImageUrl, clientID, "IMG");
+            imgSign.ImageUrl = clsCommon.Get_ClientImageFromDB(imgSign.ImageUrl, clientID, "SGN");
 
             txtApplicationDate.Attributes.Add("onblur", "return SetInDate();");
 
@@ -959,7 +959,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
         objEIPOSchemeDetails.IPOCompanyTypeID = Convert.ToInt32(Session["MarketID"]);
         objEIPOSchemeDetails.CompID = Convert.ToInt32(Session["UserCompanyID"]);
 
-        lblIPOPrice.Text = Convert.ToString(objEIPOSchemeDetails.GetIPOPrice());
+        lblIPOPrice.Text = objEIPOSchemeDetails.GetIPOPrice();
 
         Decimal dcIPOPrice = 0;
         Decimal dcBidAmount = 0;
@@ -968,7 +968,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
         {
             string[] strIPOPrice = lblIPOPrice.Text.Split('-');
             dcIPOPrice = Convert.ToDecimal(strIPOPrice[1]);
-            dcBidAmount = Convert.ToDecimal(CommonFunction.GetdecValue(lblAmount.Text.Replace(",", "")));
+            dcBidAmount = CommonFunction.GetdecValue(lblAmount.Text.Replace(",", ""));
 
             if (dcBidAmount > dcIPOPrice)
             {
@@ -979,7 +979,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
         else
         {
             dcIPOPrice = Convert.ToDecimal(lblIPOPrice.Text);
-            dcBidAmount = Convert.ToDecimal(CommonFunction.GetdecValue(lblAmount.Text.Replace(",", "")));
+            dcBidAmount = CommonFunction.GetdecValue(lblAmount.Text.Replace(",", ""));
 
             if (dcBidAmount > dcIPOPrice)
             {
@@ -1016,7 +1016,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
             objEIPOSchemeDetails.PoPPan = txtPAN.Text;
             objEIPOSchemeDetails.PoPPan = HttpContext.Current.Session["UserLoginId"].ToString();
 
-            if (objEIPOSchemeDetails.CheckApplicationByAnotherclient(Convert.ToInt32(Request.QueryString["CompIPOSchemeID"]), Convert.ToInt32(clientID), txtPAN.Text))
+            if (objEIPOSchemeDetails.CheckApplicationByAnotherclient(Convert.ToInt32(Request.QueryString["CompIPOSchemeID"]), clientID, txtPAN.Text))
             {
                 Label1.Visible = false;
                 Label2.Visible = false;
@@ -1087,8 +1087,8 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
 
         TableFooters();
 
-        int counter = 0;
-        int counter1 = 0;
+        int iRetailRowsOverLimit = 0;
+        int iNonRetailRowsOverLimit = 0;
 
         for (int j = 0; j < gvwBidQtyDetails.Rows.Count; j++)
         {
@@ -1098,12 +1098,12 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
             max = Convert.ToDouble(lblMaxLastAmt.Text.Replace(",", ""));
             if (proj.ConvertIntToDouble(max) > 200000 && hdnRetAppliction.Value.ToUpper() == "TRUE")
             {
-                counter += 1;
+                iRetailRowsOverLimit += 1;
             }
 
             if (proj.ConvertIntToDouble(max) > 500000 && hdnRetAppliction.Value.ToUpper() == "FALSE")
             {
-                counter1 += 1;
+                iNonRetailRowsOverLimit += 1;
             }
         }
 
@@ -1122,11 +1122,11 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
 
         ContentPlaceHolder objContentPlaceHolder = (ContentPlaceHolder)Page.Master.FindControl("centercontent");
 
-        HtmlGenericControl x = (HtmlGenericControl)this.Page.Master.FindControl("divprint");
+        HtmlGenericControl divMasterPrint = (HtmlGenericControl)this.Page.Master.FindControl("divprint");
 
-        x.Style.Add("position", "relative");
+        divMasterPrint.Style.Add("position", "relative");
 
-        x.Style.Add("display", "none");
+        divMasterPrint.Style.Add("display", "none");
 
         StringWriter sw = new StringWriter();
 
@@ -1221,7 +1221,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
         }
         else
         {
-            NoOfApplication = Convert.ToInt32(hdnNoOfApplication.Value.ToString());
+            NoOfApplication = Convert.ToInt32(hdnNoOfApplication.Value);
         }
 
         if (boIPOBidID.Equals(0))
@@ -1365,7 +1365,7 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
         }
         else
         {
-            NoOfApplication = Convert.ToInt32(hdnNoOfApplication.Value.ToString());
+            NoOfApplication = Convert.ToInt32(hdnNoOfApplication.Value);
 
             string policies = hdnPolicies.Value;
             string Assumption = hdnAssumption.Value;
@@ -1576,8 +1576,8 @@ public partial class IPO_frmBidTransactionNew : System.Web.UI.Page
             return;
         }
 
-        imgClient.ImageUrl = clsCommon.Get_ClientImageFromDB(imgClient.ImageUrl, Convert.ToInt32(clientID), "IMG");
-        imgSign.ImageUrl = clsCommon.Get_ClientImageFromDB(imgSign.ImageUrl, Convert.ToInt32(clientID), "SGN");
+        imgClient.ImageUrl = clsCommon.Get_ClientImageFromDB(imgClient.ImageUrl, clientID, "IMG");
+        imgSign.ImageUrl = clsCommon.Get_ClientImageFromDB(imgSign.ImageUrl, clientID, "SGN");
     }
 
     protected void ibLetter_Click(object sender, EventArgs e)

@@ -23,13 +23,13 @@ namespace BackOffice
                 context.Response.Write("<html><body><p id=\"msg\">Please sign in: Index.Aspx?UserLoginID=&lt;login id&gt;</p></body></html>");
                 return;
             }
-            DataRow r = dt.Rows[0];
-            context.Session["UserCompanyID"] = r["nCompanyId"].ToString();
-            context.Session["UserLoginID"] = r["sLoginId"].ToString();
-            context.Session["UserLoginId"] = r["sLoginId"].ToString();
-            context.Session["ClientRepIDIPO"] = r["nClientRepId"].ToString();
-            context.Session["MarketID"] = r["nMarketId"].ToString();
-            context.Response.Write("<html><body><p id=\"msg\">Signed in as " + HttpUtility.HtmlEncode(r["sUserName"]) + "</p></body></html>");
+            DataRow drUser = dt.Rows[0];
+            context.Session["UserCompanyID"] = drUser["nCompanyId"].ToString();
+            context.Session["UserLoginID"] = drUser["sLoginId"].ToString();
+            context.Session["UserLoginId"] = drUser["sLoginId"].ToString();
+            context.Session["ClientRepIDIPO"] = drUser["nClientRepId"].ToString();
+            context.Session["MarketID"] = drUser["nMarketId"].ToString();
+            context.Response.Write("<html><body><p id=\"msg\">Signed in as " + HttpUtility.HtmlEncode(drUser["sUserName"]) + "</p></body></html>");
         }
     }
 }

@@ -19,11 +19,11 @@ namespace Stubs
             string strUserId = context.Request.QueryString["UserId"] ?? string.Empty;
             UserInfo objInfo = new UserInfo
             {
-                IPOWEBConString = Con("IPOWEBConString"),
-                OMConString = Con("OMConString"),
-                PGWDBConString = Con("PGWDBConString"),
-                WEBADMINConString = Con("WEBADMINConString"),
-                OCProfileDBConString = Con("OCProfileDBConString")
+                IPOWEBConString = ConnectionString("IPOWEBConString"),
+                OMConString = ConnectionString("OMConString"),
+                PGWDBConString = ConnectionString("PGWDBConString"),
+                WEBADMINConString = ConnectionString("WEBADMINConString"),
+                OCProfileDBConString = ConnectionString("OCProfileDBConString")
             };
             context.Response.ContentType = "text/plain";
             DataTable dt = DBHelper.GetDataTable(objInfo.WEBADMINConString, "SELECT * FROM tblUser WHERE sUserId = @user", "@user", strUserId);
@@ -52,6 +52,6 @@ namespace Stubs
             context.Response.Write("Signed in as " + objUser.UserId + (objUser.UserType == 2 ? " (admin)" : " (client)"));
         }
 
-        private static string Con(string strName) => ConfigurationManager.ConnectionStrings[strName].ConnectionString;
+        private static string ConnectionString(string strName) => ConfigurationManager.ConnectionStrings[strName].ConnectionString;
     }
 }

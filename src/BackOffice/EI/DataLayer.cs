@@ -19,8 +19,8 @@ namespace EI.DataLayer
 
         public static object Scalar(string sql, params object[] nameValues)
         {
-            object o = DBHelper.ExecuteScalar(ConString, sql, nameValues);
-            return o == System.DBNull.Value ? null : o;
+            object objValue = DBHelper.ExecuteScalar(ConString, sql, nameValues);
+            return objValue == System.DBNull.Value ? null : objValue;
         }
 
         /// <summary>Runs an INSERT and returns the new row's id.</summary>

@@ -93,7 +93,7 @@ namespace Tradingenine.BL.ClientManager.CA
     {
         public static double ConvertIntToDouble(double value)
         {
-            return Convert.ToDouble(value);
+            return value;
         }
 
         private static readonly string[] Ones = { "", "One", "Two", "Three", "Four", "Five", "Six", "Seven", "Eight", "Nine", "Ten", "Eleven", "Twelve",

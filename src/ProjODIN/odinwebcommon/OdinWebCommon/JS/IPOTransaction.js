@@ -107,16 +107,16 @@ function CalculateOrderQuantity(strQtyId, strQuantityId) {
 // A row's amount (shares times price) and the amount payable after the category's discount: a
 // percentage of the price where the category's discount flag is 1, else an amount per share.
 function CalculateBidValue(strQtyId, strPriceId, strAmtId, strPayableId) {
-    var arrDiscount = { '1': ['lblDiscountRetail', 'hdnRetDiscountFlag'], '2': ['lblDiscountNIB', 'hdnNIBDiscountFlag'],
+    var arrDiscountIds = { '1': ['lblDiscountRetail', 'hdnRetDiscountFlag'], '2': ['lblDiscountNIB', 'hdnNIBDiscountFlag'],
         '3': ['lblDiscountQIB', 'hdnQIBDiscountFlag'], '4': ['lblDiscountEMP', 'hdnEMPDiscountFlag'],
         '99': ['lblDiscountNonCust', 'hdnNonCustDiscountFlag'] }[TextOf('ddlIPOCategory')];
     var iShares = SharesOf(strQtyId);
     var dPrice = parseFloat(TextOf(strPriceId));
-    var dDiscount = arrDiscount == null ? 0 : parseFloat(TextOf(arrDiscount[0]).replace('%', ''));
+    var dDiscount = arrDiscountIds == null ? 0 : parseFloat(TextOf(arrDiscountIds[0]).replace('%', ''));
     if (isNaN(dDiscount)) {
         dDiscount = 0;
     }
-    else if (TextOf(arrDiscount[1]) == '1') {
+    else if (TextOf(arrDiscountIds[1]) == '1') {
         dDiscount = dPrice * dDiscount / 100;
     }
     var bValid = !isNaN(iShares) && !isNaN(dPrice);
