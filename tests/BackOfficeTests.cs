@@ -32,7 +32,7 @@ namespace Tests
 
         static string QtyName(WebSession s) { return Regex.Match(s.Html, "name=\"(" + Regex.Escape(P) + "gvwBid\\$\\w+\\$txtBidQuantity1)\"").Groups[1].Value; }
 
-        static Dictionary<string, string> F(params string[] nameValues)
+        static Dictionary<string, string> Form(params string[] nameValues)
         {
             Dictionary<string, string> d = new Dictionary<string, string>();
             for (int i = 0; i + 1 < nameValues.Length; i += 2)
@@ -46,8 +46,8 @@ namespace Tests
         static WebSession ConfirmNew(string query = NewApp, string declaration = "on", string file = "Application Form")
         {
             WebSession s = Open(query);
-            s.Click(P + "ibClear", F("hdnNoOfApplication", "1"));
-            Dictionary<string, string> f = F(QtyName(s), "100", "cblApplicationFiles$0", file, "ckbConsent", "on", "txtEmail", "asha@example.com",
+            s.Click(P + "ibClear", Form("hdnNoOfApplication", "1"));
+            Dictionary<string, string> f = Form(QtyName(s), "100", "cblApplicationFiles$0", file, "ckbConsent", "on", "txtEmail", "asha@example.com",
                 "txtMobile", "9800000001", "hdnRetAppliction", "True");
             if (declaration != null)
                 f[P + "ckbLetter"] = declaration;
@@ -58,7 +58,7 @@ namespace Tests
         static void ClickImage(WebSession s, string id) { s.Post(new Dictionary<string, string> { { P + id + ".x", "3" }, { P + id + ".y", "3" } }); }
 
         [Fact]
-        public void O1_OpensNewApplicationWithClientDetails()
+        public void OpensNewApplicationWithClientDetails()
         {
             WebSession s = Open(NewApp);
             Assert.Equal("Asha Rao", s.ValueOf("txtApplicantName"));
@@ -72,7 +72,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O1_UnknownClientIsRefused()
+        public void UnknownClientIsRefused()
         {
             WebSession s = Open("clientid=999%5ENobody&CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026");
             Assert.Equal("Client Not Exists.", s.TextOf("lblValidMsg"));
@@ -80,7 +80,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O1_OpensWithoutAClient()
+        public void OpensWithoutAClient()
         {
             WebSession s = Open("CompIPOSchemeID=501&schemecode=ACME&FromDate=13/12/2026");
             Assert.True(HasButton(s, "Btnsearch"));
@@ -89,7 +89,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O2_OpensStoredApplicationWithButtonsOfItsStatus()
+        public void OpensStoredApplicationWithButtonsOfItsStatus()
         {
             WebSession s = Open(Stored(902));
             Assert.Equal("00000", s.ValueOf("txtOutResponseCode"));
@@ -107,7 +107,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O3_ShowsTheClientsActiveFolios()
+        public void ShowsTheClientsActiveFolios()
         {
             WebSession s = Open(NewApp);
             ClickImage(s, "ibBenficiery");
@@ -118,7 +118,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O4_PreviewsStoredApplicationWithAmountInWords()
+        public void PreviewsStoredApplicationWithAmountInWords()
         {
             WebSession s = Open(Stored(902));
             s.Click(P + "ibPreview");
@@ -131,13 +131,13 @@ namespace Tests
         }
 
         [Fact]
-        public void O4_PreviewRefusesDuplicatesAndBidsOverTheCutOff()
+        public void PreviewRefusesDuplicatesAndBidsOverTheCutOff()
         {
             WebSession s = Open(Stored(902));
-            s.Click(P + "ibPreview", F("txtEmail", "kiran@example.com"));
+            s.Click(P + "ibPreview", Form("txtEmail", "kiran@example.com"));
             Assert.Equal("Duplicate application for this scheme would not be processed.", s.TextOf("lblValidMsg"));
             s = Open(Stored(902));
-            s.Click(P + "ibPreview", F("txtPAN", "DEFGH4567J"));
+            s.Click(P + "ibPreview", Form("txtPAN", "DEFGH4567J"));
             Assert.Equal("Client already applied by another Client!", s.TextOf("lblValidMsg"));
             s = Open(Stored(902));
             Query("UPDATE tblIPOScheme SET nMaxPrice = 110 WHERE nCompIPOSchemeId = 501");
@@ -146,7 +146,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O5_ConfirmStoresApplicationNotifiesAndSavesSlips()
+        public void ConfirmStoresApplicationNotifiesAndSavesSlips()
         {
             WebSession s = ConfirmNew();
             Assert.Equal("00000", s.ValueOf("txtOutResponseCode"));
@@ -159,7 +159,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O5_ConfirmRefusals()
+        public void ConfirmRefusals()
         {
             WebSession s = Open(NewApp);
             s.Click(P + "ibConfirm");
@@ -173,7 +173,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O5_ConfirmWithoutApplicationFileAsksForOne()
+        public void ConfirmWithoutApplicationFileAsksForOne()
         {
             WebSession s = ConfirmNew(file: null);
             Assert.Equal("Please select the application file.", s.TextOf("lblValidMsg"));
@@ -181,7 +181,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O5_FailureAfterTheBidIsStoredDoesNotAskForAnotherClick()
+        public void ConfirmFailureAfterTheBidIsStoredDoesNotAskForAnotherClick()
         {
             Query("DROP TABLE tblCashSlip");
             WebSession s = ConfirmNew();
@@ -191,12 +191,12 @@ namespace Tests
         }
 
         [Fact]
-        public void O6_ModifiesAndRemovesStoredApplications()
+        public void ModifiesAndRemovesStoredApplications()
         {
             WebSession s = Open(Stored(902));
             s.Click(P + "btnAdd");
-            s.Click(P + "ibPreview", F("difBoidInfo$rblMode", "2", QtyName(s), "150"));
-            s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
+            s.Click(P + "ibPreview", Form("difBoidInfo$rblMode", "2", QtyName(s), "150"));
+            s.Click(P + "ibConfirm", Form("cblApplicationFiles$0", "Application Form"));
             Assert.Equal("Application modified.", s.ValueOf("txtOutResponseDesc"));
             Assert.Equal("150|18000|2", Query("SELECT nQuantity || '|' || nAmount || '|' || nOrderMode FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
 
@@ -206,13 +206,13 @@ namespace Tests
             s = Open(Stored(902));
             s.Click(P + "btnRemove");
             s.Click(P + "ibPreview");
-            s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
+            s.Click(P + "ibConfirm", Form("cblApplicationFiles$0", "Application Form"));
             Assert.Equal("Application cancelled.", Query("SELECT sResponseDesc FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
             // The exchange refuses a second removal; its refusal is stored and shown.
             s = Open(Stored(902));
             s.Click(P + "btnRemove");
             s.Click(P + "ibPreview");
-            s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
+            s.Click(P + "ibConfirm", Form("cblApplicationFiles$0", "Application Form"));
             Assert.Equal("E0001|The application is already cancelled.", Query("SELECT sResponseCode || '|' || sResponseDesc FROM tblBOIPOBid WHERE nBOIPOBidId = 902"));
             Assert.Equal("The application is already cancelled.", s.ValueOf("txtOutResponseDesc"));
             // An application that is no longer stored is refused.
@@ -220,19 +220,19 @@ namespace Tests
             s.Click(P + "btnAdd");
             s.Click(P + "ibPreview");
             Query("DELETE FROM tblBOIPOBid WHERE nBOIPOBidId = 904");
-            s.Click(P + "ibConfirm", F("cblApplicationFiles$0", "Application Form"));
+            s.Click(P + "ibConfirm", Form("cblApplicationFiles$0", "Application Form"));
             Assert.Equal("Application 904 is not stored.", s.TextOf("lblValidMsg"));
         }
 
         [Fact]
-        public void O7_CancelClearAndPreference()
+        public void CancelClearAndPreference()
         {
             WebSession s = Open(Stored(902));
             s.Click(P + "ibPreview");
             s.Click(P + "ibCancel");
             Assert.False(HasButton(s, "ibPreview") || HasButton(s, "ibConfirm") || HasButton(s, "btnAdd") || HasButton(s, "btnRemove"));
             s = Open(NewApp);
-            s.Click(P + "ibClear", F("hdnNoOfApplication", "2"));
+            s.Click(P + "ibClear", Form("hdnNoOfApplication", "2"));
             Assert.Equal("2", s.Fields[P + "hdnNoOfApplication"]);
             Assert.Equal(2, Regex.Matches(s.Html, "txtBidQuantity1").Count / 2);
             s.Post(null, P + "Pnltab");
@@ -243,7 +243,7 @@ namespace Tests
         [InlineData("ibPrintFolioSlip", "unid={0}&rpt=rptFolioPayinslip", "tblFolioSlip")]
         [InlineData("ibPrintCashSlip", "unid={0}&rpt=rptOverCounterPayinslip", "tblCashSlip")]
         [InlineData("ibLetter", "letter=L2", "tblCashSlip")]
-        public void O8_PrintsSlipsAndLetterThroughTheReportViewer(string button, string report, string slips)
+        public void PrintsSlipsAndLetterThroughTheReportViewer(string button, string report, string slips)
         {
             WebSession s = ConfirmNew();
             s.Click(P + button);
@@ -251,7 +251,7 @@ namespace Tests
         }
 
         [Fact]
-        public void O9_ShowsClientPhotoAndSignatureFromTheDatabase()
+        public void ShowsClientPhotoAndSignatureFromTheDatabase()
         {
             WebSession s = Open(NewApp);
             Query("UPDATE tblClientImage SET sMimeType = 'image/gif'");

@@ -3,14 +3,14 @@ using static Tests.BidEntryTests;
 
 namespace Tests
 {
-    /// <summary>Choosing the client of a bid: registered client, walk-in client, external number, OFS exchange (B5-B8).</summary>
+    /// <summary>Choosing the client of a bid: registered client, walk-in client, external number, OFS exchange.</summary>
     [Collection("BidEntry")]
     public class BidEntryClientTests
     {
         const string AsbaBid = "txtQty1=5;txtPrice1=105;ddlASBALocation=MUM;txtASBAAccountNo=123456789012;txtASBABranchName=Fort";
 
         [Fact]
-        public void B5_AdminLoadsRegisteredClientById()
+        public void AdminLoadsRegisteredClientById()
         {
             WebSession s = PickClient("OPEN1", "BR1", "CLIENT2");
             Assert.Equal("Vikram Shah", s.ValueOf("txtClientName"));
@@ -24,7 +24,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B5_UnknownClientIdGivesMessageAndClearsTheClient()
+        public void UnknownClientIdGivesMessageAndClearsTheClient()
         {
             WebSession s = PickClient("OPEN1", "HO", "CLIENT1");
             s.Click("btnGo", Form("ClientIdSearchUC$txtClientId=NOBODY"));
@@ -34,7 +34,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B6_WalkinClientFoundByPanWithItsAccountsOrATypedOneThatTheBidCarries()
+        public void WalkinClientFoundByPanWithItsAccountsOrATypedOneThatTheBidCarries()
         {
             WebSession s = WalkinSearch("P", "lmnop4321q");
             Assert.Equal("Meera Iyer", s.Fields["txtClientName"]);
@@ -56,7 +56,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B6_SearchByBeneficiaryIdShowsThatAccountAndItsDP()
+        public void WalkinSearchByBeneficiaryIdShowsThatAccountAndItsDP()
         {
             WebSession s = WalkinSearch("B", "IN30012320000003");
             Assert.Equal("Meera Iyer", s.Fields["txtClientName"]);
@@ -66,7 +66,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B6_NoSearchModeClearsTheClientAndOpensManualEntry()
+        public void WalkinNoSearchModeClearsTheClientAndOpensManualEntry()
         {
             WebSession s = WalkinSearch("P", "lmnop4321q");
             s.Post(Form("ddlSearch=S"), "ddlSearch");
@@ -78,7 +78,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B6_PanThatMatchesNoClientSaysSo()
+        public void WalkinPanThatMatchesNoClientSaysSo()
         {
             WebSession s = WalkinSearch("P", "zzzzz9999z");
             Assert.Contains("No client found with PAN ZZZZZ9999Z", s.Html);
@@ -86,7 +86,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B7_ExternalApplicationNumberOfWrongLengthGivesIPO32()
+        public void ExternalApplicationNumberOfWrongLengthGivesIPO32()
         {
             WebSession s = OpenNewBid("ADMIN1", "OPEN1");
             s.Post(Form("chkExternalApp=on"), "chkExternalApp");
@@ -99,7 +99,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B8_OfsExchangeChangeShowsThatExchangesUcc()
+        public void OfsExchangeChangeShowsThatExchangesUcc()
         {
             WebSession s = PickClient("OFS1", "HO", "CLIENT1", "3");
             Assert.Contains("<option value=\"3\">BSE</option>", s.Html);
@@ -111,7 +111,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B8_OfsClientWithNoUccGetsTheMessageAndNoBid()
+        public void OfsClientWithNoUccGetsTheMessageAndNoBid()
         {
             WebSession s = PickClient("OFS1", "HO", "CLIENT3", "3");
             Assert.Contains("No UCC is registered for client CLIENT3", s.Html);
@@ -119,7 +119,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B8_ClientTypeThatTheExchangeDoesNotMapDisablesBid()
+        public void ClientTypeThatTheExchangeDoesNotMapDisablesBid()
         {
             WebSession s = PickClient("OFS1", "HO", "CLIENT1", "3");
             s.Post(Form("ddlClientType=CO"));

@@ -5,7 +5,7 @@ using static Tests.BidEntryTests;
 
 namespace Tests
 {
-    /// <summary>The rules behind jobs B2, B3, B4 and B9: category prices and bid types, discounts, price band and tick, payment modes.</summary>
+    /// <summary>The rules behind category prices and bid types, discounts, price band and tick, and payment modes.</summary>
     [Collection("BidEntry")]
     public class BidEntryRuleTests
     {

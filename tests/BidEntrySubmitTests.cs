@@ -4,7 +4,7 @@ using static Tests.BidEntryTests;
 
 namespace Tests
 {
-    /// <summary>Submitting a bid, coming back from the confirmation, stored bids, Clear/Back, balance and payment gateway (B10-B14).</summary>
+    /// <summary>Submitting a bid, coming back from the confirmation, stored bids, Clear/Back, balance and payment gateway.</summary>
     [Collection("BidEntry")]
     public class BidEntrySubmitTests
     {
@@ -31,7 +31,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B10_AdminChequeBidForAClientIsKeptInTheSession()
+        public void AdminChequeBidForAClientIsKeptInTheSession()
         {
             WebSession s = PickClient("OPEN1", "BR1", "CLIENT2");
             s.Click("btnBid", Form("txtQty1=4;txtPrice1=110;rblPaymentMode=2;txtChequeNo=654321;txtChequeDate$txtDate=15-12-2026;txtMICRNo=400002001;ddlBank=B01"));
@@ -60,7 +60,7 @@ namespace Tests
         [InlineData("ADMIN1", "OPEN1", "1", "txtQty1=5;txtPrice1=105;rblPaymentMode=2", "Please enter Cheque No")]
         [InlineData("ADMIN1", "OPEN1", "1", "txtQty1=5;txtPrice1=105;rblPaymentMode=2;txtChequeNo=123456;txtMICRNo=12;txtChequeDate$txtDate=15-12-2026;ddlBank=B01", "MICR No. must have 9 digits")]
         [InlineData("CLIENT1", "NOMAP1", "1", "txtQty1=5;txtPrice1=105;ddlASBALocation=MUM", "Bid entry not allowed as the client type is not mapped with the IPO")]
-        public void B10_BidBreakingARuleIsRefusedWithItsMessage(string userId, string ipoCode, string category, string fields, string message)
+        public void BidBreakingARuleIsRefusedWithItsMessage(string userId, string ipoCode, string category, string fields, string message)
         {
             WebSession s = NewBid(userId, ipoCode);
             if (category != "1")
@@ -82,7 +82,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B10_WalkinBidOnAPanThatBidAsksFirstAndListsTheEarlierBids()
+        public void WalkinBidOnAPanThatBidAsksFirstAndListsTheEarlierBids()
         {
             WebSession s = WalkinBidOnABidPan();
             s.Click("btnDupPANDetails");
@@ -96,7 +96,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B11_ConfirmFillsTheFormAgainFromTheSession()
+        public void ConfirmFillsTheFormAgainFromTheSession()
         {
             WebSession s = NewBid("CLIENT1");
             s.Click("btnBid", Form("txtQty1=5;txtPrice1=105;txtQty2=3;txtPrice2=100;ddlASBALocation=MUM;txtASBABranchName=Fort;txtASBAAccountNo=123456789012"));
@@ -110,7 +110,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B11_TypedInWalkinBidBackFromConfirmationShowsItsDpIdFirst()
+        public void TypedInWalkinBidBackFromConfirmationShowsItsDpIdFirst()
         {
             WebSession s = OpenNewBid("ADMIN1", "OPEN1");
             s.Post(Form("chkWalkinClient=on"), "chkWalkinClient");
@@ -126,7 +126,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B12_StoredBidOpensForModificationAndRevisesUnderItsFlags()
+        public void StoredBidOpensForModificationAndRevisesUnderItsFlags()
         {
             WebSession s = Open("CLIENT1", "IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=10000001");
             Assert.Equal("1", s.Fields["hdnRevNo"]);
@@ -149,7 +149,7 @@ namespace Tests
         [InlineData(20000013, "txtPrice1=105.05", "Bid Price Revision not allowed")]
         [InlineData(20000014, "txtQty1=4", null)]
         [InlineData(20000015, "txtQty1=6", "Upper Bid Quantity Revision is not allowed")]
-        public void B12_RevisionFollowsTheCategorysModifyFlags(int applicationNo, string fields, string message)
+        public void RevisionFollowsTheCategorysModifyFlags(int applicationNo, string fields, string message)
         {
             WebSession s = Open("CLIENT1", "IPOCode=MOD1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=" + applicationNo);
             s.Click("btnBid", Form(fields));
@@ -160,7 +160,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B12_ViewedAndInProcessBidsAreReadOnly()
+        public void ViewedAndInProcessBidsAreReadOnly()
         {
             WebSession s = Open("CLIENT1", "IPOCode=OPEN1&BidMode=3&Revision=1&OfferType=1&ApplicationNo=10000001");
             Assert.Equal("5", s.Fields["txtQty1"]);
@@ -176,7 +176,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B12_StoredBidsShowTheirPercentDiscountAndWalkinAccount()
+        public void StoredBidsShowTheirPercentDiscountAndWalkinAccount()
         {
             // Employee category, 10 % off: option 2 is 3 lots of 10 at 100, 3000 less 300.
             WebSession s = Open("CLIENT1", "IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=20000016");
@@ -189,7 +189,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B13_ClearOpensAFreshNewBid()
+        public void ClearOpensAFreshNewBid()
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
             s.Click("btnClear", Form("txtQty1=5"));
@@ -201,7 +201,7 @@ namespace Tests
         [InlineData("IPOCode=OPEN1&BidMode=1&Revision=0&OfferType=1&Page=frmLandingPage.aspx", "/IPO/frmLandingPage.aspx")]
         [InlineData("IPOCode=OPEN1&BidMode=1&Revision=0&OfferType=1", "/IPO/frmIPOList.aspx")]
         [InlineData("IPOCode=OPEN1&BidMode=2&Revision=1&OfferType=1&ApplicationNo=10000001", "/IPO/frmTransactionBook.aspx")]
-        public void B13_BackGoesToTheLandingPageIPOListOrTransactionBook(string query, string location)
+        public void BackGoesToTheLandingPageIPOListOrTransactionBook(string query, string location)
         {
             WebSession s = Open("CLIENT1", query);
             s.Click("btnBack");
@@ -210,7 +210,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B14_RefreshShowsTheBalanceAndThePaymentGatewayOpens()
+        public void RefreshShowsTheBalanceAndThePaymentGatewayOpens()
         {
             WebSession s = OpenNewBid("CLIENT3", "OPEN1");
             Assert.Equal("0.00", s.TextOf("lblAvailAmt"));

@@ -64,7 +64,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B1_ClientOpensNewBidWithOfferCategoriesAccountsAndCalculator()
+        public void ClientOpensNewBidWithOfferCategoriesAccountsAndCalculator()
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
             Assert.Equal("Open Sample Industries", s.TextOf("lblIPOName"));
@@ -86,7 +86,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B1_AdminGetsClientIdEntryAndBankList()
+        public void AdminGetsClientIdEntryAndBankList()
         {
             WebSession s = OpenNewBid("ADMIN1", "OPEN1");
             Assert.Contains("id=\"ClientIdSearchUC_txtClientId\"", s.Html);
@@ -96,7 +96,7 @@ namespace Tests
         [Theory]
         [InlineData("FUT1", "2", "Bid can be submitted only on or after the Start date")]
         [InlineData("OLD1", "1", "Offer has expired for the selected Category")]
-        public void B1_OfferNotYetOpenOrClosedDisablesBid(string ipoCode, string offerType, string message)
+        public void OfferNotYetOpenOrClosedDisablesBid(string ipoCode, string offerType, string message)
         {
             WebSession s = OpenNewBid("CLIENT1", ipoCode, offerType);
             Assert.Contains(message, s.Html);
@@ -104,7 +104,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B2_CategoryChangeBindsTheCategorysClientTypes()
+        public void CategoryChangeBindsTheCategorysClientTypes()
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
             Assert.DoesNotContain(">Body Corporate</option>", s.Html);
@@ -117,7 +117,7 @@ namespace Tests
         [Theory]
         [InlineData("CLIENT2")]
         [InlineData("ADMIN1")]
-        public void B2_ClientsOwnClientTypeComesBackWithACategoryThatMapsIt(string userId)
+        public void ClientsOwnClientTypeComesBackWithACategoryThatMapsIt(string userId)
         {
             // CLIENT2's type HUF (Hindu Undivided Family) is mapped to retail beside the default IND, not to NII.
             WebSession s = userId == "ADMIN1" ? PickClient("OPEN1", "BR1", "CLIENT2") : OpenNewBid(userId, "OPEN1");
@@ -127,7 +127,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B3_BidRowsGiveSharesAmountsPayableMarginAndBestBid()
+        public void BidRowsGiveSharesAmountsPayableMarginAndBestBid()
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
             s.Post(Form("txtQty1=5;txtPrice1=105;txtQty2=3;txtPrice2=100;txtQty3=2;txtPrice3=110"));
@@ -142,7 +142,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B4_CalculatorGivesWholeLotsNetOfDiscountAndClearsOutsideTheBand()
+        public void CalculatorGivesWholeLotsNetOfDiscountAndClearsOutsideTheBand()
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
             s.Post(Form("txtInvstAmt=50000;txtCalcPrice=105"));
@@ -155,7 +155,7 @@ namespace Tests
         }
 
         [Fact]
-        public void B9_AsbaBankListsItsLocations()
+        public void AsbaBankListsItsLocations()
         {
             WebSession s = OpenNewBid("CLIENT1", "OPEN1");
             s.Post(Form("ddlASBABank=A01"), "ddlASBABank");

@@ -22,7 +22,7 @@ namespace Tests
             File.Delete(fresh);
         }
 
-        /// <summary>Runs SQL on the bid entry database and returns sqlite3's output.</summary>
+        /// <summary>Runs SQL on the database of the web application at webRoot and returns sqlite3's output.</summary>
         public static string Query(string webRoot, string sql)
         {
             return Sqlite(Path.Combine(webRoot, "App_Data", "ipo.db"), sql, null);

@@ -50,9 +50,9 @@ namespace Tests
             string target = Url;
             if (action.Success)
             {
-                string a = HttpUtility.HtmlDecode(action.Groups[1].Value);
+                string actionUrl = HttpUtility.HtmlDecode(action.Groups[1].Value);
                 int slash = Url.LastIndexOf('/', Url.IndexOf('?') < 0 ? Url.Length - 1 : Url.IndexOf('?'));
-                target = a.StartsWith("/") ? a : Url.Substring(0, slash + 1) + a.TrimStart('.', '/');
+                target = actionUrl.StartsWith("/") ? actionUrl : Url.Substring(0, slash + 1) + actionUrl.TrimStart('.', '/');
             }
             Url = target;
             return Read(client.PostAsync(BaseUrl + target, new FormUrlEncodedContent(form)).Result);
@@ -61,11 +61,11 @@ namespace Tests
         /// <summary>Clicks a submit button: its name and value go with the form.</summary>
         public string Click(string buttonName, Dictionary<string, string> changes = null)
         {
-            Dictionary<string, string> c = changes == null ? new Dictionary<string, string>() : new Dictionary<string, string>(changes);
-            Match m = Regex.Match(Html, "<input[^>]*name=\"" + Regex.Escape(buttonName) + "\"[^>]*>", RegexOptions.IgnoreCase);
-            Match v = Regex.Match(m.Value, "value=\"([^\"]*)\"");
-            c[buttonName] = v.Success ? HttpUtility.HtmlDecode(v.Groups[1].Value) : "";
-            return Post(c);
+            Dictionary<string, string> form = changes == null ? new Dictionary<string, string>() : new Dictionary<string, string>(changes);
+            Match button = Regex.Match(Html, "<input[^>]*name=\"" + Regex.Escape(buttonName) + "\"[^>]*>", RegexOptions.IgnoreCase);
+            Match value = Regex.Match(button.Value, "value=\"([^\"]*)\"");
+            form[buttonName] = value.Success ? HttpUtility.HtmlDecode(value.Groups[1].Value) : "";
+            return Post(form);
         }
 
         private string Read(HttpResponseMessage response)
