@@ -29,7 +29,7 @@ namespace ASP {
             // The whitespace literal is added before the label so the rendered markup keeps the
             // layout of the page source. Removing it changes only the whitespace.
             __ctrl1 = this.__BuildControl__control85();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.Label __ctrl2;
             __ctrl2 = this.__BuildControltxtPayableAmt1();
@@ -141,7 +141,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "bdrR bdrB txtbd");
             FTWebControl.FTWebLiteral __ctrl1;
             __ctrl1 = this.__BuildControlFTWebLiteral42();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
                           __PageInspector_SetTraceData(new object[] {
                 __ctrl,
@@ -194,7 +194,7 @@ namespace ASP {
             // Tab indexes run 29 and 30 for bid 2 and 31 and 32 for bid 3, so Tab moves quantity
             // to price and then on to the next row. A new input field needs a value inside this
             // sequence to keep that flow.
-            __ctrl.TabIndex = ((short)(29));
+            __ctrl.TabIndex = 29;
             // The 11-pixel height is rendered as an inline style and overrides the height given by
             // the CSS class.
             __ctrl.Height = new System.Web.UI.WebControls.Unit(11, System.Web.UI.WebControls.UnitType.Pixel);
@@ -220,7 +220,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "txtCt bdrR bdrB");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control89();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.TextBox __ctrl2;
             __ctrl2 = this.__BuildControltxtQty2();
@@ -288,7 +288,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "bdrR bdrB txtRt");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control91();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.Label __ctrl2;
             __ctrl2 = this.__BuildControltxtQuantity2();
@@ -338,7 +338,7 @@ namespace ASP {
             // decimals. As with quantity, the limit is applied only in the browser.
             __ctrl.MaxLength = 9;
             __ctrl.CssClass = "txtboxSize75";
-            __ctrl.TabIndex = ((short)(30));
+            __ctrl.TabIndex = 30;
             __ctrl.Height = new System.Web.UI.WebControls.Unit(11, System.Web.UI.WebControls.UnitType.Pixel);
             // The price handler is separate from the quantity handler. Both have to update txtAmt2
             // and txtPayableAmt2, or the two displays fall out of step with the inputs.
@@ -361,7 +361,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "txtCt bdrR bdrB");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control93();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.TextBox __ctrl2;
             __ctrl2 = this.__BuildControltxtPrice2();
@@ -427,7 +427,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "txtRt bdrB bdrR");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control95();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.Label __ctrl2;
             __ctrl2 = this.__BuildControltxtAmt2();
@@ -492,7 +492,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "txtRt bdrB bdrR");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control97();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.Label __ctrl2;
             __ctrl2 = this.__BuildControltxtPayableAmt2();
@@ -593,7 +593,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "bdrR txtbd bdrB");
             FTWebControl.FTWebLiteral __ctrl1;
             __ctrl1 = this.__BuildControlFTWebLiteral43();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
                           __PageInspector_SetTraceData(new object[] {
                 __ctrl,
@@ -639,7 +639,7 @@ namespace ASP {
             __ctrl.ID = "txtQty3";
             __ctrl.MaxLength = 7;
             __ctrl.CssClass = "txtboxSize75";
-            __ctrl.TabIndex = ((short)(31));
+            __ctrl.TabIndex = 31;
             __ctrl.Height = new System.Web.UI.WebControls.Unit(11, System.Web.UI.WebControls.UnitType.Pixel);
             // Each row is wired to its own handler. Copying a row without renaming the handler
             // would recalculate the wrong row.
@@ -662,7 +662,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "txtCt bdrR bdrB");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control101();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.TextBox __ctrl2;
             __ctrl2 = this.__BuildControltxtQty3();
@@ -731,7 +731,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "bdrR txtRt bdrB");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control103();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.Label __ctrl2;
             __ctrl2 = this.__BuildControltxtQuantity3();
@@ -780,7 +780,7 @@ namespace ASP {
             __ctrl.ID = "txtPrice3";
             __ctrl.MaxLength = 9;
             __ctrl.CssClass = "txtboxSize75";
-            __ctrl.TabIndex = ((short)(32));
+            __ctrl.TabIndex = 32;
             __ctrl.Height = new System.Web.UI.WebControls.Unit(11, System.Web.UI.WebControls.UnitType.Pixel);
             __ctrl.TextChanged += new System.EventHandler(this.txtPrice3_Changed);
                           __PageInspector_SetTraceData(new object[] {
@@ -801,7 +801,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "txtCt bdrR bdrB");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control105();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.TextBox __ctrl2;
             __ctrl2 = this.__BuildControltxtPrice3();
@@ -866,7 +866,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "txtRt bdrR bdrB");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control107();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.Label __ctrl2;
             __ctrl2 = this.__BuildControltxtAmt3();
@@ -931,7 +931,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(__ctrl)).SetAttribute("class", "txtRt bdrB bdrR");
             System.Web.UI.LiteralControl __ctrl1;
             __ctrl1 = this.__BuildControl__control109();
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
+            System.Web.UI.IParserAccessor __parser = __ctrl;
             __parser.AddParsedSubObject(__ctrl1);
             System.Web.UI.WebControls.Label __ctrl2;
             __ctrl2 = this.__BuildControltxtPayableAmt3();

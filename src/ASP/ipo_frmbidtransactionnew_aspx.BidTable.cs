@@ -95,28 +95,28 @@ namespace ASP
         private HtmlTableCell __BuildControl__control76()
         {
             txtQty1 = __BidTextBox("txtQty1", 7, 27, this.txtQuantity1_Changed);
-            return __Cell("txtCt bdrR bdrB", BuildPaymentRowsIndent(32), txtQty1);
+            return __Cell("txtCt bdrR bdrB", BuildIndent(32), txtQty1);
         }
 
         private HtmlTableCell __BuildControl__control78()
         {
             txtQuantity1 = __ValueLabel("txtQuantity1");
-            return __Cell("bdrR bdrB txtRt", BuildPaymentRowsIndent(32), txtQuantity1);
+            return __Cell("bdrR bdrB txtRt", BuildIndent(32), txtQuantity1);
         }
 
         private HtmlTableCell __BuildControl__control80()
         {
             txtPrice1 = __BidTextBox("txtPrice1", 9, 28, this.txtPrice1_Changed);
-            return __Cell("txtCt bdrR bdrB", BuildPaymentRowsIndent(32), txtPrice1);
+            return __Cell("txtCt bdrR bdrB", BuildIndent(32), txtPrice1);
         }
 
         private HtmlTableCell __BuildControl__control82()
         {
             txtAmt1 = __ValueLabel("txtAmt1");
-            return __Cell("txtRt bdrB bdrR", BuildPaymentRowsIndent(32), txtAmt1);
+            return __Cell("txtRt bdrB bdrR", BuildIndent(32), txtAmt1);
         }
 
-        private LiteralControl __BuildControl__control85() { return BuildPaymentRowsIndent(32); }
+        private LiteralControl __BuildControl__control85() { return BuildIndent(32); }
         private Label __BuildControltxtPayableAmt1() { return txtPayableAmt1 = __ValueLabel("txtPayableAmt1"); }
 
         // Disclaimer (__BuildControldvDisclaimer): agreement, buttons and the hidden state fields
@@ -131,9 +131,9 @@ namespace ASP
         private LiteralControl __BuildControl__control144() { return new LiteralControl("\r\n                            <br />\r\n                            "); }
         private LiteralControl __BuildControl__control145() { return new LiteralControl("&nbsp;"); }
         private LiteralControl __BuildControl__control146() { return new LiteralControl("&nbsp;"); }
-        private LiteralControl __BuildControl__control147() { return BuildPaymentRowsIndent(28); }
-        private LiteralControl __BuildControl__control148() { return BuildPaymentRowsIndent(28); }
-        private LiteralControl __BuildControl__control149() { return BuildPaymentRowsIndent(28); }
+        private LiteralControl __BuildControl__control147() { return BuildIndent(28); }
+        private LiteralControl __BuildControl__control148() { return BuildIndent(28); }
+        private LiteralControl __BuildControl__control149() { return BuildIndent(28); }
 
         private FTWebCheckBox __BuildControlchkAgree()
         {

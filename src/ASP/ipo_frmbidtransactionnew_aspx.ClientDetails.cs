@@ -40,42 +40,36 @@ namespace ASP {
                 // ddlIPOCustodianCode.
                 this.ddlIPOCustodianCode = @__ctrl;
                 #line 1 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
+                @__ctrl.ApplyStyleSheetSkin(this);
 
                 #line default
                 #line hidden
                 #line 1443 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.ListControl)(@__ctrl)).ID = "ddlIPOCustodianCode";
+                @__ctrl.ID = "ddlIPOCustodianCode";
 
                 #line default
                 #line hidden
                 #line 1443 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.WebControl)(@__ctrl)).TabIndex = ((short)(25));
+                @__ctrl.TabIndex = 25;
 
                 #line default
                 #line hidden
                 #line 1443 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.WebControl)(@__ctrl)).CssClass = "dropdownSize";
+                @__ctrl.CssClass = "dropdownSize";
 
                 #line default
                 #line hidden
                 #line 1443 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.ListControl)(@__ctrl)).AppendDataBoundItems = true;
+                @__ctrl.AppendDataBoundItems = true;
                 // AppendDataBoundItems is set first, so the items added here stay in front of
                 // anything bound later from data. Without it, a DataBind on this list would wipe
                 // out the items declared in the markup.
-                this.__BuildControl__control43(((System.Web.UI.WebControls.ListControl)(@__ctrl)).Items);
+                this.__BuildControl__control43(@__ctrl.Items);
                 // Trace data lets Page Inspector tie this control instance back to its markup in
                 // frmBidTransactionNew.aspx. It has no effect on rendering or postback.
-                object[] __pageinspectorTraceData = new object[] {
-                    ((object)(@__ctrl)),
-                    "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx",
-                    ((int)(15850)),
-                    ((int)(321)),
-                    ((bool)(false))};
                 // Registered only after all properties are set, so the inspector sees the final
                 // state of the control.
-                this.__PageInspector_SetTraceData(__pageinspectorTraceData);
+                this.__PageInspector_SetTraceData(new object[] { @__ctrl, "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx", 15850, 321, false });
                 return @__ctrl;
         }
         
@@ -96,32 +90,26 @@ namespace ASP {
                 // in the control tree and keeps its view state, so server code can show it later.
                 this.FTWebLabel19 = @__ctrl;
                 #line 1 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
+                @__ctrl.ApplyStyleSheetSkin(this);
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).ID = "FTWebLabel19";
+                @__ctrl.ID = "FTWebLabel19";
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((global::FTWebControl.FTWebLabel)(@__ctrl)).Text = "UCC:";
+                @__ctrl.Text = "UCC:";
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).Visible = false;
+                @__ctrl.Visible = false;
 
                 #line default
                 #line hidden
-                object[] __pageinspectorTraceData = new object[] {
-                    ((object)(@__ctrl)),
-                    "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx",
-                    ((int)(16532)),
-                    ((int)(95)),
-                    ((bool)(false))};
-                this.__PageInspector_SetTraceData(__pageinspectorTraceData);
+                this.__PageInspector_SetTraceData(new object[] { @__ctrl, "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx", 16532, 95, false });
                 return @__ctrl;
         }
         
@@ -143,39 +131,33 @@ namespace ASP {
                 // together.
                 this.lblUCC = @__ctrl;
                 #line 1 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
+                @__ctrl.ApplyStyleSheetSkin(this);
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).ID = "lblUCC";
+                @__ctrl.ID = "lblUCC";
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.Label)(@__ctrl)).TabIndex = ((short)(23));
+                @__ctrl.TabIndex = 23;
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.WebControl)(@__ctrl)).CssClass = "lblFld";
+                @__ctrl.CssClass = "lblFld";
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).Visible = false;
+                @__ctrl.Visible = false;
 
                 #line default
                 #line hidden
                 // TabIndex 23 takes effect only while the label is visible. A hidden control emits
                 // no tabindex.
-                object[] __pageinspectorTraceData = new object[] {
-                    ((object)(@__ctrl)),
-                    "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx",
-                    ((int)(16727)),
-                    ((int)(99)),
-                    ((bool)(false))};
-                this.__PageInspector_SetTraceData(__pageinspectorTraceData);
+                this.__PageInspector_SetTraceData(new object[] { @__ctrl, "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx", 16727, 99, false });
                 return @__ctrl;
         }
         
@@ -196,32 +178,26 @@ namespace ASP {
                 // leaves an unlabeled list or a caption with no list.
                 this.lblExchange = @__ctrl;
                 #line 1 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
+                @__ctrl.ApplyStyleSheetSkin(this);
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).ID = "lblExchange";
+                @__ctrl.ID = "lblExchange";
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((global::FTWebControl.FTWebLabel)(@__ctrl)).Text = "Exchange:";
+                @__ctrl.Text = "Exchange:";
 
                 #line default
                 #line hidden
                 #line 1446 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).Visible = false;
+                @__ctrl.Visible = false;
 
                 #line default
                 #line hidden
-                object[] __pageinspectorTraceData = new object[] {
-                    ((object)(@__ctrl)),
-                    "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx",
-                    ((int)(16903)),
-                    ((int)(99)),
-                    ((bool)(false))};
-                this.__PageInspector_SetTraceData(__pageinspectorTraceData);
+                this.__PageInspector_SetTraceData(new object[] { @__ctrl, "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx", 16903, 99, false });
                 return @__ctrl;
         }
         
@@ -237,12 +213,12 @@ namespace ASP {
                 // through the object activator.
                 @__ctrl = new global::System.Web.UI.WebControls.ListItem();
                 #line 1450 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.ListItem)(@__ctrl)).Text = "--Select--";
+                @__ctrl.Text = "--Select--";
 
                 #line default
                 #line hidden
                 #line 1450 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.ListItem)(@__ctrl)).Value = "0";
+                @__ctrl.Value = "0";
 
                 #line default
                 #line hidden
@@ -282,51 +258,43 @@ namespace ASP {
                 // between them.
                 this.ddlExchange = @__ctrl;
                 #line 1 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
+                @__ctrl.ApplyStyleSheetSkin(this);
 
                 #line default
                 #line hidden
                 #line 1448 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.ListControl)(@__ctrl)).ID = "ddlExchange";
+                @__ctrl.ID = "ddlExchange";
 
                 #line default
                 #line hidden
                 #line 1448 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.WebControl)(@__ctrl)).TabIndex = ((short)(25));
+                @__ctrl.TabIndex = 25;
 
                 #line default
                 #line hidden
                 #line 1448 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.WebControl)(@__ctrl)).CssClass = "dropdownSize";
+                @__ctrl.CssClass = "dropdownSize";
 
                 #line default
                 #line hidden
                 #line 1448 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).Visible = false;
+                @__ctrl.Visible = false;
 
                 #line default
                 #line hidden
                 #line 1448 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.ListControl)(@__ctrl)).AutoPostBack = true;
-                // The placeholder is added before the handler is wired. Building the item list
-                // therefore never raises SelectedIndexChanged during page setup.
-                this.__BuildControl__control45(((System.Web.UI.WebControls.ListControl)(@__ctrl)).Items);
+                @__ctrl.AutoPostBack = true;
+                this.__BuildControl__control45(@__ctrl.Items);
                 
                 #line default
                 #line hidden
                 
                 #line 1448 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.WebControls.ListControl)(@__ctrl)).SelectedIndexChanged += new System.EventHandler(this.ddlExchange_OnSelectedIndexChanged);
+                @__ctrl.SelectedIndexChanged += new System.EventHandler(this.ddlExchange_OnSelectedIndexChanged);
 
                 #line default
                 #line hidden
-                object[] __pageinspectorTraceData = new object[] {
-                    ((object)(@__ctrl)),
-                    "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx",
-                    ((int)(17136)),
-                    ((int)(494)),
-                    ((bool)(false))};
-                this.__PageInspector_SetTraceData(__pageinspectorTraceData);
+                this.__PageInspector_SetTraceData(new object[] { @__ctrl, "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx", 17136, 494, false });
                 return @__ctrl;
         }
         
@@ -342,16 +310,16 @@ namespace ASP {
                 @__ctrl = new global::System.Web.UI.HtmlControls.HtmlGenericControl("div");
                 this.dvClientDetails = @__ctrl;
                 #line 1452 "c:\LiveRepoTrading\IPO\frmBidTransactionNew.aspx"
-                ((System.Web.UI.Control)(@__ctrl)).ID = "dvClientDetails";
+                @__ctrl.ID = "dvClientDetails";
 
                 #line default
                 #line hidden
                 global::FTWebControl.FTWebLiteral __ctrl1;
                 __ctrl1 = this.__BuildControlFTWebLiteral2();
-                // Child order here is the order in the Controls collection. View state and
-                // postback data are matched to controls by that position, so inserting or
+                // Child order here is the order in the Controls collection. View state is
+                // matched to child controls by that position, so inserting or
                 // reordering children changes which saved state each one receives.
-                System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+                System.Web.UI.IParserAccessor @__parser = @__ctrl;
                 @__parser.AddParsedSubObject(__ctrl1);
                 System.Web.UI.HtmlControls.HtmlTableRow __ctrl2;
                 __ctrl2 = this.__BuildControltrWalkInDetails();
@@ -449,16 +417,10 @@ namespace ASP {
                 System.Web.UI.WebControls.DropDownList __ctrl34;
                 __ctrl34 = this.__BuildControlddlExchange();
                 @__parser.AddParsedSubObject(__ctrl34);
-                ((System.Web.UI.Control)(@__ctrl)).SetRenderMethodDelegate(new System.Web.UI.RenderMethod(this.__RenderdvClientDetails));
+                @__ctrl.SetRenderMethodDelegate(new System.Web.UI.RenderMethod(this.__RenderdvClientDetails));
                 // Registered last, so the inspector sees the div only after all of its children
                 // are attached.
-                object[] __pageinspectorTraceData = new object[] {
-                    ((object)(@__ctrl)),
-                    "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx",
-                    ((int)(5614)),
-                    ((int)(41)),
-                    ((bool)(false))};
-                this.__PageInspector_SetTraceData(__pageinspectorTraceData);
+                this.__PageInspector_SetTraceData(new object[] { @__ctrl, "c:\\LiveRepoTrading\\IPO\\frmBidTransactionNew.aspx", 5614, 41, false });
                 return @__ctrl;
         }
     }

@@ -15,11 +15,7 @@ namespace ASP
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void __BuildControl__control34(global::System.Web.UI.WebControls.ListItemCollection __ctrl)
         {
-            global::System.Web.UI.WebControls.ListItem listitem;
-            // The item comes from __BuildControl__control35, which is defined outside this file,
-            // so its text and value are not stated here.
-            listitem = __BuildControl__control35();
-            __ctrl.Add(listitem);
+            __ctrl.Add(__BuildControl__control35());
         }
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -50,7 +46,7 @@ namespace ASP
             // The handler only runs on a postback triggered by this list, and AutoPostBack below
             // is what makes a client-side change submit the form.
             ddlBeneficiaryId.SelectedIndexChanged += new global::System.EventHandler(this.ddlBeneficiaryId_OnSelectedIndexChanged);
-            ddlBeneficiaryId.TabIndex = ((short)(13));
+            ddlBeneficiaryId.TabIndex = 13;
             // Without AutoPostBack the selection change would not reach the server until some
             // other control posted the form.
             ddlBeneficiaryId.AutoPostBack = true;
@@ -83,7 +79,7 @@ namespace ASP
             // Hidden by default; Visible=false means the box is not rendered at all, so its value
             // is not posted back until code-behind makes it visible.
             txtSearchBeneficiaryId.Visible = false;
-            txtSearchBeneficiaryId.TabIndex = ((short)(14));
+            txtSearchBeneficiaryId.TabIndex = 14;
             // Sixteen characters matches the beneficiary id box built in
             // __BuildControltxtBeneficiaryId, so the search and entry boxes accept the same
             // length.
@@ -181,7 +177,7 @@ namespace ASP
             this.txtBeneficiaryId = txtBeneficiaryId;
             txtBeneficiaryId.ApplyStyleSheetSkin(this);
             txtBeneficiaryId.ID = "txtBeneficiaryId";
-            txtBeneficiaryId.TabIndex = ((short)(15));
+            txtBeneficiaryId.TabIndex = 15;
             // Same sixteen-character limit as txtSearchBeneficiaryId; MaxLength is enforced only
             // by the browser, so server code still sees whatever is posted.
             txtBeneficiaryId.MaxLength = 16;
@@ -207,7 +203,7 @@ namespace ASP
             // bound to this page.
             DPSearchUC1.InitializeAsUserControl(this.Page);
             DPSearchUC1.ID = "DPSearchUC1";
-            ((global::UserControls_DPSearchUC)(DPSearchUC1)).tabindex = "16";
+            DPSearchUC1.tabindex = "16";
             // Hidden by default, like txtSearchBeneficiaryId; code-behind decides when the search
             // control is shown.
             DPSearchUC1.Visible = false;
@@ -232,7 +228,7 @@ namespace ASP
             txtDPId.ID = "txtDPId";
             // txtDPId has no MaxLength, unlike the beneficiary id boxes, so the browser accepts
             // any length here.
-            txtDPId.TabIndex = ((short)(17));
+            txtDPId.TabIndex = 17;
             txtDPId.CssClass = "txtboxSizeNormal";
             __PageInspector_SetTraceData(new object[] {
                     txtDPId,
@@ -259,7 +255,6 @@ namespace ASP
             this.FTWebLabel2 = FTWebLabel2;
             FTWebLabel2.ApplyStyleSheetSkin(this);
             FTWebLabel2.ID = "FTWebLabel2";
-            // Label text is fixed here; changing it in the markup is what changes this string.
             FTWebLabel2.Text = "Client Type:";
             __PageInspector_SetTraceData(new object[] {
                     FTWebLabel2,
@@ -286,7 +281,7 @@ namespace ASP
             this.ddlClientType = ddlClientType;
             ddlClientType.ApplyStyleSheetSkin(this);
             ddlClientType.ID = "ddlClientType";
-            ddlClientType.TabIndex = ((short)(18));
+            ddlClientType.TabIndex = 18;
             // No items and no AutoPostBack are set here, so the list starts empty and its entries
             // must come from code-behind.
             ddlClientType.CssClass = "dropdownSize400";
@@ -371,7 +366,7 @@ namespace ASP
             this.txtClientName = txtClientName;
             txtClientName.ApplyStyleSheetSkin(this);
             txtClientName.ID = "txtClientName";
-            txtClientName.TabIndex = ((short)(19));
+            txtClientName.TabIndex = 19;
             // Fifty characters is a browser-side limit only.
             txtClientName.MaxLength = 50;
             txtClientName.CssClass = "txtboxSizeNormal";
@@ -426,7 +421,7 @@ namespace ASP
             this.txtBroker = txtBroker;
             txtBroker.ApplyStyleSheetSkin(this);
             txtBroker.ID = "txtBroker";
-            txtBroker.TabIndex = ((short)(20));
+            txtBroker.TabIndex = 20;
             // Twenty-five characters is a browser-side limit only.
             txtBroker.MaxLength = 25;
             txtBroker.CssClass = "txtboxSizeNormal";
@@ -523,7 +518,7 @@ namespace ASP
             this.txtPanNo = txtPanNo;
             txtPanNo.ApplyStyleSheetSkin(this);
             txtPanNo.ID = "txtPanNo";
-            txtPanNo.TabIndex = ((short)(21));
+            txtPanNo.TabIndex = 21;
             // Ten characters; the extra txtuc class sits next to txtboxSizeNormal, so removing
             // either class changes styling independently.
             txtPanNo.MaxLength = 10;
@@ -730,7 +725,7 @@ namespace ASP
             this.txtSubBroker = txtSubBroker;
             txtSubBroker.ApplyStyleSheetSkin(this);
             txtSubBroker.ID = "txtSubBroker";
-            txtSubBroker.TabIndex = ((short)(22));
+            txtSubBroker.TabIndex = 22;
             txtSubBroker.MaxLength = 20;
             txtSubBroker.CssClass = "txtboxSizeNormal";
             __PageInspector_SetTraceData(new object[] {
@@ -864,7 +859,7 @@ namespace ASP
             txtAddress.TextMode = System.Web.UI.WebControls.TextBoxMode.MultiLine;
             // Two visible rows; longer text scrolls.
             txtAddress.Rows = 2;
-            txtAddress.TabIndex = ((short)(23));
+            txtAddress.TabIndex = 23;
             txtAddress.MaxLength = 100;
             txtAddress.CssClass = "txtboxSizeNormal";
             __PageInspector_SetTraceData(new object[] {
@@ -918,7 +913,7 @@ namespace ASP
             this.txtIPOCustodianCode = txtIPOCustodianCode;
             txtIPOCustodianCode.ApplyStyleSheetSkin(this);
             txtIPOCustodianCode.ID = "txtIPOCustodianCode";
-            txtIPOCustodianCode.TabIndex = ((short)(24));
+            txtIPOCustodianCode.TabIndex = 24;
             // Hidden by default, so the custodian code is neither rendered nor posted until
             // code-behind makes it visible; tab index 24 only applies once shown.
             txtIPOCustodianCode.Visible = false;
@@ -955,9 +950,7 @@ namespace ASP
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void __BuildControl__control43(global::System.Web.UI.WebControls.ListItemCollection __ctrl)
         {
-            global::System.Web.UI.WebControls.ListItem listitem;
-            listitem = this.__BuildControl__control44();
-            __ctrl.Add(listitem);
+            __ctrl.Add(this.__BuildControl__control44());
         }
     }
 }

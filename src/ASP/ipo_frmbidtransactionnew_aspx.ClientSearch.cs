@@ -26,8 +26,7 @@ namespace ASP
             trWalkInDetails = row;
             row.ID = "trWalkInDetails";
             row.Visible = false;
-            FTWebLabel search = CreateLabel("search", null, "Search:");
-            HtmlTableCell cell = __Cell("lblFld", search);
+            HtmlTableCell cell = __Cell("lblFld", CreateLabel("search", null, "Search:"));
             cell.Style.Add("width", "10%");
             row.Cells.Add(cell);
             cell = __Cell(null, __BuildControlddlSearch());
@@ -147,7 +146,7 @@ namespace ASP
             DPSearchUC = search;
             search.InitializeAsUserControl(this.Page);
             search.ID = "DPSearchUC";
-            ((global::UserControls_DPSearchUC)(search)).tabindex = "11";
+            search.tabindex = "11";
             return search;
         }
 

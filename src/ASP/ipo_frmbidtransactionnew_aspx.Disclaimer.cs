@@ -4,7 +4,6 @@ namespace ASP {
     using System.Web.UI;
     using System.Web.UI.HtmlControls;
     using System.Web.UI.WebControls;
-    using ASP;
     
     
     public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransactionNew, System.Web.IHttpHandler {
@@ -79,7 +78,7 @@ namespace ASP {
         #line hidden
         /// <summary>
         /// Builds the hidden field hdBidStatus, which starts at "0". Its ID has no "n", unlike the
-        /// other hidden fields, and client script or code-behind that looks it up must use it
+        /// hdn fields beside it, and client script or code-behind that looks it up must use it
         /// exactly as written.
         /// </summary>
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -129,7 +128,7 @@ namespace ASP {
             System.Web.UI.LiteralControl __ctrl1;
             // Children are added in the order they render, so each literal's markup lands between
             // the controls next to it; moving one call shifts HTML and breaks tag nesting.
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            System.Web.UI.IParserAccessor __parser = @__ctrl;
             __ctrl1 = this.__BuildControl__control142();
             __parser.AddParsedSubObject(__ctrl1);
             FTWebControl.FTWebCheckBox __ctrl2;
@@ -201,9 +200,6 @@ namespace ASP {
             System.Web.UI.LiteralControl __ctrl23;
             __ctrl23 = this.__BuildControl__control153();
             __parser.AddParsedSubObject(__ctrl23);
-            // The modify flags and the previous quantity, price and revision fields sit together
-            // here, so a change to an existing bid can be compared against what was submitted
-            // before.
             System.Web.UI.HtmlControls.HtmlInputHidden __ctrl24;
             __ctrl24 = this.__BuildControlhdnRetDiscountFlag();
             __parser.AddParsedSubObject(__ctrl24);
@@ -330,7 +326,7 @@ namespace ASP {
             __ctrl64 = this.__BuildControlhdBidStatus();
             __parser.AddParsedSubObject(__ctrl64);
             System.Web.UI.LiteralControl __ctrl65;
-            // This literal closes two divs opened before this section, so it must stay the last
+            // This literal closes the two divs that the section's first child opens, so it must stay the last
             // child or the layout around the disclaimer falls apart.
             __ctrl65 = this.__BuildControl__control174();
             __parser.AddParsedSubObject(__ctrl65);
@@ -360,7 +356,6 @@ namespace ASP {
             else {
                 @__ctrl = new global::FTWebControl.FTWebLiteral();
             }
-            // Stored in a page field so code-behind can change the caption text.
             this.FTWebLiteral5 = @__ctrl;
             @__ctrl.ID = "FTWebLiteral5";
             @__ctrl.Text = "Information";

@@ -6,7 +6,7 @@ namespace ASP {
     public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransactionNew, System.Web.IHttpHandler {
         
         /// <summary>
-        /// Every hidden-field builder in this class follows the same order: obtain the control,
+        /// Every hidden-field builder in this file follows the same order: obtain the control,
         /// store it in the page's field, set its type attribute, ID and starting Value, hand it to
         /// the Page Inspector hook, then return it. DebuggerNonUserCodeAttribute makes the debugger
         /// step over these methods when Just My Code is on.
@@ -33,8 +33,7 @@ namespace ASP {
             // Going through IAttributeAccessor writes "type" into the control's attribute
             // collection, the same path an attribute written in markup takes, so it is rendered
             // with the other attributes.
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             // The ID feeds the control's UniqueID, which is the name the field posts under. The
             // posted value is matched back to this control by that name, so renaming the ID
             // changes which form field is read into Value on postback.
@@ -44,17 +43,12 @@ namespace ASP {
             // is first processed, that happens before the page's Load stage. Code that reads Value
             // must therefore expect whatever the browser sent, not this literal.
             @__ctrl.Value = "";
-            // Only slots 0, 2, 3 and 4 are filled, so slot 1 stays null. Slots 2 and 3 hold
-            // different numbers for each control. Slot 4 is false in every hidden-input builder
-            // here and true in every literal builder.
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 34657;
-            @__trace[3] = 69;
-            @__trace[4] = false;
+            // The source path is null; the offset and length of the control in the markup differ
+            // for each control. The last element is false in every hidden-input builder here and
+            // true in every literal builder.
             // The hook receives the control after its ID and Value are set, so whatever it records
             // sees the final starting state rather than a blank instance.
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 34657, 69, false });
             return @__ctrl;
         }
         
@@ -67,12 +61,7 @@ namespace ASP {
             // this text never carries data back and changing it only alters the rendered markup.
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 34726;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 34726, 30, true });
             return @__ctrl;
         }
         
@@ -87,16 +76,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnBidMode = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnBidMode";
             @__ctrl.Value = "1";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 34756;
-            @__trace[3] = 64;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 34756, 64, false });
             return @__ctrl;
         }
         
@@ -107,12 +90,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 34820;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 34820, 30, true });
             return @__ctrl;
         }
         
@@ -127,16 +105,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnConfirm = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnConfirm";
             @__ctrl.Value = "false";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 34850;
-            @__trace[3] = 68;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 34850, 68, false });
             return @__ctrl;
         }
         
@@ -147,12 +119,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 34918;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 34918, 30, true });
             return @__ctrl;
         }
         
@@ -167,16 +134,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnODINUser = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnODINUser";
             @__ctrl.Value = "N";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 34948;
-            @__trace[3] = 65;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 34948, 65, false });
             return @__ctrl;
         }
         
@@ -187,12 +148,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35013;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35013, 30, true });
             return @__ctrl;
         }
         
@@ -207,16 +163,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnRetDiscountFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnRetDiscountFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35043;
-            @__trace[3] = 72;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35043, 72, false });
             return @__ctrl;
         }
         
@@ -227,12 +177,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35115;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35115, 30, true });
             return @__ctrl;
         }
         
@@ -247,16 +192,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnNIBDiscountFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnNIBDiscountFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35145;
-            @__trace[3] = 72;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35145, 72, false });
             return @__ctrl;
         }
         
@@ -267,12 +206,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35217;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35217, 30, true });
             return @__ctrl;
         }
         
@@ -287,16 +221,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnQIBDiscountFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnQIBDiscountFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35247;
-            @__trace[3] = 72;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35247, 72, false });
             return @__ctrl;
         }
         
@@ -307,12 +235,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35319;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35319, 30, true });
             return @__ctrl;
         }
         
@@ -327,16 +250,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnEMPDiscountFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnEMPDiscountFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35349;
-            @__trace[3] = 72;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35349, 72, false });
             return @__ctrl;
         }
         
@@ -347,12 +264,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35421;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35421, 30, true });
             return @__ctrl;
         }
         
@@ -367,16 +279,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnNonCustDiscountFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnNonCustDiscountFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35451;
-            @__trace[3] = 76;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35451, 76, false });
             return @__ctrl;
         }
         
@@ -387,12 +293,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35527;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35527, 30, true });
             return @__ctrl;
         }
         
@@ -407,16 +308,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnPrevPayMode = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnPrevPayMode";
             @__ctrl.Value = "-1";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35557;
-            @__trace[3] = 69;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35557, 69, false });
             return @__ctrl;
         }
         
@@ -427,12 +322,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35626;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35626, 30, true });
             return @__ctrl;
         }
         
@@ -447,16 +337,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnPGRefNo = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnPGRefNo";
             @__ctrl.Value = "-1";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35656;
-            @__trace[3] = 65;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35656, 65, false });
             return @__ctrl;
         }
         
@@ -467,12 +351,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35721;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35721, 30, true });
             return @__ctrl;
         }
         
@@ -487,16 +366,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnPrevMgnPay = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnPrevMgnPay";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35751;
-            @__trace[3] = 67;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35751, 67, false });
             return @__ctrl;
         }
         
@@ -507,12 +380,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35818;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35818, 30, true });
             return @__ctrl;
         }
         
@@ -527,16 +395,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnMaxBidValue = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnMaxBidValue";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35848;
-            @__trace[3] = 68;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35848, 68, false });
             return @__ctrl;
         }
         
@@ -547,12 +409,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35916;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35916, 30, true });
             return @__ctrl;
         }
         
@@ -567,16 +424,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnRetMarginFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnRetMarginFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 35946;
-            @__trace[3] = 70;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 35946, 70, false });
             return @__ctrl;
         }
         
@@ -587,12 +438,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36016;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36016, 30, true });
             return @__ctrl;
         }
         
@@ -607,16 +453,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnNIBMarginFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnNIBMarginFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36046;
-            @__trace[3] = 70;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36046, 70, false });
             return @__ctrl;
         }
         
@@ -627,12 +467,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36116;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36116, 30, true });
             return @__ctrl;
         }
         
@@ -647,16 +482,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnQIBMarginFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnQIBMarginFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36146;
-            @__trace[3] = 70;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36146, 70, false });
             return @__ctrl;
         }
         
@@ -667,12 +496,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36216;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36216, 30, true });
             return @__ctrl;
         }
         
@@ -687,16 +511,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnEMPMarginFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnEMPMarginFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36246;
-            @__trace[3] = 70;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36246, 70, false });
             return @__ctrl;
         }
         
@@ -707,12 +525,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36316;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36316, 30, true });
             return @__ctrl;
         }
         
@@ -727,16 +540,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnNonCustMarginFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnNonCustMarginFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36346;
-            @__trace[3] = 74;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36346, 74, false });
             return @__ctrl;
         }
         
@@ -747,12 +554,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36420;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36420, 30, true });
             return @__ctrl;
         }
         
@@ -767,16 +569,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnModifyFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnModifyFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36450;
-            @__trace[3] = 67;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36450, 67, false });
             return @__ctrl;
         }
         
@@ -787,12 +583,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36517;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36517, 30, true });
             return @__ctrl;
         }
         
@@ -807,16 +598,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnQtyModifyFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnQtyModifyFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36547;
-            @__trace[3] = 70;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36547, 70, false });
             return @__ctrl;
         }
         
@@ -827,12 +612,7 @@ namespace ASP {
 
             @__ctrl.Text = "\r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36617;
-            @__trace[3] = 30;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36617, 30, true });
             return @__ctrl;
         }
         
@@ -847,16 +627,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnPriceModifyFlag = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnPriceModifyFlag";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36647;
-            @__trace[3] = 72;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36647, 72, false });
             return @__ctrl;
         }
         
@@ -867,12 +641,7 @@ namespace ASP {
 
             @__ctrl.Text = "                            \r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36719;
-            @__trace[3] = 58;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36719, 58, true });
             return @__ctrl;
         }
         
@@ -887,16 +656,10 @@ namespace ASP {
                 @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             }
             this.hdnPrevQty = @__ctrl;
-            System.Web.UI.IAttributeAccessor @__attrAccessor = ((System.Web.UI.IAttributeAccessor)(@__ctrl));
-            @__attrAccessor.SetAttribute("type", "hidden");
+                        ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdnPrevQty";
             @__ctrl.Value = "0";
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36777;
-            @__trace[3] = 64;
-            @__trace[4] = false;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36777, 64, false });
             return @__ctrl;
         }
         
@@ -907,12 +670,7 @@ namespace ASP {
 
             @__ctrl.Text = "                            \r\n                            ";
 
-            object[] @__trace = new object[5];
-            @__trace[0] = @__ctrl;
-            @__trace[2] = 36841;
-            @__trace[3] = 58;
-            @__trace[4] = true;
-            this.__PageInspector_SetTraceData(@__trace);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 36841, 58, true });
             return @__ctrl;
         }
     }

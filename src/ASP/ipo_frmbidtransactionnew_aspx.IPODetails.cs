@@ -2,7 +2,7 @@ namespace ASP {
 public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransactionNew, global::System.Web.IHttpHandler {
     
     /// <summary>
-    /// Builds the right-aligned value label for the QIB partial-payment figure in the offering
+    /// Builds the right-aligned value label for the QIB partial price in the offering
     /// details panel.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -33,7 +33,7 @@ public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransacti
     }
 
     /// <summary>
-    /// Builds the EMP partial-payment label. It follows the same steps and order as the QIB label
+    /// Builds the EMP partial price label. It follows the same steps and order as the QIB label
     /// above.
     /// </summary>
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -81,7 +81,7 @@ public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransacti
         // be added. The order of the calls below fixes each child's position in the panel's
         // Controls collection, so adding, removing or reordering a call shifts the position of
         // every later child.
-        global::System.Web.UI.IParserAccessor @__parser = ((global::System.Web.UI.IParserAccessor)(@__ctrl));
+        global::System.Web.UI.IParserAccessor @__parser = @__ctrl;
         @__parser.AddParsedSubObject(@__ctrl1);
         global::FTWebControl.FTWebLiteral @__ctrl2;
         @__ctrl2 = this.__BuildControlFTWebLiteral36();
@@ -116,8 +116,8 @@ public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransacti
         global::System.Web.UI.WebControls.Label @__ctrl12;
         @__ctrl12 = this.__BuildControllblBSECode();
         @__parser.AddParsedSubObject(@__ctrl12);
-        // This child is a table row rather than a label, so the registrar line can be shown or
-        // hidden as a whole row, separate from the lblRegistrar value added after it.
+        // This child is a table row whose cells draw the next two children (FTWebLiteral20 and
+        // lblRegistrar), so hiding the row hides the registrar's caption and value together.
         global::System.Web.UI.HtmlControls.HtmlTableRow @__ctrl13;
         @__ctrl13 = this.__BuildControltrClientRegistrar();
         @__parser.AddParsedSubObject(@__ctrl13);
@@ -146,11 +146,11 @@ public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransacti
         @__ctrl21 = this.__BuildControlFTWebLiteral34();
         @__parser.AddParsedSubObject(@__ctrl21);
         global::FTWebControl.FTWebLiteral @__ctrl22;
-        // From here on come the per-category value labels: margin, discount, maximum bid amount
-        // and quantity, minimum amount, then partial payment. Each group starts with its caption
-        // control and is followed by one label per investor category.
         @__ctrl22 = this.__BuildControlFTWebLiteral9();
         @__parser.AddParsedSubObject(@__ctrl22);
+        // From here on come the per-category value labels: margin, discount, maximum bid amount
+        // and quantity, minimum amount, then partial price. Each group starts with its caption
+        // control and is followed by one label per investor category.
         global::FTWebControl.FTWebLabel @__ctrl23;
         @__ctrl23 = this.__BuildControllblMarginApplicable();
         @__parser.AddParsedSubObject(@__ctrl23);

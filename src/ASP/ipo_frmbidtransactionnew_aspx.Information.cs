@@ -8,9 +8,9 @@ namespace ASP {
             // WebObjectActivator is the runtime's optional service provider. When one is
             // registered, the control is taken from it. Otherwise the control is constructed
             // directly, so the page still builds with no provider configured.
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLiteral)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLiteral))));
+                @__ctrl = ((FTWebControl.FTWebLiteral)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLiteral))));
             }
             else {
                 @__ctrl = new FTWebControl.FTWebLiteral();
@@ -18,19 +18,11 @@ namespace ASP {
             // The field is assigned before any property is set, so code-behind that reads
             // FTWebLiteral109 sees this same instance.
             this.FTWebLiteral109 = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ID = "FTWebLiteral109";
+            @__ctrl.ID = "FTWebLiteral109";
             @__ctrl.Text = "Floor Price:";
-            // Only slots 0, 2, 3 and 4 are filled. Slot 1 keeps its default of null. The array
-            // length of five is what __PageInspector_SetTraceData receives from every builder in
-            // this file.
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40049;
-            __pageInvokeArr[3] = 93;
-            // The last slot is false for server controls like this one and true for the plain
+            // The last element is false for server controls like this one and true for the plain
             // LiteralControl markup fragments below.
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40049, 93, false });
             return @__ctrl;
         }
 
@@ -41,12 +33,7 @@ namespace ASP {
             // the markup's own line breaks and indentation, so changing them alters only
             // whitespace in the output.
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                            <td>");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40142;
-            __pageInvokeArr[3] = 39;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40142, 39, true });
             return @__ctrl;
         }
 
@@ -55,9 +42,9 @@ namespace ASP {
             System.Web.UI.WebControls.Label @__ctrl;
             // Resolution works as in the literal builders: the provider is used when present, and
             // a new Label is created otherwise.
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((System.Web.UI.WebControls.Label)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(System.Web.UI.WebControls.Label))));
+                @__ctrl = ((System.Web.UI.WebControls.Label)(@__serviceProvider.GetService(typeof(System.Web.UI.WebControls.Label))));
             }
             else {
                 @__ctrl = new System.Web.UI.WebControls.Label();
@@ -73,21 +60,16 @@ namespace ASP {
             // Visible is set explicitly to true. Code-behind can hide the prefix independently of
             // the price label.
             @__ctrl.Visible = true;
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40181;
-            __pageInvokeArr[3] = 80;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40181, 80, false });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.Label __BuildControllblFloorPrice() {
             System.Web.UI.WebControls.Label @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((System.Web.UI.WebControls.Label)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(System.Web.UI.WebControls.Label))));
+                @__ctrl = ((System.Web.UI.WebControls.Label)(@__serviceProvider.GetService(typeof(System.Web.UI.WebControls.Label))));
             }
             else {
                 @__ctrl = new System.Web.UI.WebControls.Label();
@@ -98,12 +80,7 @@ namespace ASP {
             // No Text is set here. The floor price value is left for code-behind to fill. Until it
             // does, the label renders with empty text.
             @__ctrl.CssClass = "lblVal";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40261;
-            __pageInvokeArr[3] = 75;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40261, 75, false });
             return @__ctrl;
         }
 
@@ -113,34 +90,24 @@ namespace ASP {
             // This fragment closes the current value cell and row, then opens the next row's label
             // cell with the "txtbd lblFld" classes shared by every caption cell in this table.
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                        </tr>\r\n                        <tr>\r\n                            <td class=\"txtbd lblFld\">");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40336;
-            __pageInvokeArr[3] = 121;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40336, 121, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private FTWebControl.FTWebLiteral __BuildControlFTWebLiteral100() {
             FTWebControl.FTWebLiteral @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLiteral)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLiteral))));
+                @__ctrl = ((FTWebControl.FTWebLiteral)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLiteral))));
             }
             else {
                 @__ctrl = new FTWebControl.FTWebLiteral();
             }
             this.FTWebLiteral100 = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ID = "FTWebLiteral100";
+            @__ctrl.ID = "FTWebLiteral100";
             @__ctrl.Text = "Cap Price:";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40457;
-            __pageInvokeArr[3] = 91;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40457, 91, false });
             return @__ctrl;
         }
 
@@ -148,21 +115,16 @@ namespace ASP {
         private System.Web.UI.LiteralControl __BuildControl__control191() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                            <td>");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40548;
-            __pageInvokeArr[3] = 39;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40548, 39, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.Label __BuildControllblCapRs() {
             System.Web.UI.WebControls.Label @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((System.Web.UI.WebControls.Label)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(System.Web.UI.WebControls.Label))));
+                @__ctrl = ((System.Web.UI.WebControls.Label)(@__serviceProvider.GetService(typeof(System.Web.UI.WebControls.Label))));
             }
             else {
                 @__ctrl = new System.Web.UI.WebControls.Label();
@@ -174,21 +136,16 @@ namespace ASP {
             // As with the floor prefix, the cap currency label is made visible explicitly and can
             // be toggled on its own.
             @__ctrl.Visible = true;
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40587;
-            __pageInvokeArr[3] = 67;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40587, 67, false });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.Label __BuildControllblCapPrice() {
             System.Web.UI.WebControls.Label @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((System.Web.UI.WebControls.Label)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(System.Web.UI.WebControls.Label))));
+                @__ctrl = ((System.Web.UI.WebControls.Label)(@__serviceProvider.GetService(typeof(System.Web.UI.WebControls.Label))));
             }
             else {
                 @__ctrl = new System.Web.UI.WebControls.Label();
@@ -199,12 +156,7 @@ namespace ASP {
             // The value label uses the same "lblVal" class as the other detail values, and its
             // text is assigned elsewhere.
             @__ctrl.CssClass = "lblVal";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40654;
-            __pageInvokeArr[3] = 73;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40654, 73, false });
             return @__ctrl;
         }
 
@@ -212,34 +164,24 @@ namespace ASP {
         private System.Web.UI.LiteralControl __BuildControl__control192() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                        </tr>\r\n                        <tr>\r\n                            <td class=\"txtbd lblFld\">");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40727;
-            __pageInvokeArr[3] = 121;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40727, 121, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private FTWebControl.FTWebLiteral __BuildControlFTWebLiteral7() {
             FTWebControl.FTWebLiteral @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLiteral)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLiteral))));
+                @__ctrl = ((FTWebControl.FTWebLiteral)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLiteral))));
             }
             else {
                 @__ctrl = new FTWebControl.FTWebLiteral();
             }
             this.FTWebLiteral7 = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ID = "FTWebLiteral7";
+            @__ctrl.ID = "FTWebLiteral7";
             @__ctrl.Text = "Start Date:";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40848;
-            __pageInvokeArr[3] = 90;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40848, 90, false });
             return @__ctrl;
         }
 
@@ -247,21 +189,16 @@ namespace ASP {
         private System.Web.UI.LiteralControl __BuildControl__control193() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                            <td>");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40938;
-            __pageInvokeArr[3] = 39;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40938, 39, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.Label __BuildControllblStartDate() {
             System.Web.UI.WebControls.Label @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((System.Web.UI.WebControls.Label)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(System.Web.UI.WebControls.Label))));
+                @__ctrl = ((System.Web.UI.WebControls.Label)(@__serviceProvider.GetService(typeof(System.Web.UI.WebControls.Label))));
             }
             else {
                 @__ctrl = new System.Web.UI.WebControls.Label();
@@ -272,12 +209,7 @@ namespace ASP {
             // The start date label has no initial text. Any date shown comes from code that sets
             // lblStartDate.Text.
             @__ctrl.CssClass = "lblVal";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 40977;
-            __pageInvokeArr[3] = 74;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 40977, 74, false });
             return @__ctrl;
         }
 
@@ -285,34 +217,24 @@ namespace ASP {
         private System.Web.UI.LiteralControl __BuildControl__control194() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                        </tr>\r\n                        <tr>\r\n                            <td class=\"txtbd lblFld\">");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41051;
-            __pageInvokeArr[3] = 121;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41051, 121, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private FTWebControl.FTWebLiteral __BuildControlFTWebLiteral8() {
             FTWebControl.FTWebLiteral @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLiteral)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLiteral))));
+                @__ctrl = ((FTWebControl.FTWebLiteral)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLiteral))));
             }
             else {
                 @__ctrl = new FTWebControl.FTWebLiteral();
             }
             this.FTWebLiteral8 = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ID = "FTWebLiteral8";
+            @__ctrl.ID = "FTWebLiteral8";
             @__ctrl.Text = "End Date:";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41172;
-            __pageInvokeArr[3] = 88;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41172, 88, false });
             return @__ctrl;
         }
 
@@ -320,21 +242,16 @@ namespace ASP {
         private System.Web.UI.LiteralControl __BuildControl__control195() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                            <td>");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41260;
-            __pageInvokeArr[3] = 39;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41260, 39, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.Label __BuildControllblEndDate() {
             System.Web.UI.WebControls.Label @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((System.Web.UI.WebControls.Label)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(System.Web.UI.WebControls.Label))));
+                @__ctrl = ((System.Web.UI.WebControls.Label)(@__serviceProvider.GetService(typeof(System.Web.UI.WebControls.Label))));
             }
             else {
                 @__ctrl = new System.Web.UI.WebControls.Label();
@@ -343,12 +260,7 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "lblEndDate";
             @__ctrl.CssClass = "lblVal";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41299;
-            __pageInvokeArr[3] = 72;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41299, 72, false });
             return @__ctrl;
         }
 
@@ -358,34 +270,24 @@ namespace ASP {
             // Unlike the earlier row openers, this one ends with a newline and indentation,
             // because the partial price caption sits on its own line in the markup.
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                        </tr>\r\n                        <tr>\r\n                            <td class=\"txtbd lblFld\">\r\n                                ");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41371;
-            __pageInvokeArr[3] = 155;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41371, 155, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private FTWebControl.FTWebLiteral __BuildControlFTWebLiteral22() {
             FTWebControl.FTWebLiteral @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLiteral)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLiteral))));
+                @__ctrl = ((FTWebControl.FTWebLiteral)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLiteral))));
             }
             else {
                 @__ctrl = new FTWebControl.FTWebLiteral();
             }
             this.FTWebLiteral22 = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ID = "FTWebLiteral22";
+            @__ctrl.ID = "FTWebLiteral22";
             @__ctrl.Text = "Partial Price:";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41526;
-            __pageInvokeArr[3] = 94;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41526, 94, false });
             return @__ctrl;
         }
 
@@ -393,21 +295,16 @@ namespace ASP {
         private System.Web.UI.LiteralControl __BuildControl__control197() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                            <td>\r\n                                ");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41620;
-            __pageInvokeArr[3] = 73;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41620, 73, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.Label __BuildControllblPartial() {
             System.Web.UI.WebControls.Label @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((System.Web.UI.WebControls.Label)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(System.Web.UI.WebControls.Label))));
+                @__ctrl = ((System.Web.UI.WebControls.Label)(@__serviceProvider.GetService(typeof(System.Web.UI.WebControls.Label))));
             }
             else {
                 @__ctrl = new System.Web.UI.WebControls.Label();
@@ -416,12 +313,7 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "lblPartial";
             @__ctrl.CssClass = "lblVal";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41693;
-            __pageInvokeArr[3] = 72;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41693, 72, false });
             return @__ctrl;
         }
 
@@ -431,37 +323,27 @@ namespace ASP {
             // The final row spans both columns so the two link buttons can sit under the caption
             // and value columns together.
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                        </tr>\r\n                        <tr>\r\n                            <td colspan=\"2\">\r\n                                ");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41765;
-            __pageInvokeArr[3] = 146;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41765, 146, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private FTWebControl.FTWebLinkButton __BuildControllnlViewDetails() {
             FTWebControl.FTWebLinkButton @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLinkButton)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLinkButton))));
+                @__ctrl = ((FTWebControl.FTWebLinkButton)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLinkButton))));
             }
             else {
                 @__ctrl = new FTWebControl.FTWebLinkButton();
             }
             this.lnlViewDetails = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
-            ((System.Web.UI.Control)(@__ctrl)).ID = "lnlViewDetails";
+            @__ctrl.ApplyStyleSheetSkin(this);
+            @__ctrl.ID = "lnlViewDetails";
             @__ctrl.Text = "Click to view Issue Details";
-            ((System.Web.UI.WebControls.WebControl)(@__ctrl)).CssClass = "lnkTxt";
-            ((System.Web.UI.WebControls.WebControl)(@__ctrl)).TabIndex = ((short)(48));
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 41911;
-            __pageInvokeArr[3] = 182;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            @__ctrl.CssClass = "lnkTxt";
+            @__ctrl.TabIndex = 48;
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 41911, 182, false });
             return @__ctrl;
         }
 
@@ -469,21 +351,16 @@ namespace ASP {
         private System.Web.UI.LiteralControl __BuildControl__control199() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl("\r\n                                     ");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 42093;
-            __pageInvokeArr[3] = 39;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 42093, 39, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private FTWebControl.FTWebLinkButton __BuildControllnkHide() {
             FTWebControl.FTWebLinkButton @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLinkButton)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLinkButton))));
+                @__ctrl = ((FTWebControl.FTWebLinkButton)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLinkButton))));
             }
             else {
                 @__ctrl = new FTWebControl.FTWebLinkButton();
@@ -491,16 +368,11 @@ namespace ASP {
             // No Text is assigned to lnkHide here, so its caption comes from the skin or from
             // code-behind. If neither sets one, the link renders with no visible text.
             this.lnkHide = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
-            ((System.Web.UI.Control)(@__ctrl)).ID = "lnkHide";
-            ((System.Web.UI.WebControls.WebControl)(@__ctrl)).CssClass = "lnkTxt";
-            ((System.Web.UI.WebControls.WebControl)(@__ctrl)).TabIndex = ((short)(48));
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 42132;
-            __pageInvokeArr[3] = 140;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            @__ctrl.ApplyStyleSheetSkin(this);
+            @__ctrl.ID = "lnkHide";
+            @__ctrl.CssClass = "lnkTxt";
+            @__ctrl.TabIndex = 48;
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 42132, 140, false });
             return @__ctrl;
         }
 
@@ -508,12 +380,7 @@ namespace ASP {
         private System.Web.UI.LiteralControl __BuildControl__control200() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                        </tr>\r\n                    </table>\r\n                ");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 42272;
-            __pageInvokeArr[3] = 84;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 42272, 84, true });
             return @__ctrl;
         }
 
@@ -533,7 +400,7 @@ namespace ASP {
             // the rendered div rather than through a CSS class.
             @__ctrl.Attributes.Add("style", "width: 100%;");
             System.Web.UI.LiteralControl __ctrl1;
-            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            System.Web.UI.IParserAccessor __parser = @__ctrl;
             // The first literal opens the markup that the later fragments close. The last
             // fragment, from __BuildControl__control200, closes the table, so these two ends must
             // stay paired.
@@ -706,12 +573,7 @@ namespace ASP {
             __parser.AddParsedSubObject(__ctrl53);
             // This is the trace record for the container itself. It is built after all of its
             // children, so their records are sent before it.
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 37394;
-            __pageInvokeArr[3] = 4968;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 37394, 4968, false });
             return @__ctrl;
         }
 
@@ -722,34 +584,24 @@ namespace ASP {
             // the fragment from __BuildControl__control202 closes it after the "Calculator"
             // caption.
             @__ctrl = new System.Web.UI.LiteralControl("\r\n                    <div class=\"grdHead pT3 pB3 pA2\">   \r\n                        <span class=\"txtbd\">");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 42480;
-            __pageInvokeArr[3] = 104;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 42480, 104, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private FTWebControl.FTWebLiteral __BuildControlFTWebLiteral13() {
             FTWebControl.FTWebLiteral @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLiteral)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLiteral))));
+                @__ctrl = ((FTWebControl.FTWebLiteral)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLiteral))));
             }
             else {
                 @__ctrl = new FTWebControl.FTWebLiteral();
             }
             this.FTWebLiteral13 = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ID = "FTWebLiteral13";
+            @__ctrl.ID = "FTWebLiteral13";
             @__ctrl.Text = "Calculator";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 42584;
-            __pageInvokeArr[3] = 90;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 42584, 90, false });
             return @__ctrl;
         }
 
@@ -759,21 +611,16 @@ namespace ASP {
             // This fragment closes the header span and div, then opens the calculator table, its
             // first row and its first cell.
             @__ctrl = new System.Web.UI.LiteralControl("</span></div>\r\n                        <table cellpadding=\"2\" cellspacing=\"2\" border=\"0\" width=\"100%\" class=\"box\">\r\n                            <tr>\r\n                                <td>\r\n                                    ");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 42674;
-            __pageInvokeArr[3] = 224;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 42674, 224, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private FTWebControl.FTWebLabel __BuildControllblInvestmentAmt() {
             FTWebControl.FTWebLabel @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLabel)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLabel))));
+                @__ctrl = ((FTWebControl.FTWebLabel)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLabel))));
             }
             else {
                 // FTWebLabel falls back to direct construction in the same way as the other
@@ -781,18 +628,13 @@ namespace ASP {
                 @__ctrl = new FTWebControl.FTWebLabel();
             }
             this.lblInvestmentAmt = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
-            ((System.Web.UI.Control)(@__ctrl)).ID = "lblInvestmentAmt";
+            @__ctrl.ApplyStyleSheetSkin(this);
+            @__ctrl.ID = "lblInvestmentAmt";
             // Text is set after ApplyStyleSheetSkin, so the caption "Investment Amt:" wins over
             // any skin value.
             @__ctrl.Text = "Investment Amt:";
-            ((System.Web.UI.WebControls.WebControl)(@__ctrl)).CssClass = "txtbd";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 42898;
-            __pageInvokeArr[3] = 110;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            @__ctrl.CssClass = "txtbd";
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 42898, 110, false });
             return @__ctrl;
         }
 
@@ -800,21 +642,16 @@ namespace ASP {
         private System.Web.UI.LiteralControl __BuildControl__control203() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                                <td>\r\n                                    ");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 43008;
-            __pageInvokeArr[3] = 81;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 43008, 81, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.WebControls.TextBox __BuildControltxtInvstAmt() {
             System.Web.UI.WebControls.TextBox @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((System.Web.UI.WebControls.TextBox)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(System.Web.UI.WebControls.TextBox))));
+                @__ctrl = ((System.Web.UI.WebControls.TextBox)(@__serviceProvider.GetService(typeof(System.Web.UI.WebControls.TextBox))));
             }
             else {
                 @__ctrl = new System.Web.UI.WebControls.TextBox();
@@ -829,18 +666,13 @@ namespace ASP {
             @__ctrl.CssClass = "txtboxSize_small";
             // TabIndex 49 follows the 48 used by the two detail links, so keyboard focus moves
             // from the links to the investment amount box.
-            @__ctrl.TabIndex = ((short)(49));
+            @__ctrl.TabIndex = 49;
             // TextChanged is raised on a postback only when the posted text differs from the value
             // the control held before, which is kept in view state. AutoPostBack is not set here,
             // so typing alone does not post. The handler runs on the next postback triggered by
             // some other control.
             @__ctrl.TextChanged += new System.EventHandler(this.txtInvstAmt_Changed);
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 43089;
-            __pageInvokeArr[3] = 193;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 43089, 193, false });
             return @__ctrl;
         }
 
@@ -850,38 +682,28 @@ namespace ASP {
             // This fragment closes the amount cell and row, then opens the row and first cell for
             // the price caption.
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                            </tr>\r\n                            <tr>\r\n                                <td>\r\n                                    ");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 43282;
-            __pageInvokeArr[3] = 150;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 43282, 150, true });
             return @__ctrl;
         }
 
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private FTWebControl.FTWebLabel __BuildControllblPrice() {
             FTWebControl.FTWebLabel @__ctrl;
-            System.IServiceProvider @__serviceProvider = ((System.IServiceProvider)(System.Web.HttpRuntime.WebObjectActivator));
+            System.IServiceProvider @__serviceProvider = System.Web.HttpRuntime.WebObjectActivator;
             if ((@__serviceProvider != null)) {
-                @__ctrl = ((FTWebControl.FTWebLabel)(System.Web.HttpRuntime.WebObjectActivator.GetService(typeof(FTWebControl.FTWebLabel))));
+                @__ctrl = ((FTWebControl.FTWebLabel)(@__serviceProvider.GetService(typeof(FTWebControl.FTWebLabel))));
             }
             else {
                 @__ctrl = new FTWebControl.FTWebLabel();
             }
             this.lblPrice = @__ctrl;
-            ((System.Web.UI.Control)(@__ctrl)).ApplyStyleSheetSkin(this);
-            ((System.Web.UI.Control)(@__ctrl)).ID = "lblPrice";
+            @__ctrl.ApplyStyleSheetSkin(this);
+            @__ctrl.ID = "lblPrice";
             // The caption is fixed here. The price input that pairs with it is added after the
             // fragment from __BuildControl__control205, which opens the second cell.
             @__ctrl.Text = "Price:";
-            ((System.Web.UI.WebControls.WebControl)(@__ctrl)).CssClass = "txtbd";
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 43432;
-            __pageInvokeArr[3] = 93;
-            __pageInvokeArr[4] = false;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            @__ctrl.CssClass = "txtbd";
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 43432, 93, false });
             return @__ctrl;
         }
 
@@ -891,12 +713,7 @@ namespace ASP {
             // This fragment is the same cell separator used after the investment caption, so the
             // price input lines up under the amount input in the second column.
             @__ctrl = new System.Web.UI.LiteralControl("</td>\r\n                                <td>\r\n                                    ");
-            object[] __pageInvokeArr = new object[5];
-            __pageInvokeArr[0] = @__ctrl;
-            __pageInvokeArr[2] = 43525;
-            __pageInvokeArr[3] = 81;
-            __pageInvokeArr[4] = true;
-            __PageInspector_SetTraceData(__pageInvokeArr);
+            __PageInspector_SetTraceData(new object[] { @__ctrl, null, 43525, 81, true });
             return @__ctrl;
         }
     }

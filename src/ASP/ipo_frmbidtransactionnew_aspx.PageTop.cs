@@ -29,13 +29,13 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCode()]
         public ipo_frmbidtransactionnew_aspx() {
             string[] dependencies;
-            ((global::System.Web.UI.TemplateControl)(this)).AppRelativeVirtualPath = "~/IPO/frmBidTransactionNew.aspx";
+            this.AppRelativeVirtualPath = "~/IPO/frmBidTransactionNew.aspx";
             // Runs once per application domain, and the results are shared by every instance of
             // the page. Nothing locks this check, so two first requests arriving together may both
             // run the block. Each writes the same resource and dependency values, so the last
             // write wins with no difference.
             if ((global::ASP.ipo_frmbidtransactionnew_aspx.@__initialized == false)) {
-                global::ASP.ipo_frmbidtransactionnew_aspx.@__stringResource = ((global::System.Web.UI.TemplateControl)(this)).ReadStringResource();
+                global::ASP.ipo_frmbidtransactionnew_aspx.@__stringResource = this.ReadStringResource();
                 // The array length must match the number of entries filled in below. If a path is
                 // added without growing the array, an IndexOutOfRangeException is thrown.
                 dependencies = new string[8];
@@ -47,10 +47,9 @@ namespace ASP {
                 dependencies[5] = "~/UserControls/ClientIdSearchUC.ascx.cs";
                 dependencies[6] = "~/UserControls/DPSearchUC.ascx";
                 dependencies[7] = "~/UserControls/DPSearchUC.ascx.cs";
-                // When any of these markup or code-behind files changes, the cached page type is
-                // invalidated. The user controls are listed because the page embeds them, so an
-                // edit to one of them also forces a rebuild.
-                global::ASP.ipo_frmbidtransactionnew_aspx.@__fileDependencies = ((object)(this).GetWrappedFileDependencies(dependencies));
+                // The page's file dependencies, handed to AddWrappedFileDependencies in
+                // FrameworkInitialize. The user controls are listed because the page embeds them.
+                global::ASP.ipo_frmbidtransactionnew_aspx.@__fileDependencies = this.GetWrappedFileDependencies(dependencies);
                 global::ASP.ipo_frmbidtransactionnew_aspx.@__initialized = true;
             }
             // The value is in seconds, so 30000000 is about 347 days (30000000 / 86400). In
@@ -63,16 +62,10 @@ namespace ASP {
         private System.Web.UI.LiteralControl @__BuildControl__control4() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl();
-            // The array is positional: control, source path, column, row, and whether the content
-            // is literal text. The helper reads the arguments by index, so their order must not
+            // The array is positional: control, source path, offset and length in the markup, and
+            // whether the content is literal text. The helper reads the arguments by index, so their order must not
             // change.
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,        // IControlInclude
-                                null,   // SourcePath
-                                812,    // FileSourceColumn
-                                15,     // FileSourceRow
-                                true};  // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 812, 15, true });
             @__ctrl.Text = "Bid Transaction";
             return @__ctrl;
         }
@@ -129,15 +122,9 @@ namespace ASP {
             }
             System.Web.UI.LiteralControl @__ctrl1;
             @__ctrl1 = this.@__BuildControl__control4();
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            System.Web.UI.IParserAccessor @__parser = @__ctrl;
             @__parser.AddParsedSubObject(@__ctrl1);
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                805,    // FileSourceColumn
-                                30,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 805, 30, false });
             return @__ctrl;
         }
         
@@ -150,16 +137,10 @@ namespace ASP {
             @__ctrl = new System.Web.UI.HtmlControls.HtmlHead("head");
             System.Web.UI.HtmlControls.HtmlTitle @__ctrl1;
             @__ctrl1 = this.@__BuildControl__control3();
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            System.Web.UI.IParserAccessor @__parser = @__ctrl;
             @__parser.AddParsedSubObject(@__ctrl1);
             @__ctrl.SetRenderMethodDelegate(new System.Web.UI.RenderMethod(this.@__Render__control2));
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                778,    // FileSourceColumn
-                                21,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 778, 21, false });
             return @__ctrl;
         }
         
@@ -527,13 +508,7 @@ namespace ASP {
             this.hdSearch = @__ctrl;
             @__ctrl.ID = "hdSearch";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                3571,   // FileSourceColumn
-                                52,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 3571, 52, false });
             return @__ctrl;
         }
         
@@ -549,13 +524,7 @@ namespace ASP {
             this.hdOfferType = @__ctrl;
             @__ctrl.ID = "hdOfferType";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                3630,   // FileSourceColumn
-                                55,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 3630, 55, false });
             return @__ctrl;
         }
 
@@ -571,13 +540,7 @@ namespace ASP {
             this.hdRevision = @__ctrl;
             @__ctrl.ID = "hdRevision";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                3692,   // FileSourceColumn
-                                54,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 3692, 54, false });
             return @__ctrl;
         }
 
@@ -593,13 +556,7 @@ namespace ASP {
             this.hdValidPan = @__ctrl;
             @__ctrl.ID = "hdValidPan";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                3753,   // FileSourceColumn
-                                54,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 3753, 54, false });
             return @__ctrl;
         }
         
@@ -615,13 +572,7 @@ namespace ASP {
             this.hdBack = @__ctrl;
             @__ctrl.ID = "hdBack";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                3814,   // FileSourceColumn
-                                50,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 3814, 50, false });
             return @__ctrl;
         }
         
@@ -637,13 +588,7 @@ namespace ASP {
             this.hdPage = @__ctrl;
             @__ctrl.ID = "hdPage";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                3871,   // FileSourceColumn
-                                50,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 3871, 50, false });
             return @__ctrl;
         }
         
@@ -659,13 +604,7 @@ namespace ASP {
             this.hdSelectedCatgry = @__ctrl;
             @__ctrl.ID = "hdSelectedCatgry";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                3928,   // FileSourceColumn
-                                60,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 3928, 60, false });
             return @__ctrl;
         }
         
@@ -681,13 +620,7 @@ namespace ASP {
             this.hdChangedCatgry = @__ctrl;
             @__ctrl.ID = "hdChangedCatgry";
             ((global::System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                4000,   // FileSourceColumn
-                                59,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 4000, 59, false });
             return @__ctrl;
         }
         
@@ -702,13 +635,7 @@ namespace ASP {
             }
             this.smBidTransaction = @__ctrl;
             @__ctrl.ID = "smBidTransaction";
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                4071,   // FileSourceColumn
-                                86,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 4071, 86, false });
             return @__ctrl;
         }
 
@@ -727,13 +654,7 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "vsTransaction";
             @__ctrl.CssClass = "tcR";
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                4254,   // FileSourceColumn
-                                74,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 4254, 74, false });
             return @__ctrl;
         }
 
@@ -750,13 +671,7 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "lblErrorMsg";
             @__ctrl.CssClass = "tcR";
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                4346,   // FileSourceColumn
-                                70,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 4346, 70, false });
             return @__ctrl;
         }
         
@@ -779,18 +694,12 @@ namespace ASP {
             @__ctrl.AutoPostBack = true;
             // Tab order runs walk-in client (1), external application (2), then application number
             // (3).
-            @__ctrl.TabIndex = ((short)(1));
+            @__ctrl.TabIndex = 1;
             @__ctrl.CausesValidation = false;
             // The handler is attached while the control is built, so it also fires for a change
             // that came in with the current postback.
             @__ctrl.CheckedChanged += new System.EventHandler(this.WalkinClient_CheckChanged);
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                4649,   // FileSourceColumn
-                                201,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 4649, 201, false });
             return @__ctrl;
         }
 
@@ -798,13 +707,7 @@ namespace ASP {
         private System.Web.UI.LiteralControl @__BuildControl__control5() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl();
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,        // IControlInclude
-                                null,   // SourcePath
-                                4931,   // FileSourceColumn
-                                22,     // FileSourceRow
-                                true};  // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 4931, 22, true });
             @__ctrl.Text = "\r\n                    ";
             return @__ctrl;
         }
@@ -825,15 +728,9 @@ namespace ASP {
             // Like the walk-in checkbox, this box posts back without validation, so switching
             // modes is never held up by unfinished fields.
             @__ctrl.CausesValidation = false;
-            @__ctrl.TabIndex = ((short)(2));
+            @__ctrl.TabIndex = 2;
             @__ctrl.CheckedChanged += new System.EventHandler(this.ExternalApplication_CheckChanged);
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                4953,   // FileSourceColumn
-                                162,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 4953, 162, false });
             return @__ctrl;
         }
         
@@ -841,13 +738,7 @@ namespace ASP {
         private System.Web.UI.LiteralControl @__BuildControl__control6() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl();
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,        // IControlInclude
-                                null,   // SourcePath
-                                5115,   // FileSourceColumn
-                                43,     // FileSourceRow
-                                true};  // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 5115, 43, true });
             // This literal opens a span that control7 closes. The label control sits between them,
             // so these three must stay adjacent and in this order.
             @__ctrl.Text = "\r\n                    <span class=\"lblFld\">";
@@ -864,15 +755,9 @@ namespace ASP {
                 @__ctrl = new FTWebControl.FTWebLiteral();
             }
             this.FTWebLiteral1 = @__ctrl;
-            ((global::System.Web.UI.Control)(@__ctrl)).ID = "FTWebLiteral1";
+            @__ctrl.ID = "FTWebLiteral1";
             @__ctrl.Text = "External Application No:";
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                5158,   // FileSourceColumn
-                                103,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 5158, 103, false });
             return @__ctrl;
         }
         
@@ -880,13 +765,7 @@ namespace ASP {
         private System.Web.UI.LiteralControl @__BuildControl__control7() {
             System.Web.UI.LiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.LiteralControl();
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,        // IControlInclude
-                                null,   // SourcePath
-                                5261,   // FileSourceColumn
-                                7,      // FileSourceRow
-                                true};  // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 5261, 7, true });
             @__ctrl.Text = "</span>";
             return @__ctrl;
         }
@@ -910,14 +789,8 @@ namespace ASP {
             // longer than 10 characters.
             @__ctrl.MaxLength = 10;
             @__ctrl.CssClass = "txtboxSizeNormal";
-            @__ctrl.TabIndex = ((short)(3));
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                5268,   // FileSourceColumn
-                                157,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            @__ctrl.TabIndex = 3;
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 5268, 157, false });
             return @__ctrl;
         }
         
@@ -943,20 +816,14 @@ namespace ASP {
             @__ctrl5 = this.@__BuildControl__control7();
             System.Web.UI.WebControls.TextBox @__ctrl6;
             @__ctrl6 = this.@__BuildControltxtApplicationNo();
-            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            System.Web.UI.IParserAccessor @__parser = @__ctrl;
             @__parser.AddParsedSubObject(@__ctrl1);
             @__parser.AddParsedSubObject(@__ctrl2);
             @__parser.AddParsedSubObject(@__ctrl3);
             @__parser.AddParsedSubObject(@__ctrl4);
             @__parser.AddParsedSubObject(@__ctrl5);
             @__parser.AddParsedSubObject(@__ctrl6);
-            object[] pageInspectorParameters = new object[] {
-                        @__ctrl,    // IControlInclude
-                                null,   // SourcePath
-                                4877,   // FileSourceColumn
-                                553,     // FileSourceRow
-                                false}; // IsLiteralContent
-            this.__PageInspector_SetTraceData(pageInspectorParameters);
+            this.__PageInspector_SetTraceData(new object[] { @__ctrl, null, 4877, 553, false });
             return @__ctrl;
         }
     }

@@ -7,7 +7,7 @@ namespace ASP
 
     public partial class ipo_frmbidtransactionnew_aspx : global::IPO_frmBidTransactionNew, System.Web.IHttpHandler
     {
-        private static LiteralControl BuildPaymentRowsIndent(int spaces)
+        private static LiteralControl BuildIndent(int spaces)
         {
             // Whitespace literal that reproduces the markup's line break and indentation inside a
             // cell; it affects only the HTML source, not the rendered layout, except as a text
@@ -44,7 +44,7 @@ namespace ASP
             // Children are added through IParserAccessor, as the page parser does, so they become
             // child controls of the cell in markup order.
             IParserAccessor parser = cell;
-            parser.AddParsedSubObject(BuildPaymentRowsIndent(36));
+            parser.AddParsedSubObject(BuildIndent(36));
             parser.AddParsedSubObject(__BuildControltxtMICRNo());
             return cell;
         }
@@ -64,7 +64,7 @@ namespace ASP
         {
             HtmlTableCell cell = new HtmlTableCell("td");
             IParserAccessor parser = cell;
-            parser.AddParsedSubObject(BuildPaymentRowsIndent(32));
+            parser.AddParsedSubObject(BuildIndent(32));
             return cell;
         }
 
@@ -132,9 +132,9 @@ namespace ASP
             // four-column width as the MICR row: label, value, blank label, blank value.
             cell.ColSpan = 3;
             IParserAccessor parser = cell;
-            parser.AddParsedSubObject(BuildPaymentRowsIndent(36));
+            parser.AddParsedSubObject(BuildIndent(36));
             parser.AddParsedSubObject(__BuildControlddlBank());
-            parser.AddParsedSubObject(BuildPaymentRowsIndent(32));
+            parser.AddParsedSubObject(BuildIndent(32));
             return cell;
         }
 
@@ -205,7 +205,7 @@ namespace ASP
             td2 = cell;
             cell.ID = "td2";
             IParserAccessor parser = cell;
-            parser.AddParsedSubObject(BuildPaymentRowsIndent(32));
+            parser.AddParsedSubObject(BuildIndent(32));
             parser.AddParsedSubObject(__BuildControlddlASBABank());
             return cell;
         }
@@ -252,7 +252,7 @@ namespace ASP
             td4 = cell;
             cell.ID = "td4";
             IParserAccessor parser = cell;
-            parser.AddParsedSubObject(BuildPaymentRowsIndent(32));
+            parser.AddParsedSubObject(BuildIndent(32));
             parser.AddParsedSubObject(__BuildControlddlASBALocation());
             return cell;
         }
@@ -330,7 +330,7 @@ namespace ASP
             td8 = cell;
             cell.ID = "td8";
             IParserAccessor parser = cell;
-            parser.AddParsedSubObject(BuildPaymentRowsIndent(32));
+            parser.AddParsedSubObject(BuildIndent(32));
             parser.AddParsedSubObject(__BuildControltxtASBAAccountNo());
             return cell;
         }
@@ -385,7 +385,7 @@ namespace ASP
             // following cells one column left.
             cell.Visible = false;
             IParserAccessor parser = cell;
-            parser.AddParsedSubObject(BuildPaymentRowsIndent(32));
+            parser.AddParsedSubObject(BuildIndent(32));
             parser.AddParsedSubObject(__BuildControltxtASBABranchName());
             return cell;
         }
